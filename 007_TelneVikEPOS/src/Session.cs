@@ -162,8 +162,8 @@ namespace TelneVik.E_POS
                         Params = new Request.Param
                         {
                             PaycheckNumber = cheque.ID.ToString(),
-                            ReceivedCard = (Int64)(cashSum ?? 0) * 100,
-                            ReceivedCash = (Int64)(cardSum ?? 0) * 100,
+                            ReceivedCard = (Int64)(cardSum ?? 0) * 100,
+                            ReceivedCash = (Int64)(cashSum ?? 0) * 100,
                             Items = cheque.ChequeBaskets.Where(item => item.Quantity > 0).Select(item => new Request.Item
                             {
                                 Name = item.DocumentBatch.Product.Name,
