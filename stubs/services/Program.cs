@@ -16,6 +16,8 @@ namespace Services
         /// </summary>
         private static readonly Dictionary<string, Handler> Handlers = new Dictionary<string, Handler>(StringComparer.OrdinalIgnoreCase)
         {
+            { "didox", new DidoxHandler() },
+            { "epos", new EposHandler() },
         };
 
         public static int Main(string[] args)
