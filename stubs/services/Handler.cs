@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -47,7 +48,7 @@ namespace Services
 
         public string Path { get; }
         public string Method => _context.Request.HttpMethod;
-        public NameValueCollection Query => _context.Request.QueryString;
+        public NameValueCollection Query => HttpUtility.ParseQueryString(_context.Request.Url.Query, Encoding.UTF8);
         public string Header(string name) => _context.Request.Headers[name];
         public bool Answered { get; private set; }
 

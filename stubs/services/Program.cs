@@ -18,6 +18,8 @@ namespace Services
         {
             { "didox", new DidoxHandler() },
             { "epos", new EposHandler() },
+            { "tasnif", new TasnifHandler() },
+            { "sms", new SmsHandler() },
         };
 
         public static int Main(string[] args)

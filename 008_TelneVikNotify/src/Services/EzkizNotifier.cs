@@ -12,7 +12,7 @@ namespace TelneVik.Notify.Services
 
         public EzkizNotifier(string settings)
         {
-            _client = new ApiClient("https://notify.eskiz.uz/api");
+            _client = new ApiClient(Environment.GetEnvironmentVariable("TELNEVIK_SMS_URL") ?? "https://notify.eskiz.uz/api");
             _settings = EzkizSettings.Deserialize(settings);
 
             Auth();

@@ -12,6 +12,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Settings = TelneVik.Tasnif.Settings;
 
 namespace TelneVik.BackOffice.Workers
 {
@@ -39,7 +40,7 @@ namespace TelneVik.BackOffice.Workers
             _worker.DoWork += Worker_DoWork;
             _worker.RunWorkerCompleted += _worker_RunWorkerCompleted;
             _logs = new List<string>();
-            _settings = new Settings("https://tasnif.soliq.uz/api", "uz_cyrl");
+            _settings = new Settings(Environment.GetEnvironmentVariable("TELNEVIK_TASNIF_URL") ?? "https://tasnif.soliq.uz/api", "uz_cyrl");
         }
 
         public void RunAsync()
