@@ -1,0 +1,194 @@
+// Stand-in for DevExpress (not the real library): where documents go. The preview is a plain window with
+// the page pictures and the document's text; printing uses System.Drawing.Printing when a printer exists,
+// otherwise the document is written as <time>-<name>.txt and .pdf into the print folder: the folder named
+// by the environment variable TELNEVIK_PRINT_DIR, or telnevik-print in the temp folder.
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraPrinting.Native;
+
+namespace DevExpress.XtraPrinting.Native
+{
+    /// <summary>Anything a preview can show: a report, a printing system, a link.</summary>
+    internal interface IDocumentSource
+    {
+        RenderedDocument GetDocument();
+    }
+
+    internal static class Output
+    {
+        public const string PrintDirectoryVariable = "TELNEVIK_PRINT_DIR";
+
+        public static string PrintDirectory
+        {
+            get
+            {
+                var dir = Environment.GetEnvironmentVariable(PrintDirectoryVariable);
+                return string.IsNullOrEmpty(dir) ? Path.Combine(Path.GetTempPath(), "telnevik-print") : dir;
+            }
+        }
+
+        /// <summary>Writes the document's text and PDF into the print folder; returns the PDF's path.</summary>
+        public static string SaveToPrintDirectory(RenderedDocument doc) => SaveToPrintDirectory(doc.Name, doc.ToText(), PdfWriter.Write(doc));
+
+        public static string SaveToPrintDirectory(string name, string text, byte[] pdf)
+        {
+            Directory.CreateDirectory(PrintDirectory);
+            name = new string((name ?? "document").Select(c => Path.GetInvalidFileNameChars().Contains(c) || c == ' ' ? '_' : c).ToArray());
+            var basePath = Path.Combine(PrintDirectory, DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-" + name);
+            File.WriteAllText(basePath + ".txt", text);
+            File.WriteAllBytes(basePath + ".pdf", pdf);
+            return basePath + ".pdf";
+        }
+
+        public static bool PrinterExists(string printerName)
+        {
+            var settings = new PrinterSettings();
+            if (!string.IsNullOrEmpty(printerName)) settings.PrinterName = printerName;
+            return PrinterExists(settings);
+        }
+
+        static bool PrinterExists(PrinterSettings settings)
+        {
+            try
+            {
+                return PrinterSettings.InstalledPrinters.Count > 0 && settings.IsValid;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Prints the document (after the print dialog when asked); with no printer it goes to the print folder.</summary>
+        public static bool? Print(RenderedDocument doc, string printerName, bool dialog)
+        {
+            var settings = new PrinterSettings();
+            if (!string.IsNullOrEmpty(printerName)) settings.PrinterName = printerName;
+            if (!PrinterExists(settings))
+            {
+                SaveToPrintDirectory(doc);
+                return true;
+            }
+            using (var document = new PrintDocument { PrinterSettings = settings, DocumentName = doc.Name ?? "" })
+            {
+                document.DefaultPageSettings.PaperSize = new PaperSize("Custom", (int)Math.Round(doc.Width * 100 / 72), (int)Math.Round(doc.Height * 100 / 72));
+                document.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
+                if (dialog)
+                {
+                    using (var printDialog = new PrintDialog { Document = document, UseEXDialog = true })
+                    {
+                        if (printDialog.ShowDialog() != DialogResult.OK) return false;
+                    }
+                }
+                var page = 0;
+                document.PrintPage += (s, e) =>
+                {
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    if (page < doc.Pages.Count) doc.DrawPage(e.Graphics, page);
+                    page++;
+                    e.HasMorePages = page < doc.Pages.Count;
+                };
+                document.Print();
+            }
+            return true;
+        }
+
+        /// <summary>Opens the preview window; when TELNEVIK_PRINT_DIR is set the shown document is also written there.</summary>
+        public static void ShowPreview(RenderedDocument doc, bool modal)
+        {
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable(PrintDirectoryVariable))) SaveToPrintDirectory(doc);
+            var form = new Form
+            {
+                Text = "Предварительный просмотр - " + doc.Name,
+                Size = new Size(900, 700),
+                StartPosition = FormStartPosition.CenterScreen,
+            };
+            form.Controls.Add(new DevExpress.XtraPrinting.Preview.DocumentViewer { Dock = DockStyle.Fill, DocumentSource = doc });
+            if (modal)
+            {
+                using (form) form.ShowDialog();
+            }
+            else
+            {
+                form.Show();
+            }
+        }
+
+        internal static RenderedDocument Resolve(object source)
+        {
+            if (source is RenderedDocument doc) return doc;
+            if (source is IDocumentSource documentSource) return documentSource.GetDocument();
+            if (source is PrintingSystem printingSystem) return printingSystem.GetDocument();
+            return null;
+        }
+
+        internal static Bitmap PagePicture(RenderedDocument doc, int index)
+        {
+            var zoom = Math.Min(2.5f, Math.Max(1f, 400f / doc.Width)) * 96f / 72f;
+            var bmp = new Bitmap(Math.Max(1, (int)(doc.Width * zoom)), Math.Max(1, (int)(doc.Height * zoom)));
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                g.ScaleTransform(zoom, zoom);
+                doc.DrawPage(g, index);
+            }
+            return bmp;
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Preview
+{
+    /// <summary>Shows a document: its pages as pictures on the left, its text on the right, with print and save buttons.</summary>
+    public class DocumentViewer : UserControl
+    {
+        readonly FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.AppWorkspace };
+        readonly TextBox text = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Font = new Font(FontFamily.GenericMonospace, 9f), BackColor = SystemColors.Window };
+        object documentSource;
+        RenderedDocument document;
+
+        public DocumentViewer()
+        {
+            var split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 450 };
+            split.Panel1.Controls.Add(pages);
+            split.Panel2.Controls.Add(text);
+            var tools = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+            tools.Items.Add(new ToolStripButton("Печать...", null, (s, e) => { if (document != null) Output.Print(document, null, true); }));
+            tools.Items.Add(new ToolStripButton("Сохранить PDF...", null, (s, e) => SavePdf()));
+            Controls.Add(split);
+            Controls.Add(tools);
+        }
+
+        /// <summary>A report, printing system or link; its document is created if it has none yet.</summary>
+        public object DocumentSource
+        {
+            get => documentSource;
+            set
+            {
+                documentSource = value;
+                document = Output.Resolve(value);
+                pages.Controls.Clear();
+                text.Text = "";
+                if (document == null) return;
+                for (var i = 0; i < document.Pages.Count; i++)
+                {
+                    pages.Controls.Add(new PictureBox { Image = Output.PagePicture(document, i), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(8) });
+                }
+                text.Text = document.ToText().Replace("\r\n", "\n").Replace("\n", "\r\n");
+            }
+        }
+
+        void SavePdf()
+        {
+            if (document == null) return;
+            using (var dialog = new SaveFileDialog { Filter = "PDF (*.pdf)|*.pdf", FileName = document.Name + ".pdf" })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK) File.WriteAllBytes(dialog.FileName, PdfWriter.Write(document));
+            }
+        }
+    }
+}
