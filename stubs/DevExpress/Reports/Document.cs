@@ -24,6 +24,9 @@ namespace DevExpress.XtraPrinting.Native
         public string FontName;
         public float FontSize = 9f;
         public bool Bold, Italic, WordWrap = true, ShowText, Cell;
+
+        /// <summary>Width of the font against Helvetica (condensed and narrow faces are narrower).</summary>
+        public float Stretch => FontName != null && (FontName.Contains("Condensed") || FontName.Contains("Narrow")) ? 0.82f : 1f;
         public int HAlign, VAlign;
         public bool[] Bars;
         public string Symbology;
@@ -92,7 +95,7 @@ namespace DevExpress.XtraPrinting.Native
             return sb.ToString();
         }
 
-        /// <summary>Draws one page; the graphics must already be scaled so that one unit is one point.</summary>
+        /// <summary>Draws one page; the graphics must already be transformed so that one world unit is one point.</summary>
         public void DrawPage(Graphics g, int index)
         {
             g.SmoothingMode = SmoothingMode.None;
@@ -161,7 +164,7 @@ namespace DevExpress.XtraPrinting.Native
         {
             if (string.IsNullOrEmpty(item.Text)) return;
             var style = (item.Bold ? FontStyle.Bold : FontStyle.Regular) | (item.Italic ? FontStyle.Italic : FontStyle.Regular);
-            using (var font = new Font(item.FontName ?? "Arial", Math.Max(item.FontSize, 1f), style, GraphicsUnit.Point))
+            using (var font = new Font(item.FontName ?? "Arial", Math.Max(item.FontSize, 1f), style, GraphicsUnit.World))
             using (var brush = new SolidBrush(item.Color))
             using (var format = new StringFormat())
             {
@@ -216,17 +219,18 @@ namespace DevExpress.XtraPrinting.Native
             else if ("mwMW@Шщшщ".IndexOf(c) >= 0) w = 0.85f;
             else if (char.IsDigit(c)) w = 0.556f;
             else if (char.IsUpper(c)) w = 0.68f;
-            else w = c < 0x400 ? 0.52f : 0.56f;
+            else w = 0.52f;
             return bold ? w * 1.07f : w;
         }
 
-        public static float Measure(string text, float size, bool bold) => text.Sum(c => CharWidth(c, bold)) * size;
+        public static float Measure(string text, float size, bool bold, float stretch = 1f) => text.Sum(c => CharWidth(c, bold)) * size * stretch;
 
         public static float LineHeight(float size) => size * 1.2f;
 
         /// <summary>Splits a text into the lines it takes in a box of the given width.</summary>
-        public static List<string> Wrap(string text, float size, bool bold, float width, bool wordWrap)
+        public static List<string> Wrap(string text, float size, bool bold, float width, bool wordWrap, float stretch = 1f)
         {
+            width /= stretch;
             var result = new List<string>();
             foreach (var paragraph in (text ?? "").Replace("\r\n", "\n").Split('\n'))
             {
@@ -412,15 +416,15 @@ namespace DevExpress.XtraPrinting.Native
         static void WriteText(StringBuilder s, PageItem item, RectangleF r, float pageHeight, Dictionary<char, byte> codes, Func<float, string> n, Func<RectangleF, string> rect, string color)
         {
             if (string.IsNullOrEmpty(item.Text)) return;
-            var lines = TextMetrics.Wrap(item.Text, item.FontSize, item.Bold, r.Width, item.WordWrap);
+            var lines = TextMetrics.Wrap(item.Text, item.FontSize, item.Bold, r.Width, item.WordWrap, item.Stretch);
             var lineHeight = TextMetrics.LineHeight(item.FontSize);
             var top = r.Y + (item.VAlign == 1 ? (r.Height - lines.Count * lineHeight) / 2 : item.VAlign == 2 ? r.Height - lines.Count * lineHeight : 0);
             var font = "/F" + (1 + (item.Bold ? 1 : 0) + (item.Italic ? 2 : 0));
-            s.Append("q " + rect(r) + " W n BT " + font + " " + n(item.FontSize) + " Tf " + color + " rg\n");
+            s.Append("q " + rect(r) + " W n BT " + font + " " + n(item.FontSize) + " Tf " + n(item.Stretch * 100) + " Tz " + color + " rg\n");
             float x0 = 0, y0 = 0;
             for (var i = 0; i < lines.Count; i++)
             {
-                var width = TextMetrics.Measure(lines[i], item.FontSize, item.Bold);
+                var width = TextMetrics.Measure(lines[i], item.FontSize, item.Bold, item.Stretch);
                 var x = r.X + (item.HAlign == 1 ? (r.Width - width) / 2 : item.HAlign == 2 ? r.Width - width : 0);
                 var y = pageHeight - (top + i * lineHeight + item.FontSize * 0.95f);
                 s.Append(n(x - x0) + " " + n(y - y0) + " Td " + PdfString(lines[i], codes) + " Tj\n");

@@ -87,7 +87,8 @@ namespace DevExpress.XtraPrinting.Native
                 var page = 0;
                 document.PrintPage += (s, e) =>
                 {
-                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.PageUnit = GraphicsUnit.Display;
+                    e.Graphics.ScaleTransform(100f / 72f, 100f / 72f);
                     if (page < doc.Pages.Count) doc.DrawPage(e.Graphics, page);
                     page++;
                     e.HasMorePages = page < doc.Pages.Count;
@@ -128,12 +129,13 @@ namespace DevExpress.XtraPrinting.Native
 
         internal static Bitmap PagePicture(RenderedDocument doc, int index)
         {
-            var zoom = Math.Min(2.5f, Math.Max(1f, 400f / doc.Width)) * 96f / 72f;
-            var bmp = new Bitmap(Math.Max(1, (int)(doc.Width * zoom)), Math.Max(1, (int)(doc.Height * zoom)));
+            var zoom = Math.Min(2.5f, Math.Max(1f, 400f / doc.Width));
+            var bmp = new Bitmap(Math.Max(1, (int)(doc.Width * zoom * 96f / 72f)), Math.Max(1, (int)(doc.Height * zoom * 96f / 72f)));
+            bmp.SetResolution(96f, 96f);
             using (var g = Graphics.FromImage(bmp))
             {
                 g.Clear(Color.White);
-                g.ScaleTransform(zoom, zoom);
+                g.ScaleTransform(zoom * 96f / 72f, zoom * 96f / 72f);
                 doc.DrawPage(g, index);
             }
             return bmp;
@@ -147,19 +149,19 @@ namespace DevExpress.XtraPrinting.Preview
     public class DocumentViewer : UserControl
     {
         readonly FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.AppWorkspace };
-        readonly TextBox text = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Font = new Font(FontFamily.GenericMonospace, 9f), BackColor = SystemColors.Window };
+        readonly TextBox text = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Font = new Font(FontFamily.GenericMonospace, 10f), BackColor = SystemColors.Window };
         object documentSource;
         RenderedDocument document;
 
         public DocumentViewer()
         {
-            var split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 450 };
-            split.Panel1.Controls.Add(pages);
-            split.Panel2.Controls.Add(text);
+            text.Dock = DockStyle.Right;
+            text.Width = 380;
             var tools = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
             tools.Items.Add(new ToolStripButton("Печать...", null, (s, e) => { if (document != null) Output.Print(document, null, true); }));
             tools.Items.Add(new ToolStripButton("Сохранить PDF...", null, (s, e) => SavePdf()));
-            Controls.Add(split);
+            Controls.Add(pages);
+            Controls.Add(text);
             Controls.Add(tools);
         }
 
@@ -179,6 +181,7 @@ namespace DevExpress.XtraPrinting.Preview
                     pages.Controls.Add(new PictureBox { Image = Output.PagePicture(document, i), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(8) });
                 }
                 text.Text = document.ToText().Replace("\r\n", "\n").Replace("\n", "\r\n");
+                text.Select(0, 0);
             }
         }
 

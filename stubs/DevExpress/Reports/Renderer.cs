@@ -403,7 +403,7 @@ namespace DevExpress.XtraReports.Native
                     var item = TextItem(c, inner, c.Text ?? "");
                     items.Add(item);
                     if (!c.CanGrow || string.IsNullOrEmpty(item.Text)) return box.Height;
-                    var lines = TextMetrics.Wrap(item.Text, item.FontSize, item.Bold, inner.Width, item.WordWrap).Count;
+                    var lines = TextMetrics.Wrap(item.Text, item.FontSize, item.Bold, inner.Width, item.WordWrap, item.Stretch).Count;
                     var needed = lines * TextMetrics.LineHeight(item.FontSize) + (r.Height - inner.Height);
                     if (needed <= r.Height + 0.5f) return box.Height;
                     item.Bounds.Height = needed - (r.Height - inner.Height);
@@ -572,7 +572,7 @@ namespace DevExpress.XtraReports.Native
             {
                 Kind = kind,
                 Bounds = r,
-                FontName = font.Name,
+                FontName = font.OriginalFontName ?? font.Name,
                 FontSize = font.SizeInPoints,
                 Bold = font.Bold,
                 Italic = font.Italic,
