@@ -500,27 +500,27 @@ namespace DevExpress.XtraPrinting.Native
                 }
             }
 
+            // Strings shown at (about) the same height go on one line, separated by spaces.
             var text = new StringBuilder();
             foreach (var s in streams.Where(x => x.Contains("BT") && !x.Contains("beginbfchar")))
             {
                 var line = new StringBuilder();
-                foreach (Match m in Regex.Matches(s, @"\((?<s>(?:\\.|[^\\)])*)\)\s*(?:Tj|')|\[(?<a>[^\]]*)\]\s*TJ|<(?<h>[0-9A-Fa-f\s]*)>\s*Tj|(?<td>-?[\d.]+\s+(?<dy>-?[\d.]+)\s+T[dD]|T\*|ET)"))
+                double y = 0, lineY = double.NaN;
+                foreach (Match m in Regex.Matches(s, @"\((?<s>(?:\\.|[^\\)])*)\)\s*(?:Tj|')|\[(?<a>[^\]]*)\]\s*TJ|<(?<h>[0-9A-Fa-f\s]*)>\s*Tj|(?<bt>\bBT\b)|-?[\d.]+\s+(?<dy>-?[\d.]+)\s+T[dD]|(?<f>-?[\d.]+)\s+Tm|(?<star>T\*)"))
                 {
-                    if (m.Groups["td"].Success)
-                    {
-                        var dy = m.Groups["dy"].Success ? double.Parse(m.Groups["dy"].Value, CultureInfo.InvariantCulture) : -1;
-                        if (dy != 0 && line.Length > 0) { text.AppendLine(line.ToString()); line.Clear(); }
-                        continue;
-                    }
-                    if (m.Groups["s"].Success) line.Append(Decode(Unescape(m.Groups["s"].Value), map));
-                    else if (m.Groups["h"].Success) line.Append(Decode(Hex(m.Groups["h"].Value), map));
-                    else
-                    {
-                        foreach (Match part in Regex.Matches(m.Groups["a"].Value, @"\((?<s>(?:\\.|[^\\)])*)\)|<(?<h>[0-9A-Fa-f\s]*)>"))
-                        {
-                            line.Append(Decode(part.Groups["s"].Success ? Unescape(part.Groups["s"].Value) : Hex(part.Groups["h"].Value), map));
-                        }
-                    }
+                    if (m.Groups["bt"].Success) { y = 0; continue; }
+                    if (m.Groups["dy"].Success) { y += double.Parse(m.Groups["dy"].Value, CultureInfo.InvariantCulture); continue; }
+                    if (m.Groups["f"].Success) { y = double.Parse(m.Groups["f"].Value, CultureInfo.InvariantCulture); continue; }
+                    if (m.Groups["star"].Success) { y -= 10; continue; }
+                    string shown;
+                    if (m.Groups["s"].Success) shown = Decode(Unescape(m.Groups["s"].Value), map);
+                    else if (m.Groups["h"].Success) shown = Decode(Hex(m.Groups["h"].Value), map);
+                    else shown = string.Concat(Regex.Matches(m.Groups["a"].Value, @"\((?<s>(?:\\.|[^\\)])*)\)|<(?<h>[0-9A-Fa-f\s]*)>").Cast<Match>()
+                        .Select(part => Decode(part.Groups["s"].Success ? Unescape(part.Groups["s"].Value) : Hex(part.Groups["h"].Value), map)));
+                    if (!double.IsNaN(lineY) && Math.Abs(y - lineY) > 3 && line.Length > 0) { text.AppendLine(line.ToString()); line.Clear(); }
+                    if (line.Length > 0) line.Append(' ');
+                    line.Append(shown);
+                    lineY = y;
                 }
                 if (line.Length > 0) text.AppendLine(line.ToString());
             }

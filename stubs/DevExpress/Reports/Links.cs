@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraPrinting.Native;
@@ -68,9 +69,7 @@ namespace DevExpress.XtraPrinting
 
             if (!string.IsNullOrEmpty(RtfReportHeader))
             {
-                string text;
-                using (var rtf = new RichTextBox()) { rtf.Rtf = RtfReportHeader; text = rtf.Text; }
-                foreach (var line in text.Replace("\r\n", "\n").Split('\n').Where(l => l.Trim().Length > 0))
+                foreach (var line in RtfText(RtfReportHeader).Split('\n').Where(l => l.Trim().Length > 0))
                 {
                     page.Items.Add(new PageItem { Kind = ItemKind.Text, Bounds = new RectangleF(left, y, width, 12), Text = line.Trim(), FontSize = 9, Row = row++ });
                     y += 12;
@@ -158,6 +157,80 @@ namespace DevExpress.XtraPrinting
                 .Replace("[Дата печати]", now.ToShortDateString() + " ").Replace("[Date Printed]", now.ToShortDateString() + " ")
                 .Replace("[Время печати]", now.ToShortTimeString()).Replace("[Time Printed]", now.ToShortTimeString())
                 .Replace("[Пользователь]", Environment.UserName).Replace("[User Name]", Environment.UserName);
+        }
+
+        /// <summary>
+        /// The plain text of an RTF string: \par and \line break lines, \uN and \'hh give characters (code page
+        /// from \ansicpg; Mono's RichTextBox writes \' with the character's three-digit code), tables and
+        /// destinations such as \fonttbl are skipped.
+        /// </summary>
+        internal static string RtfText(string rtf)
+        {
+            var sb = new StringBuilder();
+            var encoding = Encoding.GetEncoding(1252);
+            var mono = rtf.Contains("Mono RichTextBox");
+            int depth = 0, skip = -1;
+            for (var i = 0; i < rtf.Length; i++)
+            {
+                var c = rtf[i];
+                if (c == '{') { depth++; if (skip < 0 && i + 2 < rtf.Length && rtf[i + 1] == '\\' && rtf[i + 2] == '*') skip = depth; continue; }
+                if (c == '}') { if (depth == skip) skip = -1; depth--; continue; }
+                if (c == '\r' || c == '\n') continue;
+                if (c != '\\')
+                {
+                    if (skip < 0) sb.Append(c);
+                    continue;
+                }
+                if (i + 1 >= rtf.Length) break;
+                var next = rtf[++i];
+                if (next == '\'')
+                {
+                    var hex = rtf.Substring(i + 1, Math.Min(3, rtf.Length - i - 1));
+                    int code;
+                    if (mono && hex.Length == 3 && int.TryParse(hex, System.Globalization.NumberStyles.HexNumber, null, out code) && code >= 0x100) i += 3;
+                    else { code = Convert.ToInt32(hex.Substring(0, 2), 16); i += 2; code = encoding.GetString(new[] { (byte)code })[0]; }
+                    if (skip < 0) sb.Append((char)code);
+                    continue;
+                }
+                if (!char.IsLetter(next))
+                {
+                    if (skip < 0 && (next == '\\' || next == '{' || next == '}')) sb.Append(next);
+                    continue;
+                }
+                var start = i;
+                while (i < rtf.Length && char.IsLetter(rtf[i])) i++;
+                var word = rtf.Substring(start, i - start);
+                var numberStart = i;
+                if (i < rtf.Length && (rtf[i] == '-' || char.IsDigit(rtf[i]))) i++;
+                while (i < rtf.Length && char.IsDigit(rtf[i])) i++;
+                var number = i > numberStart ? int.Parse(rtf.Substring(numberStart, i - numberStart)) : 0;
+                if (i >= rtf.Length || rtf[i] != ' ') i--;
+                switch (word)
+                {
+                    case "par":
+                    case "line":
+                        if (skip < 0) sb.Append('\n');
+                        break;
+                    case "tab":
+                        if (skip < 0) sb.Append('\t');
+                        break;
+                    case "u":
+                        if (skip < 0) sb.Append((char)(number < 0 ? number + 65536 : number));
+                        if (i + 1 < rtf.Length && rtf[i + 1] == '?') i++;
+                        break;
+                    case "ansicpg":
+                        encoding = Encoding.GetEncoding(number);
+                        break;
+                    case "fonttbl":
+                    case "colortbl":
+                    case "stylesheet":
+                    case "info":
+                    case "pict":
+                        if (skip < 0) skip = depth;
+                        break;
+                }
+            }
+            return sb.ToString();
         }
 
         sealed class GridRow

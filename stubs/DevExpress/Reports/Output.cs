@@ -44,31 +44,27 @@ namespace DevExpress.XtraPrinting.Native
             return basePath + ".pdf";
         }
 
-        public static bool PrinterExists(string printerName)
-        {
-            var settings = new PrinterSettings();
-            if (!string.IsNullOrEmpty(printerName)) settings.PrinterName = printerName;
-            return PrinterExists(settings);
-        }
-
-        static bool PrinterExists(PrinterSettings settings)
+        /// <summary>The settings of the named (or default) printer; null when there is no such printer.</summary>
+        public static PrinterSettings FindPrinter(string printerName)
         {
             try
             {
-                return PrinterSettings.InstalledPrinters.Count > 0 && settings.IsValid;
+                if (PrinterSettings.InstalledPrinters.Count == 0) return null;
+                var settings = new PrinterSettings();
+                if (!string.IsNullOrEmpty(printerName)) settings.PrinterName = printerName;
+                return settings.IsValid ? settings : null;
             }
             catch (Exception)
             {
-                return false;
+                return null;
             }
         }
 
         /// <summary>Prints the document (after the print dialog when asked); with no printer it goes to the print folder.</summary>
         public static bool? Print(RenderedDocument doc, string printerName, bool dialog)
         {
-            var settings = new PrinterSettings();
-            if (!string.IsNullOrEmpty(printerName)) settings.PrinterName = printerName;
-            if (!PrinterExists(settings))
+            var settings = FindPrinter(printerName);
+            if (settings == null)
             {
                 SaveToPrintDirectory(doc);
                 return true;

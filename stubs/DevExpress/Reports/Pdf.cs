@@ -73,7 +73,7 @@ namespace DevExpress.XtraPdfViewer
         {
             if (document == null) return;
             var content = PdfTextExtractor.Extract(document);
-            if (!Output.PrinterExists(null))
+            if (Output.FindPrinter(null) == null)
             {
                 Output.SaveToPrintDirectory(documentName, content, document);
                 return;
