@@ -300,9 +300,11 @@ namespace DevExpress.XtraBars
     {
         public static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, LinkPlace place)
         {
+            bool first = true;
             foreach (var link in links)
             {
-                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+                if (link.BeginGroup && !first) target.Add(new ToolStripSeparator());
+                first = false;
                 target.Add(link.Item.MakeView(link, place));
             }
         }

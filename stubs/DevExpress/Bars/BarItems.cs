@@ -211,7 +211,11 @@ namespace DevExpress.XtraBars
                 if (Equals(editValue, value)) return;
                 editValue = value;
                 foreach (var v in views)
-                    if (v is ToolStripControlHost h && h.Control.Tag is BaseEdit editor && !Equals(editor.EditValue, value)) editor.EditValue = value;
+                    if (v is ToolStripControlHost h)
+                    {
+                        if (h.Control.Tag is BaseEdit editor) { if (!Equals(editor.EditValue, value)) editor.EditValue = value; }
+                        else if (h.Control.Tag is TextBox box) box.Text = value?.ToString();
+                    }
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -222,12 +226,11 @@ namespace DevExpress.XtraBars
         {
             BaseEdit editor = Edit != null ? Edit.CreateEditor() : null;
             Control control = editor ?? (Control)new TextBox();
-            control.Width = EditWidth > 0 ? EditWidth : link.Width > 0 ? link.Width : 100;
             if (editor != null)
             {
                 editor.EditValue = editValue;
                 // A typed value is posted on Enter or when the editor is left; other editors post at once.
-                bool typed = editor is TextEdit && editor.GetType() == typeof(TextEdit);
+                bool typed = editor.InnerControl is TextBoxBase;
                 editor.EditValueChanged += (s, e) => { if (!typed) Post(editor); };
                 editor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Post(editor); };
                 editor.Leave += (s, e) => Post(editor);
@@ -240,20 +243,49 @@ namespace DevExpress.XtraBars
                 control.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) EditValue = control.Text; };
                 control.Leave += (s, e) => EditValue = control.Text;
             }
-            control.Tag = editor;
             control.Enter += (s, e) => ((BarEditItemLink)link).active = true;
             control.Leave += (s, e) => ((BarEditItemLink)link).active = false;
-            var host = new ToolStripControlHost(control) { AutoSize = false, Width = control.Width };
-            return host;
+            // The editor sits in a box, after its caption if it has one.
+            var box = new EditBox(control, Caption, EditWidth > 0 ? EditWidth : link.Width > 0 ? link.Width : 100);
+            return new ToolStripControlHost(box) { AutoSize = true };
+        }
+
+        /// <summary>A caption and an editor side by side, as wide as the caption plus the edit width.</summary>
+        class EditBox : Panel
+        {
+            readonly Label label;
+            readonly Control editor;
+            readonly int editWidth;
+
+            public EditBox(Control editor, string caption, int editWidth)
+            {
+                this.editor = editor;
+                this.editWidth = editWidth;
+                Tag = editor;
+                if (caption.Length > 0) { label = new Label { Text = caption, AutoSize = true }; Controls.Add(label); }
+                Controls.Add(editor);
+            }
+
+            int LabelWidth => label == null ? 0 : label.PreferredWidth + 4;
+
+            public override Size GetPreferredSize(Size proposedSize) => new Size(LabelWidth + editWidth, Math.Max(editor.Font.Height + 8, 22));
+
+            protected override void OnLayout(LayoutEventArgs e)
+            {
+                label?.SetBounds(0, (Height - label.PreferredHeight) / 2, label.PreferredWidth, label.PreferredHeight);
+                editor.SetBounds(LabelWidth, 0, Math.Max(Width - LabelWidth, 10), Height);
+            }
         }
 
         void Post(BaseEdit editor) => EditValue = editor.EditValue;
 
         internal override void UpdateView(ToolStripItem view)
         {
-            string text = view.Text;
-            base.UpdateView(view);
-            view.Text = text;
+            // The host's Text is the editor's text, so only state and place are copied here.
+            var link = view.Tag as BarItemLink;
+            view.Enabled = Enabled;
+            view.Available = IsShown && (link == null || link.Visible);
+            view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             view.ToolTipText = Caption;
         }
 
@@ -261,7 +293,7 @@ namespace DevExpress.XtraBars
         {
             // The shortcut of an editor item moves the focus into its editor.
             foreach (var v in views)
-                if (v is ToolStripControlHost h && v.Available) { h.Control.Focus(); break; }
+                if (v is ToolStripControlHost h && v.Available) { ((Control)h.Control.Tag).Focus(); break; }
             base.OnShortcut();
         }
     }
@@ -280,6 +312,6 @@ namespace DevExpress.XtraBars
             if (ActiveEditor is BaseEdit editor) Item.EditValue = editor.EditValue;
         }
 
-        public void ShowEditor() => (View as ToolStripControlHost)?.Control.Focus();
+        public void ShowEditor() => ((View as ToolStripControlHost)?.Control.Tag as Control)?.Focus();
     }
 }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
@@ -58,7 +57,7 @@ namespace DevExpress.XtraBars
         public new void Add(BarDockControl control) { base.Add(control); control.Manager = manager; }
     }
 
-    public class BarManager : Component, ISupportInitialize, IDXMenuManager
+    public class BarManager : Component, ISupportInitialize
     {
         Control form;
         int initCount;
@@ -192,7 +191,7 @@ namespace DevExpress.XtraBars
 
         internal ToolStrip CreateStrip()
         {
-            ToolStrip strip = this == Manager?.MainMenu ? new MenuStrip() : this == Manager?.StatusBar ? new StatusStrip() : new ToolStrip();
+            ToolStrip strip = this == Manager?.StatusBar ? new StatusStrip() : new ToolStrip();
             strip.GripStyle = ToolStripGripStyle.Hidden;
             strip.Text = Text;
             var place = strip is StatusStrip ? LinkPlace.Status : LinkPlace.Bar;

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
@@ -57,10 +56,10 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     [ToolboxItem(false)]
-    public class RibbonControl : Control, ISupportInitialize, IDXMenuManager
+    public class RibbonControl : Control, ISupportInitialize
     {
-        readonly ToolStrip tabs = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, Padding = new Padding(4, 2, 4, 0) };
-        readonly ToolStrip groups = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, ImageScalingSize = new Size(24, 24), Padding = new Padding(4, 2, 4, 2) };
+        readonly ToolStrip tabs = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow, Padding = new Padding(4, 2, 4, 0) };
+        readonly ToolStrip groups = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, LayoutStyle = ToolStripLayoutStyle.Flow, ImageScalingSize = new Size(24, 24), Padding = new Padding(4, 2, 4, 2) };
         RibbonPage selectedPage;
         RibbonStatusBar statusBar;
         int initCount;
@@ -198,6 +197,12 @@ namespace DevExpress.XtraBars.Ribbon
             LinkViews.Clear(tabs.Items);
             LinkViews.Clear(groups.Items);
             var selected = SelectedPage;
+            // The quick access toolbar comes first, before the page tabs.
+            if (QuickToolbarItemLinks.Count > 0)
+            {
+                LinkViews.Fill(tabs.Items, QuickToolbarItemLinks, LinkPlace.Bar);
+                tabs.Items.Add(new ToolStripSeparator());
+            }
             RibbonPageCategory category = null;
             foreach (var page in ShownPages())
             {
@@ -208,7 +213,7 @@ namespace DevExpress.XtraBars.Ribbon
                     tabs.Items.Add(new ToolStripLabel(category.Text + ":") { ForeColor = SystemColors.GrayText });
                 }
                 var p = page;
-                var tab = new ToolStripButton(page.Text ?? page.Name) { Checked = page == selected, Image = page.ImageOptions.Image, Tag = page };
+                var tab = new ToolStripButton(page.Text) { AutoSize = !string.IsNullOrEmpty(page.Text), Width = 40, Checked = page == selected, Image = page.ImageOptions.Image, Tag = page };
                 if (tab.Checked) tab.Font = new Font(tab.Font, FontStyle.Bold);
                 tab.Click += (s, e) => SelectedPage = p;
                 tabs.Items.Add(tab);
@@ -228,7 +233,8 @@ namespace DevExpress.XtraBars.Ribbon
 
         void FitHeight()
         {
-            Height = tabs.GetPreferredSize(Size.Empty).Height + (minimized ? 0 : Math.Max(groups.GetPreferredSize(Size.Empty).Height, 56));
+            var room = new Size(Math.Max(ClientSize.Width, 200), 0);
+            Height = tabs.GetPreferredSize(room).Height + (minimized ? 0 : Math.Max(groups.GetPreferredSize(room).Height, 56));
         }
 
         protected override void OnFontChanged(EventArgs e)
@@ -236,6 +242,14 @@ namespace DevExpress.XtraBars.Ribbon
             base.OnFontChanged(e);
             FitHeight();
         }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (Width != fittedWidth) { fittedWidth = Width; FitHeight(); }
+        }
+
+        int fittedWidth;
 
         void Strip_MouseUp(object sender, MouseEventArgs e)
         {
