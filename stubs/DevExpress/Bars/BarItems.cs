@@ -154,7 +154,7 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateView(BarItemLink link, LinkPlace place) => new ToolStripSeparator();
     }
 
-    /// <summary>An on/off switch.</summary>
+    /// <summary>An on/off switch, shown as a check button.</summary>
     public class BarToggleSwitchItem : BarItem
     {
         bool isChecked;
@@ -183,7 +183,6 @@ namespace DevExpress.XtraBars
         internal override void UpdateView(ToolStripItem view)
         {
             base.UpdateView(view);
-            view.Text = Caption + (isChecked ? " [вкл]" : " [выкл]");
             if (view is ToolStripButton b) b.Checked = isChecked;
             else if (view is ToolStripMenuItem m) m.Checked = isChecked;
         }
