@@ -10,7 +10,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraPrinting.Native;
 
 namespace DevExpress.XtraPrinting
@@ -38,12 +37,7 @@ namespace DevExpress.XtraPrinting
 
         public void CreateDocument() => PrintingSystem.Document.Rendered = Render();
 
-        public void ShowPreview() => Output.ShowPreview(PrintingSystem.GetDocument(), false);
         public void ShowPreviewDialog() => Output.ShowPreview(PrintingSystem.GetDocument(), true);
-        public void ShowRibbonPreview(UserLookAndFeel lookAndFeel) => ShowPreview();
-        public void ShowRibbonPreviewDialog(UserLookAndFeel lookAndFeel) => ShowPreviewDialog();
-        public void Print(string printerName) => Output.Print(PrintingSystem.GetDocument(), printerName, false);
-        public void PrintDlg() => Output.Print(PrintingSystem.GetDocument(), null, true);
 
         RenderedDocument Render()
         {

@@ -34,7 +34,6 @@ namespace DevExpress.XtraReports.UI
 
     public class Band : XRControl
     {
-        public Band() { Dpi = 100f; }
         public PageBreak PageBreak { get; set; }
         public bool Expanded { get; set; } = true;
         public int Height { get => (int)Math.Round(HeightF); set => HeightF = value; }
