@@ -87,7 +87,8 @@ namespace DevExpress.XtraPrinting.Native
                     }
                     else if (items.Any(x => x.Length > 0))
                     {
-                        var line = string.Join(row.Any(x => x.Cell) ? " | " : "  ", items.Select(x => x.Replace("\r\n", " ").Replace('\n', ' ')));
+                        var cells = row.Any(x => x.Cell);
+                        var line = string.Join(cells ? " | " : "  ", items.Where(x => cells || x.Length > 0).Select(x => x.Replace("\r\n", " ").Replace('\n', ' ')));
                         sb.AppendLine(line.TrimEnd());
                     }
                 }
@@ -488,7 +489,19 @@ namespace DevExpress.XtraPrinting.Native
                 streams.Add(latin.GetString(data));
             }
 
+            // Byte codes to characters: the fonts' encoding differences (uniXXXX and the afii names of Cyrillic), then their ToUnicode maps.
             var map = new Dictionary<int, string>();
+            foreach (Match d in Regex.Matches(raw, @"/Differences\s*\[(?<d>[^\]]*)\]"))
+            {
+                var code = 0;
+                foreach (Match t in Regex.Matches(d.Groups["d"].Value, @"(?<n>\d+)|/(?<g>[^\s/\[\]]+)"))
+                {
+                    if (t.Groups["n"].Success) { code = int.Parse(t.Groups["n"].Value); continue; }
+                    var c = GlyphChar(t.Groups["g"].Value);
+                    if (c != null) map[code] = c;
+                    code++;
+                }
+            }
             foreach (var s in streams.Where(x => x.Contains("beginbfchar")))
             {
                 foreach (Match m in Regex.Matches(s, @"<([0-9A-Fa-f]{2})>\s*<([0-9A-Fa-f]{4,})>"))
@@ -505,13 +518,15 @@ namespace DevExpress.XtraPrinting.Native
             foreach (var s in streams.Where(x => x.Contains("BT") && !x.Contains("beginbfchar")))
             {
                 var line = new StringBuilder();
-                double y = 0, lineY = double.NaN;
-                foreach (Match m in Regex.Matches(s, @"\((?<s>(?:\\.|[^\\)])*)\)\s*(?:Tj|')|\[(?<a>[^\]]*)\]\s*TJ|<(?<h>[0-9A-Fa-f\s]*)>\s*Tj|(?<bt>\bBT\b)|-?[\d.]+\s+(?<dy>-?[\d.]+)\s+T[dD]|(?<f>-?[\d.]+)\s+Tm|(?<star>T\*)"))
+                double y = 0, lineY = double.NaN, leading = 10;
+                foreach (Match m in Regex.Matches(s, @"\((?<s>(?:\\.|[^\\)])*)\)\s*(?:Tj|(?<q>'))|\[(?<a>[^\]]*)\]\s*TJ|<(?<h>[0-9A-Fa-f\s]*)>\s*Tj|(?<bt>\bBT\b)|-?[\d.]+\s+(?<dy>-?[\d.]+)\s+T[dD]|(?<f>-?[\d.]+)\s+Tm|(?<tl>-?[\d.]+)\s+TL|(?<star>T\*)"))
                 {
                     if (m.Groups["bt"].Success) { y = 0; continue; }
                     if (m.Groups["dy"].Success) { y += double.Parse(m.Groups["dy"].Value, CultureInfo.InvariantCulture); continue; }
                     if (m.Groups["f"].Success) { y = double.Parse(m.Groups["f"].Value, CultureInfo.InvariantCulture); continue; }
-                    if (m.Groups["star"].Success) { y -= 10; continue; }
+                    if (m.Groups["tl"].Success) { leading = double.Parse(m.Groups["tl"].Value, CultureInfo.InvariantCulture); continue; }
+                    if (m.Groups["star"].Success || m.Groups["q"].Success) y -= leading;
+                    if (m.Groups["star"].Success) continue;
                     string shown;
                     if (m.Groups["s"].Success) shown = Decode(Unescape(m.Groups["s"].Value), map);
                     else if (m.Groups["h"].Success) shown = Decode(Hex(m.Groups["h"].Value), map);
@@ -525,6 +540,27 @@ namespace DevExpress.XtraPrinting.Native
                 if (line.Length > 0) text.AppendLine(line.ToString());
             }
             return text.ToString();
+        }
+
+        /// <summary>The character a glyph name stands for: uniXXXX, the afii names of the Cyrillic letters and №, one-letter names.</summary>
+        static string GlyphChar(string name)
+        {
+            if (name.StartsWith("uni") && name.Length == 7 && int.TryParse(name.Substring(3), NumberStyles.HexNumber, null, out var u)) return ((char)u).ToString();
+            if (name.Length == 1) return name;
+            if (name == "space") return " ";
+            if (!name.StartsWith("afii") || !int.TryParse(name.Substring(4), out var n)) return null;
+            int c;
+            if (n == 10023) c = 0x401;
+            else if (n == 10071) c = 0x451;
+            else if (n >= 10017 && n <= 10049) c = 0x410 + n - 10017 - (n > 10023 ? 1 : 0);
+            else if (n >= 10065 && n <= 10097) c = 0x430 + n - 10065 - (n > 10071 ? 1 : 0);
+            else if (n == 10062) c = 0x40E;
+            else if (n == 10110) c = 0x45E;
+            else if (n == 10055) c = 0x406;
+            else if (n == 10103) c = 0x456;
+            else if (n == 61352) c = 0x2116;
+            else return null;
+            return ((char)c).ToString();
         }
 
         static string Decode(List<int> bytes, Dictionary<int, string> map)
