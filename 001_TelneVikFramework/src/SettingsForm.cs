@@ -18,6 +18,7 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Settings = TelneVik.Data.Settings;
 
 namespace TelneVik.Framework
 {

@@ -3,6 +3,7 @@ using TelneVik.Data.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Customer = TelneVik.Data.Models.Customer;
 
 namespace TelneVik.Report
 {

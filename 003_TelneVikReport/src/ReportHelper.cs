@@ -12,6 +12,7 @@ using TelneVik.Framework.Configuration;
 using TelneVik.Framework.DataBase;
 using TelneVik.Report.Classes;
 using TelneVik.Report.Reports;
+using User = TelneVik.Data.User;
 
 namespace TelneVik.Report
 {

@@ -36,6 +36,7 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Ribbon.Gallery;
 using DevExpress.XtraGrid.Demos;
+using Batch = TelneVik.Data.Models.Batch;
 
 namespace TelneVik.Tradepoint
 {

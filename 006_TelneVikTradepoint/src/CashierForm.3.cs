@@ -18,7 +18,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UI;
 using TelneVik.Data;
-using TelneVik.Data.Client;
 using TelneVik.Data.Models;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;

@@ -29,6 +29,8 @@ using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
 using TelneVik.Framework.Controls;
 using Batch = TelneVik.Data.Models.Batch;
+using Cheque = TelneVik.Data.Cheque;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint
 {

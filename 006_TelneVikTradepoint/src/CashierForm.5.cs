@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using TelneVik.Data;
-using TelneVik.Data.DataSources;
 using TelneVik.Data.Managers;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
@@ -20,6 +19,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
+using Settings = TelneVik.Data.Settings;
 
 namespace TelneVik.Tradepoint
 {

@@ -20,6 +20,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint
 {

@@ -27,6 +27,10 @@ using TelneVik.Framework.Utils;
 
 using System.Linq.Expressions;
 using Dapper;
+using Batch = TelneVik.Data.Models.Batch;
+using Cheque = TelneVik.Data.Cheque;
+using ChequePayment = TelneVik.Data.ChequePayment;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint
 {

@@ -42,6 +42,8 @@ using TelneVik.Reports.ReportsView;
 using TelneVik.Report.Reports;
 using System.Data;
 using Dapper;
+using Batch = TelneVik.Data.Models.Batch;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint
 {

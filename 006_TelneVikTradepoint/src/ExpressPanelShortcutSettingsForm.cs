@@ -7,6 +7,7 @@ using System.Drawing;
 using TelneVik.Framework.Utils;
 using System.IO;
 using Shortcut = TelneVik.Data.Shortcut;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint
 {

@@ -13,6 +13,8 @@ using TelneVik.Framework.Configuration;
 using Cheque = TelneVik.Data.Models.Cheque;
 using ChequePayment = TelneVik.Data.Models.ChequePayment;
 using Currency = TelneVik.Tradepoint.Queries.ActiveCurrencies.Currency;
+using Settings = TelneVik.Data.Settings;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint
 {

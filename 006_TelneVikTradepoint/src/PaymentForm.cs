@@ -18,6 +18,10 @@ using Currency = TelneVik.Tradepoint.Queries.ActiveCurrencies.Currency;
 using DiscountType = TelneVik.Data.Models.DiscountType;
 using ChequePayment = TelneVik.Data.ChequePayment;
 using System.Data;
+using Cheque = TelneVik.Data.Cheque;
+using Customer = TelneVik.Data.Customer;
+using Settings = TelneVik.Data.Settings;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint
 {

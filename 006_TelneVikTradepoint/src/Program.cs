@@ -13,6 +13,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
+using User = TelneVik.Data.Models.User;
 
 namespace TelneVik.Tradepoint
 {

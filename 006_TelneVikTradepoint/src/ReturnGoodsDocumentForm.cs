@@ -20,6 +20,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using System.Collections;
+using Batch = TelneVik.Data.Batch;
+using ChequePayment = TelneVik.Data.ChequePayment;
 
 namespace TelneVik.Tradepoint
 {

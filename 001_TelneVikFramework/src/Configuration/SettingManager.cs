@@ -22,6 +22,7 @@ using System.Linq.Expressions;
 
 namespace TelneVik.Framework.Configuration
 {
+    using Setting = TelneVik.Data.Setting;
     public class SettingManager
     {
         public enum DBProviderType

@@ -23,6 +23,7 @@ namespace TelneVik.Framework.Controls
     using System.Linq.Expressions;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using Session = TelneVik.Framework.Session;
 
     public class RemainsOnline: XtraForm
     {

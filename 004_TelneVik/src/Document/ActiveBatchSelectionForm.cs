@@ -12,6 +12,7 @@ using TelneVik.Framework.QueryProcesses;
 using TelneVik.Data.Models;
 using TelneVik.Data;
 using Batch = TelneVik.Data.Models.Batch;
+using Session = TelneVik.Framework.Session;
 
 // ReSharper disable once CheckNamespace
 namespace TelneVik.Document

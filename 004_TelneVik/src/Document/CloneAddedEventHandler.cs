@@ -1,6 +1,5 @@
 using System.Transactions;
 using TelneVik.Data;
-using TelneVik.Data.LINQ;
 using TelneVik.Tasnif;
 
 namespace TelneVik.Document

@@ -28,6 +28,7 @@ using TelneVik.BackOffice.Managers;
 using TelneVik.Document.ReportForms;
 using TelneVik.Report;
 using TelneVik.BackOffice.SingleObjectAddEditForms;
+using Payment = TelneVik.Data.Payment;
 
 namespace TelneVik.Document
 {

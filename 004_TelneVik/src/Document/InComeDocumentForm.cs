@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TelneVik.Data;
 using TelneVik.Framework;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Document
 {

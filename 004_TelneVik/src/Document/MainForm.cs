@@ -7,7 +7,6 @@ using DevExpress.XtraBars.Docking;
 using TelneVik.Data.Managers;
 using TelneVik.BackOffice.Views;
 using TelneVik.Framework;
-using TelneVik.Data.ReportModels;
 using TelneVik.Data.Models;
 using TelneVik.Framework.Configuration;
 using TelneVik.BackOffice.Components;
@@ -15,6 +14,7 @@ using TelneVik.Data;
 using TelneVik.Document.Views;
 using TelneVik.Report;
 using TelneVik.BackOffice.Workers;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Document {
 	public partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm {

@@ -19,6 +19,8 @@ using TelneVik.Framework.Configuration;
 using TelneVik.Framework.Controls;
 using TelneVik.Report.Reports.Documents;
 using DevExpress.XtraGrid.Views.BandedGrid;
+using Payment = TelneVik.Data.Payment;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Document
 {

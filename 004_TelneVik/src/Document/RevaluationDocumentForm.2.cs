@@ -20,9 +20,9 @@ using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Views.Base;
 using TelneVik.Framework;
 using TelneVik.Framework.DataBase;
-using TelneVik.Data.Repository;
 using TelneVik.Framework.Controls;
 using TelneVik.Framework.Classes;
+using Batch = TelneVik.Data.Batch;
 
 namespace TelneVik.Document
 {

@@ -21,6 +21,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System.Drawing;
 using TelneVik.Framework.Configuration;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Document
 {

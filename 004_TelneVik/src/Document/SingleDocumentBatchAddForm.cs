@@ -24,6 +24,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Product = TelneVik.Tasnif.Product;
 using Task = System.Threading.Tasks.Task;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Document
 {

@@ -12,6 +12,7 @@ using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
 using TelneVik.Framework.Notifications;
 using TelneVik.Report;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint.InstallmentPlans
 {

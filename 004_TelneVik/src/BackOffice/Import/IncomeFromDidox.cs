@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DidoxDocument = TelneVik.DocFlow.Didox.GetDocuments.Document;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.BackOffice.Import
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using TelneVik.Data;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.BackOffice.Moves
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using TelneVik.Data;
 using TelneVik.Data.Models;
-using TelneVik.Data.DataAccesObject;
 using TelneVik.Reports;
 
 namespace TelneVik.BackOffice.ReportForms

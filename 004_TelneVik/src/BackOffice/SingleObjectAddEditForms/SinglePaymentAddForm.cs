@@ -11,6 +11,8 @@ using TelneVik.BackOffice.Queries;
 using System.Transactions;
 using TelneVik.Data.Managers;
 using TelneVik.Data.Models;
+using Payment = TelneVik.Data.Payment;
+using Session = TelneVik.Framework.Session;
 
 
 namespace TelneVik.BackOffice.SingleObjectAddEditForms

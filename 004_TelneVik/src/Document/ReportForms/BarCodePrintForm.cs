@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
 using TelneVik.Report;
+using Session = TelneVik.Framework.Session;
 
 namespace TelneVik.Document.ReportForms
 {

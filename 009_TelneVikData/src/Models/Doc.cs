@@ -1,0 +1,26 @@
+using System;
+
+namespace TelneVik.Data.Models
+{
+    /// <summary>
+    /// A document in the document lists.
+    /// </summary>
+    public class Doc
+    {
+        public int ID { get; set; }
+        public string Number { get; set; }
+        public DateTime? Date { get; set; }
+        public int? SupplierID { get; set; }
+        public string SupplierName { get; set; }
+        public string SettlementCurrency { get; set; }
+        public decimal? BaseCurrencyPrice { get; set; }
+        public decimal? BasePrice { get; set; }
+        public decimal? SellPrice { get; set; }
+        /// <summary>For a revaluation: the sum at the prices before it.</summary>
+        public decimal? Tag { get; set; }
+        public decimal? raznitsaPereotsenki => SellPrice - Tag;
+        public DateTime? ActivationDate { get; set; }
+        public string Notes { get; set; }
+        public bool Synced { get; set; }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+
+namespace TelneVik.Data.Models
+{
+    /// <summary>
+    /// A line of a document (income, revaluation, return…). Prices are per single piece and the
+    /// quantity is in pieces, so a sum is price × quantity.
+    /// </summary>
+    public class DocBatch
+    {
+        public int ID { get; set; }
+        public int? ParentID { get; set; }
+        public int ChequeBasketID { get; set; }
+        public int? ProductID { get; set; }
+        public int? ProductCode { get; set; }
+        public int? PLU { get; set; }
+        public string ProductName { get; set; }
+        public string ProductGroupName { get; set; }
+        public string Modification { get; set; }
+        public int? UnitID { get; set; }
+        public string UnitName { get; set; }
+        public string PieceUnitName { get; set; }
+        public int PieceValue { get; set; }
+        public int? CountryID { get; set; }
+        public string CountryName { get; set; }
+        public int? FactoryID { get; set; }
+        public string FactoryName { get; set; }
+        public string SupplierName { get; set; }
+        public decimal? Quantity { get; set; }
+        public decimal? Quantity2 { get; set; }
+        public decimal? BatchQuantity { get; set; }
+        public decimal FactoryPrice { get; set; }
+        public decimal? BaseCurrencyPrice { get; set; }
+        public decimal? BasePrice { get; set; }
+        public decimal? CurrentPrice { get; set; }
+        public decimal? SellPrice { get; set; }
+        public decimal? CurrentWholeSellPrice { get; set; }
+        public decimal? WholeSellPrice { get; set; }
+        public decimal? Weight { get; set; }
+        public decimal? Volume { get; set; }
+        public string Barcode { get; set; }
+        public string CertificateNumber { get; set; }
+        public string CertificateSeries { get; set; }
+        public DateTime? CerttificateDate { get; set; }
+        public DateTime? ExpireDate { get; set; }
+        public DateTime? ActivationDate { get; set; }
+        public DateTime? ParentActivationDate { get; set; }
+        public bool IsActive { get; set; }
+        public bool IsImport { get; set; }
+        public string Notes { get; set; }
+
+        public decimal? BaseCurrencySum => BaseCurrencyPrice * Quantity;
+        public decimal? BaseSum => BasePrice * Quantity;
+        public decimal? CurrentSum => CurrentPrice * Quantity;
+        public decimal? SellSum => SellPrice * Quantity;
+        public decimal? WeightSum => Weight * Quantity;
+        public decimal? VolumeSum => Volume * Quantity;
+        /// <summary>Mark-up over the buy price in percent: bought 100, sold 125 gives 25.</summary>
+        public decimal? ExtraCharge => BasePrice > 0 ? (SellPrice - BasePrice) * 100 / BasePrice : null;
+        public decimal? ExtraChargeByCurrent => CurrentPrice > 0 ? (SellPrice - CurrentPrice) * 100 / CurrentPrice : null;
+    }
+}
