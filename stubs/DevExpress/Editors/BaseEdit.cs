@@ -191,7 +191,19 @@ namespace DevExpress.XtraEditors
             editValue = value;
             if (fromUser) { IsModified = true; Modified?.Invoke(this, EventArgs.Empty); properties.RaiseModified(this, EventArgs.Empty); }
             if (!fromUser) UpdateInnerFromValue();
+            CheckTextChanged();
             OnEditValueChanged();
+        }
+
+        string lastText = "";
+
+        /// <summary>Raises TextChanged when the shown text differs from the last one reported.</summary>
+        protected void CheckTextChanged()
+        {
+            string text = Text ?? "";
+            if (text == lastText) return;
+            lastText = text;
+            OnTextChanged(EventArgs.Empty);
         }
 
         protected virtual void OnEditValueChanging(ChangingEventArgs e)
@@ -229,6 +241,15 @@ namespace DevExpress.XtraEditors
 
         protected virtual void UpdateInnerIfDifferent() { }
         protected bool Updating => updating;
+
+        /// <summary>Runs a change of the hosted control that is not user input.</summary>
+        protected void WithoutUserInput(Action action)
+        {
+            bool was = updating;
+            updating = true;
+            try { action(); }
+            finally { updating = was; }
+        }
 
         /// <summary>Forwards what the user does in the hosted control to this editor's own events.</summary>
         protected void HookInner(Control c)
@@ -308,7 +329,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var box = new TextBox();
-            box.TextChanged += (s, e) => { OnInnerTextChanged(); OnTextChanged(e); };
+            box.TextChanged += (s, e) => { OnInnerTextChanged(); CheckTextChanged(); };
             return box;
         }
 
@@ -488,16 +509,14 @@ namespace DevExpress.XtraEditors
             foreach (var b in Properties.Buttons)
             {
                 if (!ShowsButton(b)) continue;
-                var button = new Button
+                var button = new EditorButtonControl(b)
                 {
-                    Text = b.Image == null ? b.DisplayText : "",
                     Image = b.Image,
                     Enabled = b.Enabled && !(Properties.ReadOnly && b.Kind != ButtonPredefines.Glyph && b.Kind != ButtonPredefines.Ellipsis),
-                    Width = b.Width > 0 ? b.Width : Math.Max(18, TextRenderer.MeasureText(b.DisplayText, Font).Width + 8),
+                    Width = b.Width > 0 ? b.Width : string.IsNullOrEmpty(b.Caption) ? 20 : TextRenderer.MeasureText(b.Caption, Font).Width + 10,
                     Dock = hideText && Properties.Buttons.VisibleCount == 1 ? DockStyle.Fill : b.IsLeft ? DockStyle.Left : DockStyle.Right,
                     TabStop = false,
                     Tag = b,
-                    FlatStyle = FlatStyle.System,
                     Padding = Padding.Empty,
                     Margin = Padding.Empty,
                 };
@@ -535,6 +554,44 @@ namespace DevExpress.XtraEditors
                     OnButtonPressed(b); PerformClick(b); e.Handled = true; return;
                 }
             base.ProcessEditorKey(e);
+        }
+    }
+
+    /// <summary>The WinForms button of an EditorButton: its caption or image, else a small glyph for its kind.</summary>
+    class EditorButtonControl : Button
+    {
+        readonly EditorButton button;
+        public EditorButtonControl(EditorButton button) { this.button = button; Text = button.Image == null ? button.Caption : ""; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (button.Image != null || !string.IsNullOrEmpty(button.Caption)) return;
+            var g = e.Graphics;
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            int cx = Width / 2, cy = Height / 2, r = Math.Max(2, Math.Min(Width, Height) / 4);
+            var color = Enabled ? ForeColor : SystemColors.GrayText;
+            using (var pen = new Pen(color, 1.6f))
+            using (var brush = new SolidBrush(color))
+                switch (button.Kind)
+                {
+                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown:
+                        g.FillPolygon(brush, new[] { new Point(cx - r, cy - r / 2), new Point(cx + r, cy - r / 2), new Point(cx, cy + r / 2 + 1) }); break;
+                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp:
+                        g.FillPolygon(brush, new[] { new Point(cx - r, cy + r / 2), new Point(cx + r, cy + r / 2), new Point(cx, cy - r / 2 - 1) }); break;
+                    case ButtonPredefines.Left: case ButtonPredefines.SpinLeft:
+                        g.FillPolygon(brush, new[] { new Point(cx + r / 2, cy - r), new Point(cx + r / 2, cy + r), new Point(cx - r / 2 - 1, cy) }); break;
+                    case ButtonPredefines.Right: case ButtonPredefines.SpinRight:
+                        g.FillPolygon(brush, new[] { new Point(cx - r / 2, cy - r), new Point(cx - r / 2, cy + r), new Point(cx + r / 2 + 1, cy) }); break;
+                    case ButtonPredefines.Plus: g.DrawLine(pen, cx - r, cy, cx + r, cy); g.DrawLine(pen, cx, cy - r, cx, cy + r); break;
+                    case ButtonPredefines.Minus: g.DrawLine(pen, cx - r, cy, cx + r, cy); break;
+                    case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear:
+                        g.DrawLine(pen, cx - r, cy - r, cx + r, cy + r); g.DrawLine(pen, cx - r, cy + r, cx + r, cy - r); break;
+                    case ButtonPredefines.OK: g.DrawLines(pen, new[] { new Point(cx - r, cy), new Point(cx - r / 3, cy + r * 2 / 3), new Point(cx + r, cy - r * 2 / 3) }); break;
+                    case ButtonPredefines.Search: g.DrawEllipse(pen, cx - r, cy - r, r * 3 / 2, r * 3 / 2); g.DrawLine(pen, cx + r / 3, cy + r / 3, cx + r, cy + r); break;
+                    case ButtonPredefines.Glyph: break;
+                    default: for (int i = -1; i <= 1; i++) g.FillEllipse(brush, cx + i * (r + 1) - 1, cy - 1, 3, 3); break;
+                }
         }
     }
 

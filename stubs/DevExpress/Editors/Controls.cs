@@ -125,31 +125,6 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButtonCollection Collection { get; internal set; }
         public int Index => Collection == null ? -1 : Collection.IndexOf(this);
 
-        /// <summary>The text this stand-in shows on the button for its kind.</summary>
-        public string DisplayText
-        {
-            get
-            {
-                if (!string.IsNullOrEmpty(Caption)) return Caption;
-                switch (Kind)
-                {
-                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown: return "▾";
-                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "▴";
-                    case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "◂";
-                    case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return "▸";
-                    case ButtonPredefines.Ellipsis: return "…";
-                    case ButtonPredefines.Plus: return "+";
-                    case ButtonPredefines.Minus: return "−";
-                    case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "×";
-                    case ButtonPredefines.OK: return "✓";
-                    case ButtonPredefines.Search: return "?";
-                    case ButtonPredefines.Undo: return "↶";
-                    case ButtonPredefines.Redo: return "↷";
-                    default: return "";
-                }
-            }
-        }
-
         void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
     }
 

@@ -57,15 +57,20 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var combo = new ComboBox { IntegralHeight = false };
-            combo.TextChanged += (s, e) => { OnInnerTextChanged(); OnTextChanged(e); };
-            combo.SelectedIndexChanged += (s, e) =>
-            {
-                if (!Updating && combo.SelectedIndex >= 0) OnInnerValueChanged(combo.SelectedItem);
-                OnSelectedIndexChanged();
-            };
+            combo.TextChanged += (s, e) => { OnInnerTextChanged(); CheckTextChanged(); };
+            combo.SelectedIndexChanged += (s, e) => { if (!Updating && combo.SelectedIndex >= 0) OnInnerValueChanged(combo.SelectedItem); };
             combo.DropDown += (s, e) => OnInnerDropDown(true);
             combo.DropDownClosed += (s, e) => OnInnerDropDown(false);
             return combo;
+        }
+
+        int lastIndex = -1;
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            int index = SelectedIndex;
+            if (index != lastIndex) { lastIndex = index; OnSelectedIndexChanged(); }
         }
 
         protected virtual void OnSelectedIndexChanged()
@@ -86,19 +91,15 @@ namespace DevExpress.XtraEditors
         protected override void OnPropertiesChanged()
         {
             if (!(inner is ComboBox combo)) { base.OnPropertiesChanged(); return; }
-            combo.BeginUpdate();
             var items = new object[Properties.Items.Count];
             Properties.Items.CopyTo(items, 0);
             if (Properties.Sorted) Array.Sort(items, (a, b) => string.Compare(Convert.ToString(a), Convert.ToString(b), StringComparison.CurrentCulture));
-            if (!SameItems(combo, items))
-            {
-                bool was = Updating;
-                combo.Items.Clear();
-                combo.Items.AddRange(items);
-            }
-            combo.EndUpdate();
             var style = Properties.TextEditStyle == TextEditStyles.Standard && !Properties.ReadOnly ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            if (combo.DropDownStyle != style) combo.DropDownStyle = style;
+            WithoutUserInput(() =>
+            {
+                if (!SameItems(combo, items)) { combo.BeginUpdate(); combo.Items.Clear(); combo.Items.AddRange(items); combo.EndUpdate(); }
+                if (combo.DropDownStyle != style) combo.DropDownStyle = style;
+            });
             combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
             combo.Enabled = !Properties.ReadOnly;
             base.OnPropertiesChanged();
@@ -215,12 +216,24 @@ namespace DevExpress.XtraEditors
         void UpdateSwitchText() { if (inner is CheckBox box && Properties.ShowText) box.Text = (Checked ? Properties.OnText : Properties.OffText) + (string.IsNullOrEmpty(Properties.Caption) ? "" : "  " + Properties.Caption); }
     }
 
+    /// <summary>A NumericUpDown that, without a display format, shows as many decimals as the value has.</summary>
+    class NumericBox : NumericUpDown
+    {
+        public bool AutoDecimals = true;
+        protected override void UpdateEditText()
+        {
+            if (!AutoDecimals) { base.UpdateEditText(); return; }
+            ChangingText = true;
+            Text = Value.ToString("0.##########", CultureInfo.CurrentCulture);
+        }
+    }
+
     /// <summary>Shared behaviour of the editors on a NumericUpDown: EditValue is a decimal (null when empty).</summary>
     static class NumericInner
     {
         public static NumericUpDown Create(BaseEdit owner, Action<object> changed)
         {
-            var box = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 2, ThousandsSeparator = false };
+            var box = new NumericBox { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 10, ThousandsSeparator = false };
             box.ValueChanged += (s, e) => changed(box.Value);
             box.TextChanged += (s, e) =>
             {
@@ -238,14 +251,22 @@ namespace DevExpress.XtraEditors
             try { d = Convert.ToDecimal(value, CultureInfo.CurrentCulture); } catch (Exception) { return; }
             if (d < box.Minimum) d = box.Minimum; if (d > box.Maximum) d = box.Maximum;
             box.Value = d;
-            box.Text = d.ToString("F" + box.DecimalPlaces, CultureInfo.CurrentCulture);
+            box.Text = ((NumericBox)box).AutoDecimals ? d.ToString("0.##########", CultureInfo.CurrentCulture) : d.ToString("F" + box.DecimalPlaces, CultureInfo.CurrentCulture);
         }
 
-        public static int DecimalPlaces(RepositoryItemTextEdit p, bool isFloat)
+        /// <summary>Sets the decimals from the edit or display format (or the mask); without one they follow the value.</summary>
+        public static void SetDecimals(NumericUpDown box, RepositoryItemTextEdit p, bool isFloat, int max = 10)
+        {
+            int n = DecimalPlaces(p, isFloat);
+            ((NumericBox)box).AutoDecimals = n < 0;
+            box.DecimalPlaces = Math.Min(max, n < 0 ? 10 : n);
+        }
+
+        static int DecimalPlaces(RepositoryItemTextEdit p, bool isFloat)
         {
             if (!isFloat) return 0;
             string f = !p.EditFormat.IsEmpty ? p.EditFormat.FormatString : !p.DisplayFormat.IsEmpty ? p.DisplayFormat.FormatString : p.Mask.EditMask;
-            if (string.IsNullOrEmpty(f)) return 2;
+            if (string.IsNullOrEmpty(f)) return -1;
             f = f.Replace("{0:", "").Replace("}", "");
             if (f.Length >= 1 && "nNfFcCpP".IndexOf(f[0]) >= 0) return f.Length > 1 && int.TryParse(f.Substring(1), out int n) ? n : 2;
             int dot = f.IndexOf('.');
@@ -279,7 +300,7 @@ namespace DevExpress.XtraEditors
                 box.Minimum = limited ? p.MinValue : decimal.MinValue;
                 box.Maximum = limited ? Math.Max(p.MinValue, p.MaxValue) : decimal.MaxValue;
                 box.Increment = p.Increment;
-                box.DecimalPlaces = NumericInner.DecimalPlaces(p, p.IsFloatValue);
+                NumericInner.SetDecimals(box, p, p.IsFloatValue);
                 box.ReadOnly = p.ReadOnly;
                 box.InterceptArrowKeys = !p.ReadOnly;
             }
@@ -332,7 +353,7 @@ namespace DevExpress.XtraEditors
                 bool limited = p.MinValue != 0 || p.MaxValue != 0;
                 box.Minimum = limited ? p.MinValue : decimal.MinValue;
                 box.Maximum = limited ? Math.Max(p.MinValue, p.MaxValue) : decimal.MaxValue;
-                box.DecimalPlaces = Math.Min(NumericInner.DecimalPlaces(p, true), Math.Max(0, p.Precision));
+                NumericInner.SetDecimals(box, p, true, Math.Max(0, p.Precision));
                 box.ReadOnly = p.ReadOnly;
             }
             base.OnPropertiesChanged();

@@ -321,6 +321,7 @@ namespace DevExpress.XtraEditors.Repository
         public Image PictureGrayed { get; set; }
         public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
         public BorderStyles BorderStyleFocused { get; set; }
+        public bool AutoWidth { get; set; }
         protected override BaseEdit CreateEditorInstance() => new CheckEdit();
 
         /// <summary>The check state a value stands for.</summary>
