@@ -267,9 +267,14 @@ final class TSql {
                                 if (kind.equals("INSERT") && !body) { body = true; split = false; }
                                 else split = true;
                                 break;
-                            case "DROP": case "ALTER":
-                                split = !kind.equals("ALTER");
+                            case "DROP": case "ALTER": {
+                                // ALTER TABLE t ALTER COLUMN … / DROP COLUMN|CONSTRAINT … stay in the statement
+                                String next = at(i + 1).up();
+                                split = !kind.equals("ALTER") || (u.equals("ALTER") ? !next.equals("COLUMN")
+                                        : next.equals("TABLE") || next.equals("VIEW") || next.equals("PROCEDURE") || next.equals("FUNCTION")
+                                        || next.equals("DATABASE") || next.equals("TRIGGER") || next.equals("SCHEMA") || next.equals("INDEX") && !at(i + 2).is("ON"));
                                 break;
+                            }
                             case "IF":
                                 split = !(kind.equals("DROP") || kind.equals("CREATE") || kind.equals("ALTER"));
                                 break;
@@ -483,9 +488,9 @@ final class TSql {
                     out.append(")");
                     return c + 1;
                 }
-                case "SUM":
+                case "SUM": case "AVG":
                     if (at(c + 1).is("OVER") || at(j + 2).is("DISTINCT") || at(j - 1).sym(".")) break;
-                    word(x, "TDS_SUM");
+                    word(x, "TDS_" + u);
                     emit(j + 1, c + 1);
                     return c + 1;
                 case "GETDATE": word(x, "TDS_GETDATE()"); return c + 1;

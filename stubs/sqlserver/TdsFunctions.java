@@ -44,6 +44,30 @@ public final class TdsFunctions {
         public Object getResult() { return sum; }
     }
 
+    /** AVG typed as SQL Server types it: an int average of int arguments, decimal scale at least 6. */
+    public static final class Avg implements AggregateFunction {
+        final Sum sum = new Sum();
+        long count;
+
+        public int getType(int[] in) { return sum.getType(in); }
+
+        public void add(Object v) throws SQLException {
+            if (v == null) return;
+            if (v instanceof Integer || v instanceof Short || v instanceof Byte) v = ((Number) v).longValue();
+            sum.add(v);
+            count++;
+        }
+
+        public Object getResult() {
+            Object s = sum.sum;
+            if (s == null) return null;
+            if (s instanceof Long) return (int) ((Long) s / count);
+            if (s instanceof Double) return (Double) s / count;
+            BigDecimal d = (BigDecimal) s;
+            return d.divide(BigDecimal.valueOf(count), Math.max(6, d.scale()), java.math.RoundingMode.HALF_UP);
+        }
+    }
+
     /** GETDATE(): datetime keeps 1/300 s, so stored values read back equal. */
     public static LocalDateTime getdate() {
         LocalDateTime now = LocalDateTime.now();

@@ -16,7 +16,7 @@ public final class TdsServer {
     static File dataDir;
     static boolean log;
     static final String OPTIONS = ";MODE=MSSQLServer;DATABASE_TO_UPPER=FALSE;CASE_INSENSITIVE_IDENTIFIERS=TRUE"
-            + ";IGNORECASE=TRUE;DB_CLOSE_DELAY=-1;TRACE_LEVEL_FILE=0;NON_KEYWORDS=VALUE,KEY,YEAR,MONTH,DAY,HOUR,MINUTE,SECOND,ROWNUM,MINUS,QUALIFY,REGEXP,LIMIT,INTERVAL";
+            + ";IGNORECASE=TRUE;DB_CLOSE_DELAY=-1;TRACE_LEVEL_FILE=0;LOCK_TIMEOUT=30000;NON_KEYWORDS=VALUE,KEY,YEAR,MONTH,DAY,HOUR,MINUTE,SECOND,ROWNUM,MINUS,QUALIFY,REGEXP,LIMIT,INTERVAL";
     static final Set<String> prepared = ConcurrentHashMap.newKeySet();
     static final byte[] COLLATION = {0x09, 0x04, (byte) 0xD0, 0x00, 0x34};
     static final LocalDate BASE1900 = LocalDate.of(1900, 1, 1), BASE1 = LocalDate.of(1, 1, 1);
@@ -83,6 +83,7 @@ public final class TdsServer {
                 for (String[] a : TdsFunctions.ALIASES)
                     s.execute("CREATE ALIAS IF NOT EXISTS dbo." + a[0] + " FOR \"TdsFunctions." + a[1] + "\"");
                 s.execute("CREATE AGGREGATE IF NOT EXISTS dbo.TDS_SUM FOR \"TdsFunctions$Sum\"");
+                s.execute("CREATE AGGREGATE IF NOT EXISTS dbo.TDS_AVG FOR \"TdsFunctions$Avg\"");
             }
             s.execute("SET SCHEMA dbo");
         }
