@@ -55,8 +55,9 @@ namespace TelneVik.Tests.Infrastructure
                 if (_process.HasExited || DateTime.Now > deadline)
                     throw new InvalidOperationException("stubs/sqlserver did not start");
 
-            // The catalog comes from the data layer's own mapping, as the connection wizard's "add database" does:
-            // new TelneVik.Data.dboDataContext(ConnectionString).CreateDatabase() (added with TelneVik.Data).
+            // The catalog comes from the data layer's own mapping, as the connection wizard's "add database" does.
+            using (var db = new TelneVik.Data.dboDataContext(ConnectionString))
+                db.CreateDatabase();
         }
 
         public void Dispose()
