@@ -404,7 +404,7 @@ final class TSql {
                     if (at(j + 1).sym("(") && HINTS.contains(at(j + 2).up())) return close(j + 1) + 1;
                     break;
                 default:
-                    if (at(j + 1).sym(".")) return name(j);
+                    if (at(j + 1).sym(".") || u.equals("SYSDATABASES")) return name(j);
                     if (x.t.startsWith("#")) { word(x, quote(x.t)); return j + 1; }
             }
             word(x, x.t);

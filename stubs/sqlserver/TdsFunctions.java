@@ -150,9 +150,16 @@ public final class TdsFunctions {
         r.addColumn("state", Types.INTEGER, 10, 0);
         r.addColumn("state_desc", Types.VARCHAR, 60, 0);
         r.addColumn("is_read_only", Types.BOOLEAN, 1, 0);
-        r.addRow("master", 1, 1, 0, "ONLINE", false);
+        r.addColumn("create_date", Types.TIMESTAMP, 23, 3);
+        r.addColumn("crdate", Types.TIMESTAMP, 23, 3);
+        Timestamp start = new Timestamp(TdsServer.started);
+        r.addRow("master", 1, 1, 0, "ONLINE", false, start, start);
         int id = 5;
-        for (String name : TdsServer.catalogs()) { r.addRow(name, id, id, 0, "ONLINE", false); id++; }
+        for (String name : TdsServer.catalogs()) {
+            Timestamp created = new Timestamp(new java.io.File(TdsServer.dataDir, TdsServer.fileOf(name) + ".mv.db").lastModified());
+            r.addRow(name, id, id, 0, "ONLINE", false, created, created);
+            id++;
+        }
         return r;
     }
 

@@ -21,6 +21,7 @@ public final class TdsServer {
     static final byte[] COLLATION = {0x09, 0x04, (byte) 0xD0, 0x00, 0x34};
     static final LocalDate BASE1900 = LocalDate.of(1900, 1, 1), BASE1 = LocalDate.of(1, 1, 1);
     static int spids = 51;
+    static final long started = System.currentTimeMillis();
 
     public static void main(String[] args) throws Exception {
         int port = args.length > 0 ? Integer.parseInt(args[0]) : 1433;
@@ -635,6 +636,7 @@ public final class TdsServer {
                         run(TSql.parse(TSql.lex(sql)));
                         return;
                     }
+                    if (t.size() > 1 && t.get(1).is("sp_executesql")) { executesql(t); return; }
                     throw new TSql.SqlError(2812, "Could not find stored procedure '" + (t.size() > 1 ? t.get(1).t : "") + "'.");
                 case "SELECT":
                     if (assignment(t)) return;
@@ -643,6 +645,52 @@ public final class TdsServer {
                     break;
             }
             query(t, kind);
+        }
+
+        /** EXEC sp_executesql N'stmt' [, N'@a type, …' [, @a = value | value, …]]: the statement in a scope of its own. */
+        void executesql(List<TSql.Tok> t) throws TSql.SqlError {
+            List<List<TSql.Tok>> args = new ArrayList<>();
+            int depth = 0, from = 2;
+            for (int i = 2; i <= t.size(); i++) {
+                if (i < t.size() && t.get(i).sym("(")) depth++;
+                else if (i < t.size() && t.get(i).sym(")")) depth--;
+                else if (i == t.size() || (depth == 0 && t.get(i).sym(","))) { args.add(t.subList(from, i)); from = i + 1; }
+            }
+            if (args.isEmpty() || args.get(0).isEmpty()) throw new TSql.SqlError(102, "Incorrect syntax near 'sp_executesql'.");
+            String sql = String.valueOf(eval(args.get(0), "VARCHAR"));
+            Map<String, Val> scope = new HashMap<>();
+            List<String> order = new ArrayList<>();
+            if (args.size() > 1) {
+                List<TSql.Tok> decl = TSql.lex(String.valueOf(eval(args.get(1), "VARCHAR")));
+                for (int i = 0; i < decl.size(); i++) {
+                    if (decl.get(i).k != TSql.VAR) continue;
+                    int j = i + 1, d = 0;
+                    while (j < decl.size() && !(d == 0 && decl.get(j).sym(",")) && !decl.get(j).is("OUTPUT") && !decl.get(j).is("OUT") && !decl.get(j).sym("=")) {
+                        if (decl.get(j).sym("(")) d++;
+                        else if (decl.get(j).sym(")")) d--;
+                        j++;
+                    }
+                    String name = decl.get(i).t.toLowerCase(Locale.ROOT);
+                    scope.put(name, new Val(TSql.rewrite(decl.subList(i + 1, j), this, new ArrayList<>()), null));
+                    order.add(name);
+                    i = j;
+                }
+            }
+            for (int k = 2; k < args.size(); k++) {
+                List<TSql.Tok> a = args.get(k);
+                String name = a.size() > 2 && a.get(0).k == TSql.VAR && a.get(1).sym("=") ? a.get(0).t.toLowerCase(Locale.ROOT) : k - 2 < order.size() ? order.get(k - 2) : null;
+                Val v = name == null ? null : scope.get(name);
+                if (v == null) throw new TSql.SqlError(8145, "@" + name + " is not a parameter for procedure sp_executesql.");
+                v.v = eval(a.get(0).k == TSql.VAR && a.size() > 2 && a.get(1).sym("=") ? a.subList(2, a.size()) : a, v.type);
+            }
+            if (log) System.err.println("  exec " + sql);
+            Map<String, Val> outer = vars;
+            vars = scope;
+            try {
+                run(TSql.parse(TSql.lex(sql)));
+            } finally {
+                vars = outer;
+            }
         }
 
         void use(String name) throws TSql.SqlError {
