@@ -9,11 +9,13 @@ import java.util.Locale;
 import java.math.BigDecimal;
 import org.h2.api.AggregateFunction;
 import org.h2.tools.SimpleResultSet;
+import org.h2.value.Value;
+import org.h2.value.ValueNull;
 
 public final class TdsFunctions {
     static final String[][] ALIASES = {{"TDS_GETDATE", "getdate"}, {"TDS_DATEPART", "datepart"}, {"TDS_DATENAME", "datename"},
             {"TDS_STYLE", "style"}, {"TDS_PARSEDATE", "parseDate"}, {"TDS_DATABASES", "databases"}, {"DB_NAME", "dbName"},
-            {"OBJECT_ID", "objectId"}, {"COL_LENGTH", "colLength"}, {"REVERSE", "reverse"}, {"EOMONTH", "eomonth"},
+            {"OBJECT_ID", "objectId"}, {"COL_LENGTH", "colLength"}, {"REVERSE", "reverse"}, {"EOMONTH", "eomonth"}, {"DATALENGTH", "datalength"},
             {"STUFF", "stuff"}};
 
     /** SUM typed as SQL Server types it: int for tinyint/smallint/int arguments (H2 widens those to bigint). */
@@ -199,6 +201,22 @@ public final class TdsFunctions {
                 long len = r.getLong(2);
                 return r.wasNull() ? 8 : len > 4000 ? -1 : (int) len * 2;
             }
+        }
+    }
+
+    /** DATALENGTH: bytes of the value; text counts as nvarchar (two bytes a character), as the schema's columns are. */
+    public static Integer datalength(Value v) {
+        if (v == null || v == ValueNull.INSTANCE) return null;
+        switch (v.getValueType()) {
+            case Value.BINARY: case Value.VARBINARY: case Value.BLOB: return v.getBytesNoCopy().length;
+            case Value.BOOLEAN: case Value.TINYINT: return 1;
+            case Value.SMALLINT: return 2;
+            case Value.INTEGER: case Value.REAL: return 4;
+            case Value.BIGINT: case Value.DOUBLE: case Value.TIMESTAMP: return 8;
+            case Value.NUMERIC: case Value.DECFLOAT: return 9;
+            case Value.DATE: return 3;
+            case Value.UUID: return 16;
+            default: return v.getString().length() * 2;
         }
     }
 
