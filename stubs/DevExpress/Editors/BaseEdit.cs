@@ -279,7 +279,9 @@ namespace DevExpress.XtraEditors
         {
             if (e.KeyCode == Keys.Enter && e.Modifiers == Keys.None && EnterMoveNextControl && Parent != null)
             {
-                Parent.SelectNextControl(this, true, true, true, true);
+                Control last = this;
+                while (last.Controls.Count > 0) last = last.Controls[last.Controls.Count - 1];
+                Parent.SelectNextControl(last, true, true, true, true);
                 e.Handled = e.SuppressKeyPress = true;
             }
         }
@@ -298,7 +300,13 @@ namespace DevExpress.XtraEditors
 
         public virtual void SelectAll() { }
         public void Reset() => EditValue = null;
-        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
+        public virtual bool DoValidate()
+        {
+            var e = new CancelEventArgs();
+            OnValidating(e);
+            if (!e.Cancel) OnValidated(EventArgs.Empty);
+            return !e.Cancel;
+        }
         public bool DoValidate(PopupCloseMode mode) => DoValidate();
         public void SendKey(Keys key) { }
         public void SendMouse(Point p) { }

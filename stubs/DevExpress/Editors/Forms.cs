@@ -71,7 +71,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A text label (a WinForms Label; Appearance gives font, colour and alignment).</summary>
-    public class LabelControl : Label, ISupportLookAndFeel
+    public class LabelControl : Label, ISupportLookAndFeel, ISupportInitialize
     {
         LabelAutoSizeMode autoSizeMode;
 
@@ -89,6 +89,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public bool AllowHtmlString { get; set; }
         public bool ShowLineShadow { get; set; }
         public LabelLineOrientation LineOrientation { get; set; }

@@ -649,7 +649,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
 
     /// <summary>Shows error icons beside controls (the WinForms ErrorProvider).</summary>
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
         readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
@@ -680,6 +680,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
         public void SetIconAlignment(Control control, ErrorIconAlignment value) => provider.SetIconAlignment(control, value);
         public void UpdateBinding() => provider.UpdateBinding();
+        public void BeginInit() { }
+        public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
     }
 }

@@ -70,6 +70,7 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
         public ContextMenuStrip ContextMenuStrip { get; set; }
+        public System.Windows.Forms.Padding Padding { get; set; }
         public object Images { get; set; }
 
         public virtual void BeginInit() { IsLoading = true; }

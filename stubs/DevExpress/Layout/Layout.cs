@@ -320,6 +320,18 @@ namespace DevExpress.XtraLayout
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; Rebuild(); }
         public void BestFit() { }
+
+        /// <summary>Validates the focused editor and writes its bound value to the data source.</summary>
+        public new bool Validate()
+        {
+            foreach (Control c in Controls)
+            {
+                if (!c.ContainsFocus) continue;
+                if (c is BaseEdit edit && !edit.DoValidate()) return false;
+                foreach (Binding b in c.DataBindings) b.WriteValue();
+            }
+            return true;
+        }
         public void ShowCustomizationForm() { }
         public void HideCustomizationForm() { }
         public void RestoreDefaultLayout() { }
