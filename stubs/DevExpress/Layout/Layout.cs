@@ -382,6 +382,7 @@ namespace DevExpress.XtraLayout
                 else if (item is TabbedControlGroup tg) MakeStrip(tg);
             }
             ApplyStyle();
+            ApplyAnchors();
             UpdateVisibility();
             ResumeLayout(true);
             Invalidate();
@@ -398,6 +399,32 @@ namespace DevExpress.XtraLayout
                 if (!ap.ForeColor.IsEmpty) c.ForeColor = ap.ForeColor;
             }
         }
+
+        /// <summary>Lets the layout follow a resize: items at the right edge widen (buttons move), the tallest
+        /// control grows and what is below it moves down.</summary>
+        void ApplyAnchors()
+        {
+            var client = ClientRectangle;
+            if (client.Width <= 0 || client.Height <= 0) return;
+            var items = new List<LayoutControlItem>();
+            foreach (var i in AllItems()) if (i is LayoutControlItem ci && ci.Control != null && ci.Control.Parent == this) items.Add(ci);
+            LayoutControlItem tallest = null;
+            foreach (var ci in items)
+                if (ci.Control.Height > 100 && !IsFixedSize(ci.Control) && (tallest == null || ci.Control.Height > tallest.Control.Height)) tallest = ci;
+            foreach (var ci in items)
+            {
+                var c = ci.Control;
+                var anchor = AnchorStyles.Top | AnchorStyles.Left;
+                bool atRight = c.Right >= client.Right - 24;
+                if (atRight) anchor = IsFixedSize(c) || (ci.MaxSize.Width > 0 && ci.SizeConstraintsType == SizeConstraintsType.Custom) ? AnchorStyles.Top | AnchorStyles.Right : anchor | AnchorStyles.Right;
+                if (ci == tallest) anchor |= AnchorStyles.Bottom;
+                else if (tallest != null && c.Top >= tallest.Control.Bottom - 1) anchor = (anchor & ~AnchorStyles.Top) | AnchorStyles.Bottom;
+                c.Anchor = anchor;
+                if (ci.CaptionLabel != null) ci.CaptionLabel.Anchor = (anchor & AnchorStyles.Bottom) != 0 && (anchor & AnchorStyles.Top) == 0 ? AnchorStyles.Left | AnchorStyles.Bottom : AnchorStyles.Left | AnchorStyles.Top;
+            }
+        }
+
+        static bool IsFixedSize(Control c) => c is Button;
 
         AppearanceObject CaptionAppearance(BaseLayoutItem item)
         {
