@@ -32,6 +32,7 @@ namespace TelneVik.Data.Models
         WriteOff = 2, Writeoff = WriteOff,
         Revaluation = 3,
         Inventory = 4,
+        ReturnFromCustomer = 5,
         MovementInternal = 7,
         ReturnToSupplier = 8,
         Branches = 9,
