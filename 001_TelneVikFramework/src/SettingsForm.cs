@@ -3,7 +3,6 @@ using TelneVik.Data;
 using TelneVik.Data.Managers;
 using TelneVik.DocFlow.Didox;
 using TelneVik.Framework.Configuration;
-using TelneVik.Framework.Diagnostics;
 using TelneVik.Framework.Notifications;
 using TelneVik.Framework.Services;
 using TelneVik.Notify.SettingForms;

@@ -21,6 +21,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Session = TelneVik.Framework.Session;
+using Keys = System.Windows.Forms.Keys;
 
 namespace TelneVik.Tradepoint
 {

@@ -22,6 +22,7 @@ using Cheque = TelneVik.Data.Cheque;
 using Customer = TelneVik.Data.Customer;
 using Settings = TelneVik.Data.Settings;
 using Session = TelneVik.Framework.Session;
+using Keys = System.Windows.Forms.Keys;
 
 namespace TelneVik.Tradepoint
 {

@@ -11,14 +11,14 @@ namespace TelneVik.Notify
         /// name наименование подойдет попдробное описание события
         /// template шаблон смс
         /// </summary>
-        public NotifyEvent(string id,string group, string name,string messageTemplete)
+        public NotifyEvent(string id,string group, string name,string defaultMessage)
         {
             // Id, name and template are required and a null throws ArgumentNullException, but a
             // null group is accepted.
             Id = id ?? throw new ArgumentNullException(nameof(id));
             Group = group;
             Name = name ?? throw new ArgumentNullException(nameof(name));
-            MessageTemplete = messageTemplete ?? throw new ArgumentNullException(nameof(messageTemplete));
+            MessageTemplete = defaultMessage ?? throw new ArgumentNullException(nameof(defaultMessage));
         }
         /// <summary>
         /// SmsCommand id

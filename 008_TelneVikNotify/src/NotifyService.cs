@@ -22,7 +22,7 @@ namespace TelneVik.Notify
         public static void AddEvent(NotifyEvent notifyEvent) => Events.Add(notifyEvent);
         public static void AddNotifier(INotifier notifier) => _notifiers.Add(notifier);
 
-        public static void Send(Subscriber subscriber, string eventId, Object data)
+        public static void Send(Subscriber subscriber, string eventId, Object eventData)
         {
             // Each notifier resolves the event itself and is skipped when it lacks it; one
             // notifier's exception is logged and the rest still run.
@@ -35,7 +35,7 @@ namespace TelneVik.Notify
                         continue;
                     // Smart.Format fills named placeholders from the data object's properties,
                     // unlike the positional GenerateMassage.
-                    string text = Smart.Format(notifyEvent.MessageTemplete, data);
+                    string text = Smart.Format(notifyEvent.MessageTemplete, eventData);
                     var notifyMessage = new NotifyMessage() { Id = 1, Subscriber = subscriber, Text = text };
                     notifier.Send(notifyMessage);
                 }

@@ -178,9 +178,10 @@ namespace TelneVik.Framework.Configuration
         private string GetConnectionString(bool UseMasterCatalog)
         {
             // With the designer defaults this gives "Data Source=.\sqlexpress;Initial
-            // Catalog=TelneVik;UID=sa;PWD=<password>;". With UseMasterCatalog the catalog part
-            // becomes "master".
-            return string.Format("Data Source={0};Initial Catalog={1};UID={2};PWD={3};",
+            // Catalog=TelneVik;UID=sa;PWD=<password>;ConnectRetryCount=0;". With UseMasterCatalog
+            // the catalog part becomes "master". A login to a catalog that does not exist yet fails
+            // at once instead of being retried.
+            return string.Format("Data Source={0};Initial Catalog={1};UID={2};PWD={3};ConnectRetryCount=0;",
                 cbxServerName.Text,
                 UseMasterCatalog ? 
                 "master" : cbxCatalog.Text,

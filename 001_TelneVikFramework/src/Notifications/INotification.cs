@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 
 using TelneVik.Notify;
 using TelneVik.DocFlow;
-using TelneVik.Framework.Const;
 
 namespace TelneVik.Framework.Notifications
 {

@@ -1,5 +1,4 @@
 using TelneVik.Notify;
-using TelneVik.Notify.Model;
 using System;
 using System.Collections.Generic;
 using TelneVik.Framework.Configuration;

@@ -21,6 +21,7 @@ using TelneVik.Report.Reports.Documents;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Payment = TelneVik.Data.Payment;
 using Session = TelneVik.Framework.Session;
+using Keys = System.Windows.Forms.Keys;
 
 namespace TelneVik.Document
 {

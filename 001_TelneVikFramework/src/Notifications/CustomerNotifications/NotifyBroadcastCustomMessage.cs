@@ -1,6 +1,5 @@
 using TelneVik.Data.Models;
 using TelneVik.Notify;
-using TelneVik.Notify.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

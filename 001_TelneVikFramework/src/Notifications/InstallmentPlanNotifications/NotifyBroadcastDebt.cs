@@ -3,7 +3,6 @@ using TelneVik.Data.Models;
 using TelneVik.Data.Queries;
 using TelneVik.Framework.DataBase;
 using TelneVik.Notify;
-using TelneVik.Notify.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -64,7 +63,7 @@ namespace TelneVik.Framework.Notifications.InstallmentPlanNotifications
                         var eventPropsItem = new
                         {
                             CompanyName = companyName,
-                            Id = item.ID,
+                            Number = item.ID,
                             ToPay = item.ToPay,
                             Debt = item.Debt,
                             NewLine = Environment.NewLine

@@ -1,7 +1,6 @@
 using TelneVik.Data;
 using TelneVik.Framework.DataBase;
 using TelneVik.Notify;
-using TelneVik.Notify.Model;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -56,7 +55,7 @@ namespace TelneVik.Framework.Notifications.InstallmentPlanNotifications
                     var eventPropsItem = new
                     {
                         CompanyName = LicenseManager.GetLicenseOwner(),
-                        Id = installmentPlan.ID,
+                        Number = installmentPlan.ID,
                         NewLine = Environment.NewLine
                     };
                     NotifyService.Send(

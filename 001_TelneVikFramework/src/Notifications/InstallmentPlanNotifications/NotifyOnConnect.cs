@@ -2,7 +2,6 @@ using TelneVik.Data;
 using TelneVik.Data.Queries;
 using TelneVik.Framework.DataBase;
 using TelneVik.Notify;
-using TelneVik.Notify.Model;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -57,7 +56,7 @@ namespace TelneVik.Framework.Notifications.InstallmentPlanNotifications
                         Amount = installmentPlan.Amount,
                         Duration = installmentPlan.Duration,
                         IntervalPaymentAmount = installmentPlan.IntervalPaymentAmount,
-                        Id = installmentPlan.ID,
+                        Number = installmentPlan.ID,
                         InitialAmount = installmentPlan.Amount - installmentPlan.InitialAmount,
                         NextPaymentTime = cheque.CreatedDate.AddMonths(1),
                         NewLine = Environment.NewLine

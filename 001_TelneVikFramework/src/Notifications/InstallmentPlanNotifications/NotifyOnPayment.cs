@@ -1,5 +1,4 @@
 using TelneVik.Notify;
-using TelneVik.Notify.Model;
 using System;
 using System.Linq;
 using TelneVik.Framework.DataBase;
@@ -50,7 +49,7 @@ namespace TelneVik.Framework.Notifications.InstallmentPlanNotifications
                     var eventPropsItem = new
                     {                        
                         CompanyName = LicenseManager.GetLicenseOwner(),
-                        Id = installmentPlan.ID,
+                        Number = installmentPlan.ID,
                         PaymentAmount = paymentAmount,
                         Debt = installmentPlan.Debt,
                         NewLine = Environment.NewLine

@@ -14,6 +14,7 @@ using TelneVik.Data.Models;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
 using System.Linq;
+using Keys = System.Windows.Forms.Keys;
 
 
 namespace TelneVik.Document.Views
