@@ -1,4 +1,4 @@
-namespace TelneVik.Framework.Configuration
+namespace TelneVik.Framework
 {
     public static class Formats
     {

@@ -22,7 +22,6 @@ using System.Linq.Expressions;
 
 namespace TelneVik.Framework.Configuration
 {
-    using Setting = TelneVik.Data.Setting;
     public class SettingManager
     {
         public enum DBProviderType
@@ -1988,10 +1987,10 @@ namespace TelneVik.Framework.Configuration
                     // The key is the owner plus ".Layout". SetLayout builds the same key, so both
                     // must keep this format.
                     string id = owner + ".Layout";
-                    Setting add = context.Settings.FirstOrDefault(w => w.Id == id);
+                    Data.Setting add = context.Settings.FirstOrDefault(w => w.Id == id);
                     if (add == null)
                     {
-                        add = new Setting { Id = id, Owner = owner };
+                        add = new Data.Setting { Id = id, Owner = owner };
                         context.Settings.InsertOnSubmit(add);
                     }
                     add.Value = layout;
@@ -2020,7 +2019,7 @@ namespace TelneVik.Framework.Configuration
                 {
                     string id = owner + ".Layout";
 
-                    Setting add = context.Settings.FirstOrDefault(w => w.Id == id);
+                    Data.Setting add = context.Settings.FirstOrDefault(w => w.Id == id);
                     // With no saved layout, the view keeps its designer layout.
                     if (add != null)
                     {
@@ -2053,10 +2052,10 @@ namespace TelneVik.Framework.Configuration
             {
                 using (dboDataContext context = ContextManager.GetDboDataContext())
                 {
-                    Setting add = context.Settings.FirstOrDefault(w => w.Id == id);
+                    Data.Setting add = context.Settings.FirstOrDefault(w => w.Id == id);
                     if (add == null)
                     {
-                        add = new Setting { Id = id };
+                        add = new Data.Setting { Id = id };
                         context.Settings.InsertOnSubmit(add);
                     }
                     add.Value = value;
@@ -2076,7 +2075,7 @@ namespace TelneVik.Framework.Configuration
             {
                 using (dboDataContext context = ContextManager.GetDboDataContext())
                 {
-                    Setting add = context.Settings.FirstOrDefault(w => w.Id == id);
+                    Data.Setting add = context.Settings.FirstOrDefault(w => w.Id == id);
                     if (add != null)
                     {
                         return add.Value;
