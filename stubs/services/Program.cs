@@ -20,6 +20,7 @@ namespace Services
             { "epos", new EposHandler() },
             { "tasnif", new TasnifHandler() },
             { "sms", new SmsHandler() },
+            { "sync", new SyncHandler() },
         };
 
         public static int Main(string[] args)

@@ -61,6 +61,7 @@ namespace TelneVik.Framework.Services
                     settings = settingsForm.GetEncryptedData();
                     SettingManager.SaveSetting("Sync", settings);
                 }
+                TelneVik.Sync.Syncer.SetLogger(new SyncLogger());
                 // SetSettings must run before Init. Both use the same encrypted string that was
                 // just saved.
                 TelneVik.Sync.Syncer.SetSettings(settings);
