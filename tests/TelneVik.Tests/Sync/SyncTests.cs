@@ -14,9 +14,10 @@ using Xunit;
 namespace TelneVik.Tests.Sync
 {
     // Two branches, each its own catalog on the SQL Server stand-in, synchronised through the sync stand-in as the
-    // back office runs it (SyncService.Init: SetSettings + Init; the Sync button: SyncAsync).
-    [Collection("Database")]
-    public class SyncTests : IClassFixture<ServicesFixture>
+    // back office runs it (SyncService.Init: SetSettings + Init; the Sync button: SyncAsync). In the Services
+    // collection, whose fixture sets the process's service addresses, with a SQL Server stand-in of its own.
+    [Collection("Services")]
+    public class SyncTests : IClassFixture<SqlServerFixture>
     {
         private readonly SqlServerFixture _db;
         private readonly ServicesFixture _services;
