@@ -40,7 +40,14 @@ namespace TelneVik.Framework.Configuration
             [Display(Name = "Покупная цена товара (Последний приход)")]
             LastIncomeBuyPrice,
             [Display(Name = "Не ограничена")]
-            Unlimited
+            Unlimited,
+
+            // The names the cashier's price check uses for the same choices; the average income
+            // price is not computed there and gives no minimum, as Unlimited means.
+            Max = MaxBuyPriceFromRest,
+            Base = BatchBuyPrice,
+            IncomePrice = LastIncomeBuyPrice,
+            AvgIncomePrice = Unlimited
         }
         //Настройки в xml файле
         static readonly string _fileName = "\\Sellezo.ts";
