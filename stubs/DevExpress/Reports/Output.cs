@@ -94,10 +94,9 @@ namespace DevExpress.XtraPrinting.Native
             return true;
         }
 
-        /// <summary>Opens the preview window; when TELNEVIK_PRINT_DIR is set the shown document is also written there.</summary>
+        /// <summary>Opens the preview window (its viewer writes the document to TELNEVIK_PRINT_DIR when that is set).</summary>
         public static void ShowPreview(RenderedDocument doc, bool modal)
         {
-            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable(PrintDirectoryVariable))) SaveToPrintDirectory(doc);
             var form = new Form
             {
                 Text = "Предварительный просмотр - " + doc.Name,
@@ -141,7 +140,8 @@ namespace DevExpress.XtraPrinting.Native
 
 namespace DevExpress.XtraPrinting.Preview
 {
-    /// <summary>Shows a document: its pages as pictures on the left, its text on the right, with print and save buttons.</summary>
+    /// <summary>Shows a document: its pages as pictures on the left, its text on the right, with print and save buttons;
+    /// when TELNEVIK_PRINT_DIR is set, every document shown is also written there.</summary>
     public class DocumentViewer : UserControl
     {
         readonly FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.AppWorkspace };
@@ -172,6 +172,7 @@ namespace DevExpress.XtraPrinting.Preview
                 pages.Controls.Clear();
                 text.Text = "";
                 if (document == null) return;
+                if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable(Output.PrintDirectoryVariable))) Output.SaveToPrintDirectory(document);
                 for (var i = 0; i < document.Pages.Count; i++)
                 {
                     pages.Controls.Add(new PictureBox { Image = Output.PagePicture(document, i), SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(8) });
