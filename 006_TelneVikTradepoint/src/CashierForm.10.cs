@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using TelneVik.Framework;
 using TelneVik.Data;
-using TelneVik.Framework.Data;
 using TelneVik.Framework.Controls;
 using TelneVik.Framework.Utils;
 using DevExpress.XtraRichEdit.Layout;

@@ -21,29 +21,16 @@ using TelneVik.Data;
 using TelneVik.Data.Models;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
-using TelneVik.Framework.Configuration.Control;
 using TelneVik.Framework.Controls;
-using TelneVik.Framework.Forms;
 using TelneVik.Framework.Utils;
-using TelneVik.Framework.Utils.Control;
 using TelneVik.Report;
-using TelneVik.Tradepoint.Misc;
-using TelneVik.Tradepoint.WinForms;
 using Microsoft.Win32;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
-using TelneVik.Framework.CashRegister;
-using TelneVik.Framework.MemoryStorage;
-using TelneVik.Framework.Cache;
 using TelneVik.Framework.Security;
-using TelneVik.Framework.Printing;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using TelneVik.Framework.CashRegister.Printing;
 using DevExpress.Skins;
-using TelneVik.Framework.CardVerification;
-using TelneVik.E_POS.Managers;
-using Common.Logging;
 
 namespace TelneVik.Tradepoint
 {

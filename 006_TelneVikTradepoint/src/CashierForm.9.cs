@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using TelneVik.Framework;
 using TelneVik.Data;
 using TelneVik.Data.Models;
-using static TelneVik.Framework.IOClasses.Action;
 using static TelneVik.Framework.Session;
 
 namespace TelneVik.Tradepoint

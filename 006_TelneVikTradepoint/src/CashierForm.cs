@@ -23,8 +23,6 @@ using TelneVik.Data;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
 using TelneVik.Framework.Controls;
-using TelneVik.Framework.Forms;
-using TelneVik.Framework.Modularity;
 using TelneVik.Framework.Services;
 using TelneVik.Report;
 using RawInput_dll;
@@ -79,10 +77,6 @@ namespace TelneVik.Tradepoint
         ///
         const bool CaptureOnlyInForeground = true;
 
-        /// <summary>
-        /// В буфере храним считанный штрихкод
-        /// </summary>
-        private bool fromScaner;
         private string scanerName = "";
 
         private string barcode = string.Empty;
@@ -304,11 +298,6 @@ namespace TelneVik.Tradepoint
 
         #region Props
         #region IState
-        public string UserName
-        {
-            get { return TelneVik.Framework.Session.UserName; }
-        }
-
 
         #endregion IState
         #endregion Props

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using TelneVik.Data.Models;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
-using TelneVik.Tradepoint.Queries.ActiveCurrencies;
+using static TelneVik.Tradepoint.Queries.ActiveCurrencies;
 using DevExpress.XtraEditors;
 
 namespace TelneVik.Tradepoint.DialogControls
