@@ -24,6 +24,7 @@ using TelneVik.Data.Models;
 using TelneVik.Report;
 using DevExpress.XtraReports.UI;
 using TelneVik.Framework.Utils;
+using TelneVik.Tradepoint.Queries.ProductSearch;
 
 using System.Linq.Expressions;
 using Dapper;
@@ -295,7 +296,7 @@ namespace TelneVik.Tradepoint
                 var batchid = activeBatchsSelectorForm.SelectedBatchDocumentBatchID;
 
                 if (batchid >= 0)
-                    AddBatchToBasket(batchid);
+                    AddBatchToBasket(batchid, true);
 
             }
         }
@@ -318,7 +319,7 @@ namespace TelneVik.Tradepoint
         {
             // The stock list opens over the lower half of the form, as wide as the tab pane.
             RestControl rc = new RestControl(new Point(0, this.Height / 2), new Size(tabPane1.Width, this.Height / 2));
-            rc.BatchSelectedEvent += new BatchSelectedEventHandler((id) => { AddBatchToBasket(id); });
+            rc.BatchSelectedEvent += new BatchSelectedEventHandler((id) => { AddBatchToBasket(id, true); });
             rc.ShowDialog(this);
         }
 

@@ -56,13 +56,13 @@ namespace TelneVik.Tradepoint
                     decimal result = 0;
                     switch (selectedFormula)
                     {
-                        case SettingManager.MinimalSellPriceType.Base:
+                        case SettingManager.MinimalSellPriceType.BatchBuyPrice:
                             // Uses the price of this exact document batch. If the batch does not
                             // exist, FirstOrDefault yields 0.
                             result = dc.DocumentBatches.Where(batch => batch.ID == documentBatchID)
                                 .Select(batch => batch.BasePrice * batch.Product.PieceQuantity).FirstOrDefault();
                             break;
-                        case SettingManager.MinimalSellPriceType.IncomePrice:
+                        case SettingManager.MinimalSellPriceType.LastIncomeBuyPrice:
                             // Uses the most recently activated batch from an activated income
                             // document for the product. If there is none, the result is 0.
                             result = dc.DocumentBatches.Where(batch => batch.ProductID == productId
@@ -72,12 +72,12 @@ namespace TelneVik.Tradepoint
                                                           .FirstOrDefault();
                             break;
 
-                        case SettingManager.MinimalSellPriceType.AvgIncomePrice:
-                            // This formula is not computed here and always yields 0.
+                        case SettingManager.MinimalSellPriceType.Unlimited:
+                            // The sell price is not limited, so the floor is 0.
                             result = 0;
                             break;
 
-                        case SettingManager.MinimalSellPriceType.Max:
+                        case SettingManager.MinimalSellPriceType.MaxBuyPriceFromRest:
                         default:
                             // Takes the highest price among the product's batches that are not
                             // from expense documents and either still have stock or are the batch

@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
+using Keys = System.Windows.Forms.Keys;
 using TelneVik.Tradepoint.Queries;
 using Batch = TelneVik.Data.Models.Batch;
 

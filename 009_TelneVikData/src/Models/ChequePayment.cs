@@ -6,7 +6,7 @@ namespace TelneVik.Data.Models
     public class ChequePayment
     {
         public decimal Amount { get; set; }
-        public decimal? AmountInCurrency { get; set; }
+        public decimal AmountInCurrency { get; set; }
         public string Currency { get; set; }
         public decimal CurrencyRate { get; set; }
     }

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
+using Keys = System.Windows.Forms.Keys;
 using Batch = TelneVik.Data.Models.Batch;
 
 namespace TelneVik.Tradepoint.Queries.ProductSearch
