@@ -39,7 +39,9 @@ namespace TelneVik.Tradepoint
                     new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.FullControl, AccessControlType.Allow);
                 var securitySettings = new MutexSecurity();
                 securitySettings.AddAccessRule(allowEveryoneRule);
-                mutex.SetAccessControl(securitySettings);
+                // Mono keeps no access rules on a mutex (PlatformNotSupportedException); the
+                // mutex then guards the copies of the same user only.
+                try { mutex.SetAccessControl(securitySettings); } catch (PlatformNotSupportedException) { }
 
                 bool obtained = false;
 
