@@ -286,6 +286,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Mono does not always stretch a docked text box: the hosted control fills what the buttons leave.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (inner != null && inner.Dock == DockStyle.Fill) inner.Height = DisplayRectangle.Height;
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
@@ -334,9 +341,11 @@ namespace DevExpress.XtraEditors
     {
         public TextEdit() { }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
-        protected override Control CreateInnerControl()
+        protected override Control CreateInnerControl() => CreateTextBox(false);
+
+        protected TextBox CreateTextBox(bool multiline)
         {
-            var box = new TextBox();
+            var box = multiline ? new TextBox { Multiline = true, AutoSize = false } : new TextBox();
             box.TextChanged += (s, e) => { OnInnerTextChanged(); CheckTextChanged(); };
             return box;
         }

@@ -18,8 +18,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         protected override Control CreateInnerControl()
         {
-            var box = (TextBox)base.CreateInnerControl();
-            box.Multiline = true; box.AcceptsReturn = true; box.ScrollBars = ScrollBars.Vertical; box.WordWrap = true;
+            var box = CreateTextBox(true);
+            box.AcceptsReturn = true; box.ScrollBars = ScrollBars.Vertical; box.WordWrap = true;
             return box;
         }
         protected override Size DefaultSize => new Size(100, 96);

@@ -140,6 +140,7 @@ namespace DevExpress.XtraEditors
         public void SwapPanels() { }
 
         protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); Arrange(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Arrange(); }
 
         void Arrange()
         {
@@ -148,7 +149,7 @@ namespace DevExpress.XtraEditors
             Panel1.Visible = panelVisibility != SplitPanelVisibility.Panel2;
             Panel2.Visible = panelVisibility != SplitPanelVisibility.Panel1;
             splitter.Visible = panelVisibility == SplitPanelVisibility.Both;
-            if (!splitter.Visible) { (Panel1.Visible ? Panel1 : Panel2).Bounds = r; return; }
+            if (panelVisibility != SplitPanelVisibility.Both) { (panelVisibility == SplitPanelVisibility.Panel1 ? Panel1 : Panel2).Bounds = r; return; }
             int total = horizontal ? r.Width : r.Height;
             int first = fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
             first = Math.Max(Math.Min(Panel1.MinSize, total), Math.Min(first, total - SplitterWidth - Math.Min(Panel2.MinSize, total)));

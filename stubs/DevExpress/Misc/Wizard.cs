@@ -120,7 +120,7 @@ namespace DevExpress.XtraWizard
         readonly Label description = new Label { AutoSize = false, Location = new Point(28, 32), Height = 20, UseMnemonic = false };
         readonly Panel footer = new Panel { Dock = DockStyle.Bottom, Height = 46 };
         readonly Panel content = new Panel { Dock = DockStyle.Fill, Padding = new Padding(20, 10, 20, 0) };
-        readonly Button backButton = new Button(), nextButton = new Button(), cancelButton = new Button(), helpButton = new Button { Visible = false };
+        readonly Button backButton = new Button(), nextButton = new Button(), cancelButton = new Button(), helpButton = new Button { Visible = false, Tag = true };
         BaseWizardPage selectedPage;
         string nextText = "&Next >", previousText = "< &Back", cancelText = "Cancel", finishText = "&Finish";
         bool initializing;
@@ -158,11 +158,14 @@ namespace DevExpress.XtraWizard
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public Image Image { get; set; }
         public Image HeaderImage { get; set; }
-        public bool UseCancelButton { get => cancelButton.Visible; set => cancelButton.Visible = value; }
-        public bool UseNextButton { get => nextButton.Visible; set => nextButton.Visible = value; }
-        public bool UseBackButton { get => backButton.Visible; set => backButton.Visible = value; }
+        public bool UseCancelButton { get => cancelButton.Tag == null; set => ShowButton(cancelButton, value); }
+        public bool UseNextButton { get => nextButton.Tag == null; set => ShowButton(nextButton, value); }
+        public bool UseBackButton { get => backButton.Tag == null; set => ShowButton(backButton, value); }
         public bool UseFinishButton { get; set; } = true;
-        public bool UseHelpButton { get => helpButton.Visible; set => helpButton.Visible = value; }
+        public bool UseHelpButton { get => helpButton.Tag == null; set => ShowButton(helpButton, value); }
+
+        // A hidden button carries a Tag (Visible reads false until the form is shown).
+        void ShowButton(Button button, bool show) { button.Visible = show; button.Tag = show ? null : (object)true; ArrangeButtons(); }
         public bool AllowAutoScaling { get; set; }
         public string NextText { get => nextText; set { nextText = value; UpdateTexts(); } }
         public string PreviousText { get => previousText; set { previousText = value; UpdateTexts(); } }
@@ -269,7 +272,7 @@ namespace DevExpress.XtraWizard
             int x = footer.Width - 12, y = (footer.Height - 26) / 2 + 1;
             foreach (var b in new[] { cancelButton, nextButton, backButton, helpButton })
             {
-                if (!b.Visible) continue;
+                if (b.Tag != null) continue;
                 x -= b.Width; b.Location = new Point(x, y); x -= b == nextButton ? 12 : 4;
             }
         }
