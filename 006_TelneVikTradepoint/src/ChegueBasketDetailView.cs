@@ -143,7 +143,7 @@ namespace TelneVik.Tradepoint
             // 
             // spin_Units
             // 
-            this.spin_Units.Location = new Point(170, 52);
+            this.spin_Units.Location = new Point(230, 52);
             this.spin_Units.Name = "spin_Units";
             this.spin_Units.Properties.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Bold);
             this.spin_Units.Properties.MaxValue = 1000000;
@@ -152,12 +152,12 @@ namespace TelneVik.Tradepoint
             // 
             // label_Unit
             // 
-            this.label_Unit.Location = new Point(265, 55);
+            this.label_Unit.Location = new Point(325, 55);
             this.label_Unit.Name = "label_Unit";
             // 
             // spin_Pieces
             // 
-            this.spin_Pieces.Location = new Point(310, 52);
+            this.spin_Pieces.Location = new Point(370, 52);
             this.spin_Pieces.Name = "spin_Pieces";
             this.spin_Pieces.Properties.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Bold);
             this.spin_Pieces.Size = new Size(90, 24);
@@ -165,7 +165,7 @@ namespace TelneVik.Tradepoint
             // 
             // label_PieceUnit
             // 
-            this.label_PieceUnit.Location = new Point(405, 55);
+            this.label_PieceUnit.Location = new Point(465, 55);
             this.label_PieceUnit.Name = "label_PieceUnit";
             // 
             // label_Price
@@ -177,7 +177,7 @@ namespace TelneVik.Tradepoint
             // 
             // calc_Price
             // 
-            this.calc_Price.Location = new Point(170, 86);
+            this.calc_Price.Location = new Point(230, 86);
             this.calc_Price.Name = "calc_Price";
             this.calc_Price.Properties.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Bold);
             this.calc_Price.Size = new Size(230, 24);
@@ -192,7 +192,7 @@ namespace TelneVik.Tradepoint
             // 
             // memo_Labels
             // 
-            this.memo_Labels.Location = new Point(170, 120);
+            this.memo_Labels.Location = new Point(230, 120);
             this.memo_Labels.Name = "memo_Labels";
             this.memo_Labels.Size = new Size(280, 90);
             this.memo_Labels.TabIndex = 3;
@@ -200,7 +200,7 @@ namespace TelneVik.Tradepoint
             // btnOk
             // 
             this.btnOk.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Bold);
-            this.btnOk.Location = new Point(226, 226);
+            this.btnOk.Location = new Point(286, 226);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new Size(109, 32);
             this.btnOk.TabIndex = 4;
@@ -211,7 +211,7 @@ namespace TelneVik.Tradepoint
             // 
             this.btnCancel.Appearance.Font = new Font("Tahoma", 9.75F, FontStyle.Bold);
             this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(341, 226);
+            this.btnCancel.Location = new Point(401, 226);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new Size(109, 32);
             this.btnCancel.TabIndex = 5;
@@ -220,7 +220,7 @@ namespace TelneVik.Tradepoint
             // ChegueBasketDetailView
             // 
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(467, 272);
+            this.ClientSize = new Size(527, 272);
             this.Controls.Add(this.label_Product);
             this.Controls.Add(this.label_Quantity);
             this.Controls.Add(this.spin_Units);

@@ -110,7 +110,7 @@ namespace TelneVik.Tradepoint.DialogControls
                     // Type -1 payments with a non-zero price count as debt. The cast to decimal?
                     // makes Sum return null on no rows instead of throwing.
                     _debtAmount = repository.ChequePayments.Where(item => item.Cheque.CustomerId == _customerId &&
-                                                             item.Cheque.IsPaid == false &&
+                                                             item.Cheque.IsPaid &&
                                                              item.TypeID == -1 &&
                                                              item.Price.HasValue &&
                                                              item.Price.Value != 0)
@@ -140,10 +140,10 @@ namespace TelneVik.Tradepoint.DialogControls
             {
                 using (var repository = Program.GetDboDataContext())
                 {
-                    // Picks the oldest unpaid cheque that carries debt. Returns null if there is
+                    // Picks the oldest cheque that carries debt (a sale on credit is a paid cheque). Returns null if there is
                     // none or the query fails.
                     return repository.Cheques
-                        .Where(item => item.IsPaid == false && item.CustomerId == (int?)customer.ID && item.ChequePayments.Any(a=>a.TypeID == -1 && a.Price != (0)))
+                        .Where(item => item.IsPaid && item.CustomerId == (int?)customer.ID && item.ChequePayments.Any(a=>a.TypeID == -1 && a.Price != (0)))
                         .Select(s => new Cheque
                         {
                             ChequeID = s.ID,

@@ -121,7 +121,8 @@ namespace DevExpress.XtraEditors
             var ap = properties.Appearance;
             if (ap.Font != null) inner.Font = ap.Font;
             if (!ap.ForeColor.IsEmpty) inner.ForeColor = ap.ForeColor;
-            if (!ap.BackColor.IsEmpty) inner.BackColor = ap.BackColor;
+            // A (semi-)transparent colour keeps the hosted control's own: list and text boxes can't show one.
+            if (!ap.BackColor.IsEmpty && ap.BackColor.A == 255) inner.BackColor = ap.BackColor;
             UpdateInnerFromValue();
         }
 
