@@ -24,6 +24,10 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
             : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
+        /// <summary>sortOrder is a DevExpress.Data.ColumnSortOrder (kept as Enum so the editors need not see the grid's types).</summary>
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, Enum sortOrder, DefaultBoolean allowSort)
+            : this(fieldName, caption, width, formatType, formatString, visible, alignment) { SortOrder = sortOrder; AllowSort = allowSort; }
+        public Enum SortOrder { get; set; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; } = 20;
