@@ -43,7 +43,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; }
         public bool IgnoreChildren => false;
         public virtual IStyleController StyleController { get; set; }
-        public ToolTipController ToolTipController { get; set; }
         public ToolTipAnchor ToolTipAnchor { get; set; }
         public string ToolTipTitle { get; set; }
         public int ToolTipIconType { get; set; }
@@ -354,7 +353,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         public override string EditorTypeName => "TextEdit";
         protected TextBoxBase TextBox => inner as TextBoxBase;
-        public TextBoxMaskBox MaskBox => new TextBoxMaskBox(this);
 
         /// <summary>The text the user sees (the hosted control's text).</summary>
         public override string Text { get => inner != null ? inner.Text : base.Text; set => EditValue = value; }
@@ -476,17 +474,6 @@ namespace DevExpress.XtraEditors
         {
             if (IsHandleCreated) BeginInvoke(action); else action();
         }
-    }
-
-    /// <summary>The text box part of a TextEdit.</summary>
-    public class TextBoxMaskBox
-    {
-        readonly TextEdit owner;
-        internal TextBoxMaskBox(TextEdit owner) { this.owner = owner; }
-        public string MaskBoxText => owner.Text;
-        public int SelectionStart { get => owner.SelectionStart; set => owner.SelectionStart = value; }
-        public void SelectAll() => owner.SelectAll();
-        public object EditValue => owner.EditValue;
     }
 
     /// <summary>A text editor with buttons beside the text (WinForms buttons raising ButtonPressed and ButtonClick).</summary>

@@ -141,8 +141,6 @@ namespace DevExpress.XtraEditors
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); UpdateInnerFromValue(); }
     }
 
-    public class ImageComboBoxEdit : ComboBoxEdit { }
-
     /// <summary>A check box; EditValue is Properties.ValueChecked / ValueUnchecked.</summary>
     [DefaultEvent("CheckedChanged")]
     public class CheckEdit : BaseEdit
@@ -441,23 +439,5 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerLostFocus() { }
         protected override void FilterKeyPress(KeyPressEventArgs e) { }
         public override string Text { get => EditValue is DateTime d ? FormatInfo.FormatValue(d, EditMask ?? "d") : ""; set => EditValue = DateTime.TryParse(value, out var d) ? d : (object)null; }
-    }
-
-    /// <summary>A time of day on a DateTimePicker with up/down arrows; EditValue is a DateTime.</summary>
-    public class TimeEdit : BaseSpinEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
-        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
-        public override string EditorTypeName => "TimeEdit";
-        protected override Control CreateInnerControl()
-        {
-            var picker = new DateTimePicker { Format = DateTimePickerFormat.Time, ShowUpDown = true };
-            picker.ValueChanged += (s, e) => { if (!Updating) OnInnerValueChanged(picker.Value); };
-            return picker;
-        }
-        public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
-        protected override void ShowValue(object value) { if (value is DateTime d) ((DateTimePicker)inner).Value = d; }
-        public override string Text { get => inner.Text; set => EditValue = DateTime.TryParse(value, out var d) ? d : (object)null; }
-        public override void SelectAll() { }
     }
 }

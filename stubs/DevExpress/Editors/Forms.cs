@@ -24,19 +24,9 @@ namespace DevExpress.XtraEditors
         public bool AllowMdiBar { get; set; }
         public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
         public DefaultBoolean FormBorderEffect { get; set; }
-        public Image IconOptionsImage { get; set; }
-        public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public Color InactiveGlowColor { get; set; }
         public Color ActiveGlowColor { get; set; }
         public virtual bool SupportAdvancedTitlePainting => false;
-    }
-
-    public class FormIconOptions
-    {
-        public Image Image { get; set; }
-        public Icon Icon { get; set; }
-        public bool ShowIcon { get; set; } = true;
-        public object SvgImage { get; set; }
     }
 
     public class XtraUserControl : UserControl, ISupportLookAndFeel
@@ -102,7 +92,6 @@ namespace DevExpress.XtraEditors
         public int IndentBetweenImageAndText { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public ToolTipController ToolTipController { get; set; }
         public new Image Image { get => base.Image; set { base.Image = value; ImageOptions.Image = value; } }
 
         public LabelAutoSizeMode AutoSizeMode
@@ -170,7 +159,6 @@ namespace DevExpress.XtraEditors
         public Controls.BorderStyles ButtonStyle { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public ToolTipController ToolTipController { get; set; }
         public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
         public new Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public object DropDownControl { get; set; }

@@ -224,10 +224,6 @@ namespace DevExpress.XtraEditors.Repository
         protected override BaseEdit CreateEditorInstance() => new GridLookUpEdit();
     }
 
-    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit
-    {
-        protected override BaseEdit CreateEditorInstance() => new SearchLookUpEdit();
-    }
 }
 
 namespace DevExpress.XtraEditors
@@ -559,13 +555,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemGridLookUpEdit();
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
         public override string EditorTypeName => "GridLookUpEdit";
-    }
-
-    public class SearchLookUpEdit : GridLookUpEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSearchLookUpEdit();
-        public new RepositoryItemSearchLookUpEdit Properties => (RepositoryItemSearchLookUpEdit)base.Properties;
-        public override string EditorTypeName => "SearchLookUpEdit";
     }
 
     public class HyperlinkClickEventArgs : EventArgs

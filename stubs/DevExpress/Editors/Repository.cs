@@ -164,14 +164,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem Add(string editorName) { var t = Type.GetType("DevExpress.XtraEditors.Repository.RepositoryItem" + editorName); var i = (RepositoryItem)Activator.CreateInstance(t ?? typeof(RepositoryItemTextEdit)); Add(i); return i; }
     }
 
-    /// <summary>A component holding repository items shared by several controls.</summary>
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { container?.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
-    }
-
     public class RepositoryItemTextEdit : RepositoryItem
     {
         int maxLength; char passwordChar; CharacterCasing casing; bool useSystemPasswordChar;
@@ -188,8 +180,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool HideSelection { get; set; } = true;
         public bool ValidateOnEnterKey { get; set; }
         public HorzAlignment TextAlignment { get => Appearance.TextOptions.HAlignment; set => Appearance.TextOptions.HAlignment = value; }
-        public Image ContextImage { get; set; }
-        public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
         public AutoCompleteMode AutoComplete { get; set; }
         protected override BaseEdit CreateEditorInstance() => new TextEdit();
 
@@ -201,9 +191,6 @@ namespace DevExpress.XtraEditors.Repository
             return base.FormatValue(format, value);
         }
     }
-
-    public class ContextImageOptions : ImageOptions { public ContextImageAlignment Alignment { get; set; } }
-    public enum ContextImageAlignment { Near, Far }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
@@ -290,13 +277,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AcceptsReturn { get; set; } = true;
         public bool AcceptsTab { get; set; }
         public int LinesCount { get; set; }
-        protected override BaseEdit CreateEditorInstance() => new MemoEdit();
-    }
-
-    public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
-    {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
         protected override BaseEdit CreateEditorInstance() => new MemoEdit();
     }
 
@@ -413,11 +393,5 @@ namespace DevExpress.XtraEditors.Repository
                 return Mask.EditMask.Length > 0 ? FormatInfo.FormatValue(dt, Mask.EditMask) : dt.ToShortDateString();
             return base.FormatValue(format, value);
         }
-    }
-
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
-    {
-        protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.SpinUp;
-        protected override BaseEdit CreateEditorInstance() => new TimeEdit();
     }
 }

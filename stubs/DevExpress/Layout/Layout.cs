@@ -187,7 +187,6 @@ namespace DevExpress.XtraLayout
     }
 
     public class SimpleSeparator : LayoutItem { }
-    public class SplitterItem : LayoutItem { }
 
     public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
     {

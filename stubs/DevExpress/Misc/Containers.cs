@@ -82,9 +82,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class XtraPanel : Panel { }
-    public class XtraScrollableControl : ScrollableControl { public bool AlwaysScrollActiveControlIntoView { get; set; } }
-
     public class SplitGroupPanel : Panel
     {
         public int MinSize { get; set; }
@@ -441,8 +438,6 @@ namespace DevExpress.XtraBars.Navigation
     {
         public bool AllowTextClipping { get; set; }
     }
-
-    public class NavigationPage : NavigationPageBase { }
 
     public class SelectedPageChangedEventArgs : EventArgs
     {

@@ -373,25 +373,12 @@ namespace DevExpress.XtraWaitForm
         }
     }
 
-    public class DemoWaitForm : WaitForm
-    {
-        public DemoWaitForm()
-        {
-            ClientSize = new Size(260, 76);
-            Controls.Add(new ProgressPanel { Location = new Point(7, 5) });
-        }
-    }
 }
 
 namespace DevExpress.XtraSplashScreen
 {
     public enum ParentFormState { Locked, Unlocked }
     public enum SplashFormStartPosition { Default, Manual }
-
-    public class SplashScreen : XtraEditors.XtraForm
-    {
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
-    }
 
     /// <summary>Shows a wait or splash form of the given type beside its parent without blocking the caller.</summary>
     public class SplashScreenManager : Component
@@ -453,10 +440,9 @@ namespace DevExpress.XtraSplashScreen
             parentForm?.Activate();
         }
 
-        public void ShowWaitForm() => ShowForm(ParentForm, ActiveSplashFormTypeInfo ?? typeof(XtraWaitForm.DemoWaitForm));
         public void CloseWaitForm() => CloseForm(false);
         public void SetWaitFormCaption(string caption) => (form as XtraWaitForm.WaitForm)?.SetCaption(caption);
         public void SetWaitFormDescription(string description) => (form as XtraWaitForm.WaitForm)?.SetDescription(description);
-        public void SendCommand(Enum cmd, object arg) { (form as XtraWaitForm.WaitForm)?.ProcessCommand(cmd, arg); (form as SplashScreen)?.ProcessCommand(cmd, arg); }
+        public void SendCommand(Enum cmd, object arg) => (form as XtraWaitForm.WaitForm)?.ProcessCommand(cmd, arg);
     }
 }

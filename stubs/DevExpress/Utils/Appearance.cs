@@ -141,17 +141,6 @@ namespace DevExpress.Utils
         public SerializableAppearanceObject(string name) : base(name) { }
     }
 
-    public class AppearanceObjectEx : AppearanceObject { }
-
-    public class AppearanceDefault
-    {
-        public AppearanceDefault() { }
-        public AppearanceDefault(Color foreColor, Color backColor) { ForeColor = foreColor; BackColor = backColor; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
-        public Font Font { get; set; }
-    }
-
     /// <summary>Image settings of a button or item (stored; buttons here show Image).</summary>
     public class ImageOptions
     {

@@ -74,13 +74,11 @@ namespace DevExpress.Utils
     }
     public class ToolTipItem : BaseToolTipItem { }
     public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : BaseToolTipItem { }
 
     public class ToolTipItemCollection : List<BaseToolTipItem>
     {
         public ToolTipTitleItem AddTitle(string text) { var i = new ToolTipTitleItem { Text = text }; Add(i); return i; }
         public ToolTipItem Add(string text) { var i = new ToolTipItem { Text = text }; Add(i); return i; }
-        public void AddSeparator() => Add(new ToolTipSeparatorItem());
     }
 
     /// <summary>A rich tool tip; here its items' texts joined make a plain tool tip.</summary>
@@ -92,39 +90,5 @@ namespace DevExpress.Utils
         public bool FixedTooltipWidth { get; set; }
         public bool IsEmpty => Items.Count == 0;
         public override string ToString() => string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text).FindAll(t => !string.IsNullOrEmpty(t)));
-        public void Setup(SuperToolTipSetupArgs args)
-        {
-            Items.Clear();
-            if (!string.IsNullOrEmpty(args.Title.Text)) Items.Add(args.Title);
-            if (!string.IsNullOrEmpty(args.Contents.Text)) Items.Add(args.Contents);
-        }
     }
-
-    public class SuperToolTipSetupArgs
-    {
-        public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
-        public ToolTipItem Contents { get; } = new ToolTipItem();
-    }
-
-    /// <summary>Shows plain tool tips for controls (wraps the WinForms ToolTip).</summary>
-    public class ToolTipController : Component
-    {
-        static ToolTipController defaultController;
-        readonly ToolTip toolTip = new ToolTip();
-        public ToolTipController() { }
-        public ToolTipController(IContainer container) { container?.Add(this); }
-        public static ToolTipController DefaultController => defaultController ?? (defaultController = new ToolTipController());
-        public bool AllowHtmlText { get; set; }
-        public int InitialDelay { get => toolTip.InitialDelay; set => toolTip.InitialDelay = value; }
-        public int AutoPopDelay { get => toolTip.AutoPopDelay; set => toolTip.AutoPopDelay = value; }
-        public ToolTipType ToolTipType { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public void SetToolTip(Control control, string text) => toolTip.SetToolTip(control, text);
-        public void SetSuperTip(Control control, SuperToolTip tip) => toolTip.SetToolTip(control, tip?.ToString());
-        public void ShowHint(string text, Control control) => toolTip.Show(text, control);
-        public void HideHint() { }
-        protected override void Dispose(bool disposing) { if (disposing) toolTip.Dispose(); base.Dispose(disposing); }
-    }
-
-    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
 }
