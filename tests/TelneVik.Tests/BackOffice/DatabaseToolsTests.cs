@@ -17,7 +17,7 @@ namespace TelneVik.Tests.BackOffice
     public class DatabaseToolsTests
     {
         private static readonly ResourceManager Resources =
-            new ResourceManager("TelneVik.BackOffice.Properties.Resources", typeof(TelneVik.Document.DocumentType).Assembly);
+            new ResourceManager("TelneVik.BackOffice.Properties.Resources", typeof(TelneVik.Document.ReportViews.DocumentType).Assembly);
 
         private readonly SqlServerFixture _db;
 

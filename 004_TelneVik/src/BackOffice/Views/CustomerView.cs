@@ -195,7 +195,7 @@ namespace TelneVik.BackOffice.Views
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    NotifyBroadcastCustomMessage.HandleAsync(GetActiveCustomers(), dialog.Message);
+                    TelneVik.Framework.Notifications.CustomerNotifications.NotifyBroadcastCustomMessage.HandleAsync(GetActiveCustomers(), dialog.Message);
                 }
             }
         }

@@ -1,9 +1,10 @@
 using TelneVik.Data.Models;
 
-namespace TelneVik.Document
+namespace TelneVik.Document.ReportViews
 {
     /// <summary>
-    /// The old turnover report reads Documents.TypeID through DocumentType.DocumentTypes; C# has
+    /// The old turnover report reads Documents.TypeID through DocumentType.DocumentTypes (its own
+    /// namespace, so it comes before the cashier's TelneVik.Data.DocumentType there); C# has
     /// no alias for a nested name, so this class carries the one enum, Models.DocType, under it.
     /// </summary>
     public static class DocumentType
