@@ -22,12 +22,11 @@ namespace TelneVik.Data.Models
     /// <summary>
     /// Documents.TypeID: income 1, write-off 2, revaluation 3, inventory 4, return from a
     /// customer 5, return to a supplier 8. A branch document is a return to supplier whose
-    /// supplier is a branch.
+    /// supplier is a branch. The main form names "no document page" Undefined, the view None.
     /// </summary>
     public enum DocType
     {
-        Undefined = -1,
-        None = 0, NONE = None,
+        None = 0, NONE = None, Undefined = None,
         Income = 1, In = Income,
         WriteOff = 2, Writeoff = WriteOff,
         Revaluation = 3,
@@ -75,12 +74,12 @@ namespace TelneVik.Data.Models
     }
 
     /// <summary>
-    /// The reference lists. The main form names them in the plural, the view in the singular.
+    /// The reference lists. The main form names them in the plural, the view in the singular
+    /// (and "no list" Undefined where the view says None).
     /// </summary>
     public enum ReferenceType
     {
-        Undefined = -1,
-        None = 0, NONE = None,
+        None = 0, NONE = None, Undefined = None,
         Supplier = 1, Suppliers = Supplier,
         Country = 2, Countries = Country,
         Factory = 3, Factories = Factory,
@@ -92,12 +91,11 @@ namespace TelneVik.Data.Models
 
     /// <summary>
     /// The reports. The main form names a report after its button, the report view after the
-    /// view it opens: both names of one report share its value.
+    /// view it opens: both names of one report share its value (Undefined and None: no report).
     /// </summary>
     public enum ReportType
     {
-        Undefined = -1,
-        None = 0, NONE = None,
+        None = 0, NONE = None, Undefined = None,
         CashierBookReport = 1, CashierBook = CashierBookReport,
         OrderLogReport = 2, OperationLog = OrderLogReport,
         ChequesReport = 3, CashierCheques = ChequesReport,
