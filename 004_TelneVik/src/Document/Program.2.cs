@@ -12,7 +12,8 @@ namespace TelneVik.Document
     static partial class Program
     {
         /// <summary>
-        /// The same steps as the cashier's start, without its single-copy check.
+        /// The same steps as the cashier's start, without its single-copy check and without the
+        /// wizard's till page (the back office works with no till).
         /// </summary>
         [STAThread]
         static void Main(string[] args)
@@ -28,7 +29,7 @@ namespace TelneVik.Document
             // Without a loadable configuration the user must save a connection string in the
             // dialog; cancelling ends the program.
             if (!SettingManager.LoadConfigurationFile(Application.StartupPath, false)
-                && new ConnectionStringConfigurationForm(true).ShowDialog() != DialogResult.OK)
+                && new ConnectionStringConfigurationForm(false).ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -52,7 +53,7 @@ namespace TelneVik.Document
             Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalDigits = dgt;
             TelneVik.Data.Settings.CurrencyDecimalDigits = dgt;
 
-            if (LoginForm.ShowLoginForm(true) == DialogResult.OK)
+            if (LoginForm.ShowLoginForm(false) == DialogResult.OK)
             {
                 if (SettingManager.CanUserEnterManagement)
                 {
