@@ -361,8 +361,10 @@ namespace DevExpress.XtraEditors.Repository
         protected override BaseEdit CreateEditorInstance() => new CalcEdit();
     }
 
-    public class VistaTimeProperties
+    public class VistaTimeProperties : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public MaskProperties Mask { get; } = new MaskProperties();
