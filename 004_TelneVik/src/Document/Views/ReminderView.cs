@@ -36,9 +36,9 @@ namespace TelneVik.Document.Views
                 }
                 label_Caption.Text = indicator.Description;
                 label_Caption.ForeColor = indicator.Color;
+                // Without columns the grid makes one for each column of the query.
                 view.Columns.Clear();
                 grid.DataSource = table;
-                view.PopulateColumns();
                 indicator.SetCount(table.Rows.Count);
             }
             catch (Exception exception)
