@@ -57,6 +57,11 @@ namespace TelneVik.Data.Models
             set { CurrentQuantity = PieceValue > 1 ? CurrentQuantityDisplay * PieceValue + value : CurrentQuantity; }
         }
 
+        /// <summary>
+        /// The price of a whole unit, as the cheque shows it beside CurrentQuantityDisplay.
+        /// </summary>
+        public decimal? SellPriceDisplay => PieceValue > 1 ? SellPrice * PieceValue : SellPrice;
+
         public decimal? QuantityForDisplay => PieceValue > 1 ? CurrentQuantity * 1.0m / PieceValue : CurrentQuantity;
 
         public decimal? SummWithoutDiscount => CurrentQuantity * SellPrice;

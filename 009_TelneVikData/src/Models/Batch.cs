@@ -36,6 +36,8 @@ namespace TelneVik.Data.Models
         public decimal? SellPrice { get; set; }
         public decimal? WholeSellPrice { get; set; }
         public decimal? MaxPrice { get; set; }
+        /// <summary>Products.MinQny: below it the stock list shows the rest in red.</summary>
+        public decimal? MinQnt { get; set; }
         public DateTime? ExpireDate { get; set; }
         public DateTime ActivationDate { get; set; }
         public bool IsActive { get; set; }
