@@ -257,9 +257,16 @@ namespace DevExpress.XtraGrid.Views.Base
             propertyCache.Clear();
             unboundValues.Clear();
             if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            // Another kind of rows: the column types (check boxes, number alignment) are taken again.
+            string schema = listProperties == null ? null : string.Join(",", listProperties.Cast<PropertyDescriptor>().Select(p => p.Name + ":" + p.PropertyType.Name));
+            bool relayout = schema != null && schema != listSchema;
+            if (schema != null) listSchema = schema;
             RaiseDataSourceChanged();
             OnDataChanged();
+            if (relayout && !IsLockUpdate) OnLayoutChanged();
         }
+
+        string listSchema;
 
         static IList ResolveList(object source, string member)
         {
