@@ -609,21 +609,15 @@ namespace DevExpress.XtraGrid.Views.Base
         protected internal virtual string FormatDisplayText(GridColumn column, object value)
         {
             if (value == null || value is DBNull) return "";
+            // A column editor shows the value its own way (a lookup its display member); the column's format comes first.
             var edit = column.ColumnEdit;
-            if (edit != null)
-            {
-                string t = RepositoryDisplayText(edit, column, value);
-                if (t != null) return t;
-            }
+            if (edit != null) return edit.GetDisplayText(column.DisplayFormat.IsEmpty ? edit.DisplayFormat : column.DisplayFormat, value);
             if (value is bool b) return b ? "Да" : "Нет";
             if (column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString))
                 return column.DisplayFormat.GetDisplayText(value);
             if (value is DateTime d) return d.TimeOfDay == TimeSpan.Zero ? d.ToString("d", CultureInfo.CurrentCulture) : d.ToString("g", CultureInfo.CurrentCulture);
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
-
-        /// <summary>The text of a value shown through a repository item (null: the column's own format applies).</summary>
-        protected internal virtual string RepositoryDisplayText(XtraEditors.Repository.RepositoryItem edit, GridColumn column, object value) => null;
 
         /// <summary>Writes a value into the row object (converted to the field's type) and raises CellValueChanged.</summary>
         public virtual void SetRowCellValue(int rowHandle, GridColumn column, object value)

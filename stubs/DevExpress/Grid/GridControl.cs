@@ -108,6 +108,8 @@ namespace DevExpress.XtraGrid
         public GridControlNavigator EmbeddedNavigator { get; }
         public bool UseEmbeddedNavigator { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
+        /// <summary>Skin settings (stored).</summary>
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
 
         public bool IsLoading => initCount > 0;
         public void BeginInit() { initCount++; }
