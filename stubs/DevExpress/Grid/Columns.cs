@@ -22,12 +22,12 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
         public bool AllowSort { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool AllowMove { get; set; } = true;
-        public bool Printable { get; set; } = true;
+        public DefaultBoolean Printable { get; set; } = DefaultBoolean.Default;
         public bool ReadOnly { get; set; }
         public bool TabStop { get; set; } = true;
         public bool FixedWidth { get; set; }

@@ -196,7 +196,7 @@ namespace DevExpress.XtraGrid
         internal static void Export(ColumnView view, string path, bool xlsx)
         {
             if (view == null) return;
-            var cols = view.GetVisibleColumns().Where(c => c.OptionsColumn.Printable).ToList();
+            var cols = view.GetVisibleColumns().Where(c => c.OptionsColumn.Printable != Utils.DefaultBoolean.False).ToList();
             var table = new List<string[]> { cols.Select(c => c.GetCaption()).ToArray() };
             for (int h = 0; h < view.RowCount; h++) table.Add(cols.Select(c => view.GetRowCellDisplayText(h, c)).ToArray());
             if (xlsx) WriteXlsx(path, table); else File.WriteAllLines(path, table.Select(r => string.Join("\t", r)));

@@ -80,10 +80,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowGroupedColumns { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowPreviewRowLines { get; set; } = true;
+        public DefaultBoolean ShowPreviewRowLines { get; set; } = DefaultBoolean.Default;
         public bool ShowPreview { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; } = DefaultBoolean.Default;
         public bool ShowHorizontalLines { get; set; } = true;
         public bool ShowVerticalLines { get; set; } = true;
         public bool ShowChildrenInGroupPanel { get; set; }
@@ -94,7 +94,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
-        public bool AllowFixedGroups { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; } = DefaultBoolean.Default;
         public bool AutoExpandAllGroups { get; set; }
         public bool AllowPartialGroups { get; set; }
         public bool AllowPixelScrolling { get; set; }
