@@ -135,6 +135,8 @@ namespace DevExpress.XtraGrid.Columns
             OptionsColumn = new OptionsColumn();
             OptionsFilter = new OptionsColumnFilter();
             Summary = new GridColumnSummaryItemCollection(this);
+            AppearanceCell.Changed += (s, e) => Changed(false);
+            AppearanceHeader.Changed += (s, e) => Changed(false);
         }
 
         /// <summary>The view holding the column (set when added to its Columns).</summary>

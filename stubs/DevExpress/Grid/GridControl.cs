@@ -130,10 +130,11 @@ namespace DevExpress.XtraGrid
 
         public BaseView GetViewAt(Point pt) => MainView;
 
-        /// <summary>Writes the rows shown, as the view shows them, to a spreadsheet file.</summary>
-        public void ExportToXls(string filePath) => GridExport.Export(MainView as ColumnView, filePath, false);
+        /// <summary>Writes the rows shown, as the view shows them, to a spreadsheet file (an Office Open XML workbook
+        /// also under an .xls name: spreadsheet programs and ExcelDataReader read it by its content).</summary>
+        public void ExportToXls(string filePath) => GridExport.Export(MainView as ColumnView, filePath);
         public void ExportToXls(string filePath, object options) => ExportToXls(filePath);
-        public void ExportToXlsx(string filePath) => GridExport.Export(MainView as ColumnView, filePath, true);
+        public void ExportToXlsx(string filePath) => GridExport.Export(MainView as ColumnView, filePath);
         public void ExportToXlsx(string filePath, object options) => ExportToXlsx(filePath);
         public void ExportToCsv(string filePath) => GridExport.ExportCsv(MainView as ColumnView, filePath);
 
@@ -190,16 +191,16 @@ namespace DevExpress.XtraGrid
         public string TextStringFormat { get; set; }
     }
 
-    /// <summary>Writes a view's rows to a file: .xlsx as a minimal Office Open XML workbook, other names as tab separated text.</summary>
+    /// <summary>Writes a view's rows to a file: a minimal Office Open XML workbook (header row of captions, then the rows), or CSV.</summary>
     static class GridExport
     {
-        internal static void Export(ColumnView view, string path, bool xlsx)
+        internal static void Export(ColumnView view, string path)
         {
             if (view == null) return;
             var cols = view.GetVisibleColumns().Where(c => c.OptionsColumn.Printable != Utils.DefaultBoolean.False).ToList();
             var table = new List<string[]> { cols.Select(c => c.GetCaption()).ToArray() };
             for (int h = 0; h < view.RowCount; h++) table.Add(cols.Select(c => view.GetRowCellDisplayText(h, c)).ToArray());
-            if (xlsx) WriteXlsx(path, table); else File.WriteAllLines(path, table.Select(r => string.Join("\t", r)));
+            WriteXlsx(path, table);
         }
 
         internal static void ExportCsv(ColumnView view, string path)
@@ -241,7 +242,7 @@ namespace DevExpress.XtraGrid
                 ["xl/worksheets/sheet1.xml"] = sheet.ToString(),
             };
             if (File.Exists(path)) File.Delete(path);
-            using (var zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Create))
+            using (var zip = new System.IO.Compression.ZipArchive(File.Create(path), System.IO.Compression.ZipArchiveMode.Create))
                 foreach (var p in parts)
                     using (var w = new StreamWriter(zip.CreateEntry(p.Key).Open(), new System.Text.UTF8Encoding(false))) w.Write(p.Value);
         }

@@ -225,6 +225,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             OptionsFind = new GridOptionsFind { Changed = OnLayoutChanged };
             OptionsMenu = new GridOptionsMenu();
             GroupFormat = "{0}: [#image]{1} {2}";
+            foreach (var a in new[] { Appearance.Row, Appearance.HeaderPanel, Appearance.FooterPanel, Appearance.ViewCaption, Appearance.OddRow, Appearance.SelectedRow })
+                a.Changed += (s, e) => RequestLayout();
+            foreach (var a in new[] { Appearance.EvenRow, Appearance.FocusedRow }) a.Changed += (s, e) => InvalidateRows();
+        }
+
+        bool layoutRequested;
+
+        /// <summary>An appearance changed: the table is laid out again once (after the current batch of settings when shown).</summary>
+        void RequestLayout()
+        {
+            if (!IsShown || layoutRequested) return;
+            if (!Table.IsHandleCreated) { OnLayoutChanged(); return; }
+            layoutRequested = true;
+            Table.BeginInvoke((Action)(() => { layoutRequested = false; OnLayoutChanged(); }));
         }
 
         public GridView(GridControl ownerGrid) : this() { GridControl = ownerGrid; }
@@ -354,6 +368,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 t.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 t.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
                 if (Appearance.Row.Font != null) t.DefaultCellStyle.Font = Appearance.Row.Font;
+                int rowHeight = Math.Max((Appearance.Row.Font ?? t.Font).Height, (Appearance.FocusedRow.Font ?? t.Font).Height) + 7;
+                if (t.RowTemplate.Height != rowHeight) { t.RowCount = 0; t.RowTemplate.Height = rowHeight; }
                 if (!Appearance.Row.BackColor.IsEmpty) t.DefaultCellStyle.BackColor = Appearance.Row.BackColor;
                 if (!Appearance.Row.ForeColor.IsEmpty) t.DefaultCellStyle.ForeColor = Appearance.Row.ForeColor;
                 if (!Appearance.SelectedRow.BackColor.IsEmpty) t.DefaultCellStyle.SelectionBackColor = Appearance.SelectedRow.BackColor;
