@@ -30,7 +30,7 @@ namespace TelneVik.Report.Reports
             this.AddLine(this.Detail, 175f, w);
 
             this.AddLabel(this.Detail1, 0f, 0f, w, 40f, field: "Items.ProductName").CanGrow = true;
-            this.AddLabel(this.Detail1, 0f, 40f, w * 0.6f, 40f, expression: "FormatString('{0:0.###} {1} x {2:n2}', [QuantityForDisplay], [ProductUnit], Iif([PieceValue] > 1, [SellPrice] * [PieceValue], [SellPrice]))");
+            this.AddLabel(this.Detail1, 0f, 40f, w * 0.6f, 40f, expression: "FormatString('{0:0.###} {1} x {2:n2}', [QuantityForDisplay], [ProductUnit], [SellPriceDisplay])");
             this.AddLabel(this.Detail1, w * 0.6f, 40f, w * 0.4f, 40f, field: "Items.SummWithoutDiscount", format: "{0:n2}", alignment: TextAlignment.MiddleRight);
             if (vat)
             {
@@ -61,7 +61,7 @@ namespace TelneVik.Report.Reports
             widths[1] = w - rest;
             this.AddRow(header, 20f, 60f, widths, new[] { "№", "Наименование", "Ед.", "Кол-во", "Цена", "Сумма", "НДС, %", "Сумма НДС" }, style: FontStyle.Bold);
             this.AddRow(this.Detail1, 0f, 50f, widths, null,
-                new[] { "sumRecordNumber()", "Items.ProductName", "Items.ProductUnit", "Items.QuantityForDisplay", "Iif([PieceValue] > 1, [SellPrice] * [PieceValue], [SellPrice])", "Items.SummWithoutDiscount", "Items.VAT", "[Summ] * [VAT] / (100 + [VAT])" },
+                new[] { "sumRecordNumber()", "Items.ProductName", "Items.ProductUnit", "Items.QuantityForDisplay", "Items.SellPriceDisplay", "Items.SummWithoutDiscount", "Items.VAT", "[Summ] * [VAT] / (100 + [VAT])" },
                 new[] { null, null, null, "{0:0.###}", "{0:n2}", "{0:n2}", "{0:0.##}", "{0:n2}" });
             this.AddTotals(w / 2, w / 2, vat, false, false);
             float y = this.ReportFooter.HeightF + 60f;
