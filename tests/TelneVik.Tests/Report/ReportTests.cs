@@ -14,6 +14,7 @@ using TelneVik.Tests.Infrastructure;
 using TelneVik.Tradepoint.Queries;
 using Xunit;
 using Batch = TelneVik.Data.Batch;
+using Cheque = TelneVik.Data.Cheque;
 using Customer = TelneVik.Data.Models.Customer;
 using Item = TelneVik.Report.Reports.Documents.ReturnToSupplierReport.ReturnToSupplierModel.Item;
 
