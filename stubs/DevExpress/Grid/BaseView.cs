@@ -880,11 +880,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void SetAutoFilterValue(GridColumn column, object value, AutoFilterCondition condition)
         {
             if (column == null) return;
-            column.FilterInfo = new ColumnFilterInfo(value, condition);
+            column.FilterInfo = value == null || value as string == "" ? new ColumnFilterInfo() : new ColumnFilterInfo(value, condition);
             ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public object GetAutoFilterValue(GridColumn column) => column?.FilterInfo.Value;
+
+        /// <summary>The view's filter (the columns' filters together).</summary>
+        public ViewFilter ActiveFilter => activeFilter ?? (activeFilter = new ViewFilter(this));
+        ViewFilter activeFilter;
 
         public virtual void ClearColumnsFilter()
         {
@@ -1106,6 +1110,16 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { EndUpdate(); }
             OnDataChanged();
         }
+    }
+
+    public class ViewFilter
+    {
+        readonly ColumnView view;
+        internal ViewFilter(ColumnView view) { this.view = view; }
+        public bool IsEmpty => view.Columns.Cast<GridColumn>().All(c => c.FilterInfo.IsEmpty);
+        public int Count => view.Columns.Cast<GridColumn>().Count(c => !c.FilterInfo.IsEmpty);
+        public void Clear() => view.ClearColumnsFilter();
+        public override string ToString() => string.Join(" And ", view.Columns.Cast<GridColumn>().Where(c => !c.FilterInfo.IsEmpty).Select(c => "[" + c.FieldName + "] " + c.FilterInfo.Condition + " '" + c.FilterInfo.Value + "'"));
     }
 
     public class ColumnViewOptionsBehavior

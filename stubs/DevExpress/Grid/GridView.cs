@@ -324,6 +324,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 t.DataError += OnTableDataError;
                 t.CurrentCellDirtyStateChanged += OnCurrentCellDirtyStateChanged;
                 GridControl.FindBox.TextChanged += OnFindTextChanged;
+                GridControl.FindBox.KeyDown += OnFindBoxKeyDown;
             }
             OnLayoutChanged();
             SyncRowCount();
@@ -347,6 +348,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             t.DataError -= OnTableDataError;
             t.CurrentCellDirtyStateChanged -= OnCurrentCellDirtyStateChanged;
             GridControl.FindBox.TextChanged -= OnFindTextChanged;
+            GridControl.FindBox.KeyDown -= OnFindBoxKeyDown;
         }
 
         bool IsShown => attached && GridControl != null && GridControl.MainView == this && !IsLockUpdate;
@@ -381,7 +383,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.CaptionLabel.Visible = OptionsView.ShowViewCaption;
                 grid.CaptionLabel.Text = ViewCaption;
                 if (Appearance.ViewCaption.Font != null) grid.CaptionLabel.Font = Appearance.ViewCaption.Font;
-                grid.FindBox.Visible = OptionsFind.AlwaysVisible;
+                grid.FindBox.Visible = IsFindPanelVisible;
                 grid.Footer.Visible = OptionsView.ShowFooter;
                 grid.Footer.Height = (Appearance.FooterPanel.Font ?? t.Font).Height + 10;
                 BuildFilterStrip();
@@ -750,6 +752,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return true;
             }
             if (e.KeyCode == Keys.Escape) incrementalText = "";
+            if (e.KeyData == (Keys.Control | Keys.F) && OptionsFind.AllowFindPanel) { ShowFindPanel(); return true; }
             return false;
         }
 
@@ -879,11 +882,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void SetAutoFilterValue(GridColumn column, object value, AutoFilterCondition condition)
         {
             base.SetAutoFilterValue(column, value, condition);
-            if (column != null && filterBoxes.TryGetValue(column, out var box) && box.Text != Convert.ToString(value))
-            {
-                syncing = true;
-                try { box.Text = Convert.ToString(value); } finally { syncing = false; }
-            }
+            SyncFilterBoxes();
+        }
+
+        public override void ClearColumnsFilter()
+        {
+            base.ClearColumnsFilter();
+            SyncFilterBoxes();
+        }
+
+        /// <summary>The filter row's boxes show the columns' filter values.</summary>
+        void SyncFilterBoxes()
+        {
+            bool old = syncing; syncing = true;
+            try { foreach (var p in filterBoxes) if (p.Value.Text != p.Key.FilterInfo.ToString()) p.Value.Text = p.Key.FilterInfo.ToString(); }
+            finally { syncing = old; }
         }
 
         public override void ApplyFindFilter(string filter)
@@ -893,6 +906,35 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         void OnFindTextChanged(object sender, EventArgs e) { if (!syncing) base.ApplyFindFilter(GridControl.FindBox.Text); }
+
+        bool findPanelShown;
+
+        /// <summary>Shows the find panel and puts the cursor into its search box.</summary>
+        public void ShowFindPanel()
+        {
+            findPanelShown = true;
+            if (!IsShown) return;
+            GridControl.FindBox.Visible = true;
+            GridControl.FindBox.Focus();
+            GridControl.FindBox.SelectAll();
+        }
+
+        /// <summary>Hides the find panel (unless it is always visible) and clears its filter.</summary>
+        public void HideFindPanel()
+        {
+            findPanelShown = false;
+            ApplyFindFilter("");
+            if (IsShown) { GridControl.FindBox.Visible = OptionsFind.AlwaysVisible; Table.Focus(); }
+        }
+
+        public bool IsFindPanelVisible => OptionsFind.AlwaysVisible || findPanelShown;
+
+        void OnFindBoxKeyDown(object sender, KeyEventArgs e)
+        {
+            // Escape closes the find panel; Down or Enter goes to the rows found.
+            if (e.KeyCode == Keys.Escape) { e.Handled = true; HideFindPanel(); }
+            else if ((e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter) && RowCount > 0) { e.Handled = true; FocusedRowHandle = Math.Max(0, FocusedRowHandle); OnFocusedRowMoved(FocusedRowHandle); Table.Focus(); }
+        }
 
         #endregion
 
