@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading;
+using DevExpress.XtraGrid;
 using TelneVik.Data;
 using TelneVik.Sync;
 using TelneVik.Sync.Remains;
 using TelneVik.Sync.Services;
 using TelneVik.Sync.Settings;
+using TelneVik.Sync.Views;
 using TelneVik.Tests.Infrastructure;
 using Xunit;
 
@@ -55,6 +57,9 @@ namespace TelneVik.Tests.Sync
             Sync(branch);
 
             Assert.Equal("Синхронизация завершена. Отправлено документов: 1, чеков: 1. Получено документов: 0.", _logger.Messages.Last());
+            // The back office's sync log (ReportView's SyncLogView) shows the run.
+            var log = (List<SyncLogView.Item>)new SyncLogView(branch.ConnectionString).Controls.OfType<GridControl>().Single().DataSource;
+            Assert.Equal(new[] { "Приход", "Чек" }, log.Select(s => s.Operation).OrderBy(o => o));
             using (var db = new dboDataContext(branch.ConnectionString))
             {
                 var doc = db.DocumentBatches.Single(s => s.ID == bread).Document;
