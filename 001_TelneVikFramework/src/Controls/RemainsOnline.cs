@@ -79,7 +79,7 @@ namespace TelneVik.Framework.Controls
             this.layoutControlGroup1 = new LayoutControlGroup();
             this.layoutControlItem1 = new LayoutControlItem();
             this.grid.BeginInit();
-            this.itemBindingSource.BeginInit();
+            ((ISupportInitialize) this.itemBindingSource).BeginInit();
             this.view.BeginInit();
             this.layoutControl1.BeginInit();
             this.layoutControl1.SuspendLayout();
@@ -145,7 +145,7 @@ namespace TelneVik.Framework.Controls
             this.Text = "Остаток товара в филиалах";
             this.Load += new EventHandler(this.RemainsOnline_Load);
             this.grid.EndInit();
-            this.itemBindingSource.EndInit();
+            ((ISupportInitialize) this.itemBindingSource).EndInit();
             this.view.EndInit();
             this.layoutControl1.EndInit();
             this.layoutControl1.ResumeLayout(false);
