@@ -463,6 +463,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void OnRowsChanged()
         {
             base.OnRowsChanged();
+            if (!OptionsView.ShowFooter) EnsureSummaries();
             SyncRowCount();
         }
 
@@ -491,6 +492,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         protected internal override void InvalidateRows()
         {
+            // Total summaries follow the data even with the footer hidden: custom ones raise
+            // CustomSummaryCalculate, which callers use to show a total elsewhere.
+            if (!OptionsView.ShowFooter) EnsureSummaries();
             if (!IsShown) return;
             if (Table.RowCount != RowCountNoRebuild()) SyncRowCount();
             Table.Invalidate();
