@@ -1451,7 +1451,7 @@ namespace TelneVik.Data
 		private DateTime _DateTime;
 		private decimal _Amount;
 		private string _Currency;
-		private decimal? _CurrencyRate;
+		private decimal _CurrencyRate;
 		private decimal _AmountInDefaultCurrency;
 		private int _Class;
 		private bool _IsActive;
@@ -1477,8 +1477,8 @@ namespace TelneVik.Data
 		[Column(Storage="_Currency", DbType="NVarChar(10)")]
 		public string Currency { get { return this._Currency; } set { if (this._Currency != value) { this.SendPropertyChanging(); this._Currency = value; this.SendPropertyChanged("Currency"); } } }
 
-		[Column(Storage="_CurrencyRate", DbType="Decimal(18,4)")]
-		public decimal? CurrencyRate { get { return this._CurrencyRate; } set { if (this._CurrencyRate != value) { this.SendPropertyChanging(); this._CurrencyRate = value; this.SendPropertyChanged("CurrencyRate"); } } }
+		[Column(Storage="_CurrencyRate", DbType="Decimal(18,4) NOT NULL")]
+		public decimal CurrencyRate { get { return this._CurrencyRate; } set { if (this._CurrencyRate != value) { this.SendPropertyChanging(); this._CurrencyRate = value; this.SendPropertyChanged("CurrencyRate"); } } }
 
 		[Column(Storage="_AmountInDefaultCurrency", DbType="Decimal(18,4) NOT NULL")]
 		public decimal AmountInDefaultCurrency { get { return this._AmountInDefaultCurrency; } set { if (this._AmountInDefaultCurrency != value) { this.SendPropertyChanging(); this._AmountInDefaultCurrency = value; this.SendPropertyChanged("AmountInDefaultCurrency"); } } }

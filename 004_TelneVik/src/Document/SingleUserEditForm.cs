@@ -120,7 +120,7 @@ namespace TelneVik.Document {
                         MessageBox.Show(string.Format("Логин {0} в базе существует.", login), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
                     }
-                    backUser = db.Users.FirstOrDefault(a => a.ID == User.ID);
+                    backUser = User.ID == 0 ? NewUser(db) : db.Users.FirstOrDefault(a => a.ID == User.ID);
                     if (backUser == null) {
                         MessageBox.Show("Текущий пользователь удален из базы данных.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
@@ -131,6 +131,7 @@ namespace TelneVik.Document {
                     backUser.IsImport = checkEdit_master.Checked;
                     backUser.IdentifyCode = IdentifyTextEdit.Text;
                     db.SubmitChanges();
+                    User.ID = backUser.ID;
                     if (setting == null) {
                         setting = new Framework.Configuration.Settings();
                     }

@@ -295,7 +295,11 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 foreach (PropertyDescriptor p in listProperties)
-                    if (!typeof(IList).IsAssignableFrom(p.PropertyType) && p.IsBrowsable) Columns.AddVisible(p.Name);
+                    if (!typeof(IList).IsAssignableFrom(p.PropertyType) && p.IsBrowsable)
+                    {
+                        var column = Columns.AddVisible(p.Name);
+                        if (p.DisplayName != p.Name) column.Caption = p.DisplayName; // [DisplayName] captions
+                    }
             }
             finally { EndUpdate(); }
         }

@@ -49,6 +49,89 @@ namespace TelneVik.Document.Views
 
         public List<Reference> DataSource { get; set; }
 
+        /// <summary>
+        /// Loads the active rows of the current reference; None hides the view. clearFilters drops
+        /// the grid's column filters first; a product add or edit keeps them, so the list the user
+        /// searched stays. The product columns show for products only, as the system settings allow.
+        /// </summary>
+        public void UpdateView(bool clearFilters)
+        {
+            if (ReferenceType == ReferenceType.None)
+            {
+                bindingSource1.DataSource = DataSource = new List<Reference>();
+                Visible = false;
+                return;
+            }
+            Visible = true;
+            if (clearFilters)
+            {
+                ReferenceGridView.ClearColumnsFilter();
+            }
+
+            bool isProduct = ReferenceType == ReferenceType.Product;
+            ReferenceGridColumn_UnitName.Visible = ReferenceGridColumn_PLU.Visible = isProduct;
+            ReferenceGridColumn_Group.Visible = isProduct && Framework.Configuration.SettingManager.ProductGroupNameVisible;
+            ReferenceGridColumn_IdentityCode.Visible = isProduct && Framework.Configuration.SettingManager.ProductIdentityCodeVisible;
+            ReferenceGridColumn_VAT.Visible = isProduct && Framework.Configuration.SettingManager.ProductVATVisible;
+            maxPriceGridColumn.Visible = isProduct && Framework.Configuration.SettingManager.ProductMaxPriceVisible;
+            colModifications.Visible = isProduct && Framework.Configuration.SettingManager.ProductModificationVisible;
+            colMark.Visible = isProduct && Framework.Configuration.SettingManager.ProductMarkVisible;
+
+            try
+            {
+                using (dboDataContext dbo = Program.GetDboDataContext())
+                {
+                    List<Reference> items;
+                    switch (ReferenceType)
+                    {
+                        case ReferenceType.Supplier:
+                            items = dbo.Suppliers.Where(w => w.IsActive).Select(s => new Reference { ID = s.ID, Name = s.Name }).ToList();
+                            break;
+                        case ReferenceType.Country:
+                            items = dbo.Countries.Where(w => w.IsActive).Select(s => new Reference { ID = s.ID, Name = s.Name }).ToList();
+                            break;
+                        case ReferenceType.Factory:
+                            items = dbo.Factories.Where(w => w.IsActive).Select(s => new Reference { ID = s.ID, Name = s.Name }).ToList();
+                            break;
+                        case ReferenceType.ProductGroup:
+                            items = dbo.ProductGroups.Where(w => w.IsActive).Select(s => new Reference { ID = s.ID, Name = s.Name }).ToList();
+                            break;
+                        case ReferenceType.Unit:
+                            items = dbo.Units.Where(w => w.IsActive).Select(s => new Reference { ID = s.ID, Name = s.Name }).ToList();
+                            break;
+                        case ReferenceType.Product:
+                            items = dbo.Products.Where(w => w.IsActive).Select(s => new Reference
+                            {
+                                ID = s.ID,
+                                Name = s.Name,
+                                GroupID = s.GroupID,
+                                GroupName = s.ProductGroup.Name,
+                                UnitName = s.SingleUnit.Name,
+                                PLU = s.PLU,
+                                MaxPrice = s.MaxPrice,
+                                Mark = s.Mark,
+                                IdentityCode = s.IdentityCode,
+                                VAT = s.VAT
+                            }).ToList();
+                            // A product's modifications are those its income lines were given.
+                            ILookup<int, string> modifications = dbo.DocumentBatches.Where(w => w.Modification != null && w.Modification != "")
+                                .Select(s => new { s.ProductID, s.Modification }).Distinct().ToList().ToLookup(l => l.ProductID, l => l.Modification);
+                            items.ForEach(item => item.Modifications = string.Join(", ", modifications[item.ID]));
+                            break;
+                        default:
+                            items = new List<Reference>();
+                            break;
+                    }
+                    bindingSource1.DataSource = DataSource = items;
+                }
+            }
+            catch (Exception ex)
+            {
+                // On failure the grid keeps the rows it had.
+                Framework.Logger.LogException(ex);
+            }
+        }
+
         public GridView GridView
         {
             get { return ReferenceGridView; }
