@@ -17,7 +17,7 @@ namespace TelneVik.BackOffice.Barcodes
 {
     /// <summary>
     /// The barcodes of the batches in stock (Штрих-коды). The rows selected print as barcode
-    /// labels or price tags through the print forms, one label per row to start with.
+    /// labels or price tags through the print forms, one label and one tag per row to start with.
     /// </summary>
     public class BarcodesForm : XtraForm
     {
@@ -70,6 +70,7 @@ namespace TelneVik.BackOffice.Barcodes
                         ExpireDate = s.ExpireDate,
                         Quantity = (decimal)s.CurrentQuantity / s.PieceQuantity,
                         Quantity2 = 1,
+                        BatchQuantity = 1,
                         SellPrice = s.SellPrice * s.PieceQuantity,
                         WholeSellPrice = s.WholeSellPrice * s.PieceQuantity,
                         Barcode = s.Barcode
@@ -85,7 +86,7 @@ namespace TelneVik.BackOffice.Barcodes
         /// <summary>
         /// The label lines of the selected rows.
         /// </summary>
-        internal List<DocBatch> GetSelectedLabels()
+        public List<DocBatch> GetSelectedLabels()
         {
             return view.GetSelectedRows().Select(view.GetRow).OfType<ProductBarcode>()
                 .Select(row => _labels.First(f => f.ID == row.DocBatchId)).ToList();
