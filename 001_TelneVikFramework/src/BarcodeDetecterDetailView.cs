@@ -28,7 +28,8 @@ namespace TelneVik.Framework
             this.Icon = Session.GetAppIcon;
             if (File.Exists(barcodeSettings))
                 txtDevice.Text = File.ReadAllText(barcodeSettings).Trim();
-            // A code typed by the scanner is shown in the test field.
+            // A code typed by the scanner is shown in the test field, which has the focus first so
+            // that a scan changes nothing else.
             barcodeReader = new BarcodeReader(this);
             barcodeReader.BarcodeHandler = barcode => txtBarcode.Text = barcode;
         }
@@ -64,10 +65,10 @@ namespace TelneVik.Framework
             // 
             // txtDevice
             // 
-            this.txtDevice.Location = new Point(150, 12);
+            this.txtDevice.Location = new Point(170, 12);
             this.txtDevice.Name = "txtDevice";
-            this.txtDevice.Size = new Size(262, 20);
-            this.txtDevice.TabIndex = 0;
+            this.txtDevice.Size = new Size(242, 20);
+            this.txtDevice.TabIndex = 1;
             // 
             // labelTest
             // 
@@ -77,11 +78,11 @@ namespace TelneVik.Framework
             // 
             // txtBarcode
             // 
-            this.txtBarcode.Location = new Point(150, 42);
+            this.txtBarcode.Location = new Point(170, 42);
             this.txtBarcode.Name = "txtBarcode";
             this.txtBarcode.Properties.ReadOnly = true;
-            this.txtBarcode.Size = new Size(262, 20);
-            this.txtBarcode.TabIndex = 1;
+            this.txtBarcode.Size = new Size(242, 20);
+            this.txtBarcode.TabIndex = 0;
             // 
             // btnOk
             // 
