@@ -10,6 +10,8 @@ namespace TelneVik.Data.Models
     {
         public int ID { get; set; }
         public int? ParentID { get; set; }
+        /// <summary>The document's type (Documents.TypeID), as the turnover reports read it.</summary>
+        public int? DocTypeID { get; set; }
         public int ChequeBasketID { get; set; }
         public int? ProductID { get; set; }
         public int? ProductCode { get; set; }

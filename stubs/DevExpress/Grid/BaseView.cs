@@ -297,8 +297,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (PropertyDescriptor p in listProperties)
                     if (!typeof(IList).IsAssignableFrom(p.PropertyType) && p.IsBrowsable)
                     {
+                        // As the grid does: the caption from [DisplayName] or [Display(Name)], the format from [DisplayFormat].
                         var column = Columns.AddVisible(p.Name);
-                        if (p.DisplayName != p.Name) column.Caption = p.DisplayName; // [DisplayName] captions
+                        var name = (p.Attributes[typeof(System.ComponentModel.DataAnnotations.DisplayAttribute)] as System.ComponentModel.DataAnnotations.DisplayAttribute)?.Name;
+                        if (name != null || p.DisplayName != p.Name) column.Caption = name ?? p.DisplayName;
+                        var format = (p.Attributes[typeof(System.ComponentModel.DataAnnotations.DisplayFormatAttribute)] as System.ComponentModel.DataAnnotations.DisplayFormatAttribute)?.DataFormatString;
+                        if (format != null) { column.DisplayFormat.FormatType = FormatType.Custom; column.DisplayFormat.FormatString = format; }
                     }
             }
             finally { EndUpdate(); }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using TelneVik.Data;
 using TelneVik.Data.Models;
-using TelneVik.Reports;
+using TelneVik.Report;
 
 namespace TelneVik.BackOffice.ReportForms
 {

@@ -278,7 +278,7 @@ namespace TelneVik.Document.ReportViews
             this.deFrom.EditValue = DateTime.Now.Date.AddDays(-7);
 
             // Today is also the editor's maximum, so the end date cannot be set later than today.
-            deTill.Properties.MaxValue = this.deTill.EditValue = DateTime.Now.Date;
+            this.deTill.EditValue = deTill.Properties.MaxValue = DateTime.Now.Date;
 
         }
 
@@ -335,15 +335,15 @@ namespace TelneVik.Document.ReportViews
                             ExpenditureQuantityBeforeDTFrom =
                                 (decimal?)(((docBatch.ChequeBaskets.Where(
                                                                      w => w.Cheque.CreatedDate < from &&
-                                                                     w.Cheque.IsPaid)).Sum(s => s.Quantity) ?? 0)
+                                                                     w.Cheque.IsPaid)).Sum(s => (int?)s.Quantity) ?? 0)
                                             + ((docBatch.ChildDocumentBatches.Where(
                                                                             w => w.ActivationDate < from &&
                                                                             w.Document.TypeID == 2)).Sum(
-                                                                               s => s.Quantity) ?? 0)
+                                                                               s => (int?)s.Quantity) ?? 0)
                                             + ((docBatch.ChildDocumentBatches.Where(
                                                                             w => w.ActivationDate < from &&
                                                                             w.Document.TypeID == 8)).Sum(
-                                                                               s => s.Quantity) ?? 0)
+                                                                               s => (int?)s.Quantity) ?? 0)
                                            ),
 
                             #endregion

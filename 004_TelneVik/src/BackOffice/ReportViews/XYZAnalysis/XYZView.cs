@@ -160,7 +160,7 @@ namespace TelneVik.BackOffice.ReportViews.XYZAnalysis
                         Category = product.ProductGroup == null ? "" : product.ProductGroup.Name,
                     });
                     // Получить множество значений показателя за указанный отрезок времени.
-                    XYZ.PeriodType periodType = combo_Period.Text == "Месяц" ? XYZ.PeriodType.Month : XYZ.PeriodType.Weekday;
+                    XYZ.PeriodType periodType = combo_Period.Text == "Месяц" ? XYZ.PeriodType.Month : XYZ.PeriodType.DayOfWeek;
                     IQueryable<XYZ.PeriodValue> rankSource;
                     // Any rank text other than "Продажа" falls through to profit, and any period
                     // text other than "Месяц" means weekday. Renaming a combo item silently
