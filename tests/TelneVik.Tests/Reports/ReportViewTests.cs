@@ -17,7 +17,9 @@ using TelneVik.BackOffice.ReportViews.ReportSettlements;
 using TelneVik.BackOffice.ReportViews.SalesBySellersReports;
 using TelneVik.BackOffice.ReportViews.StoreAnalytics;
 using TelneVik.BackOffice.ReportViews.XYZAnalysis;
+using TelneVik.Data.Models;
 using TelneVik.Document.ReportViews;
+using TelneVik.Document.Views;
 using TelneVik.Framework.Configuration;
 using TelneVik.Tests.Infrastructure;
 using Xunit;
@@ -168,6 +170,19 @@ namespace TelneVik.Tests.Reports
 
             Field<LookUpEdit>(view, "_supplier").EditValue = _data.Supplier;
             Assert.Equal(new[] { 200m, 175m, 135m }, Rows<ReportSettlement>(view).Select(s => s.EndBalance));
+        }
+
+        [Fact]
+        public void TheReportsPageOpensEachReportByItsButtonsType()
+        {
+            var page = new ReportView(ReportType.None);
+            foreach (var type in Enum.GetValues(typeof(ReportType)).Cast<ReportType>().Distinct().Where(w => w != ReportType.None))
+            {
+                page.ReportType = type;
+                Assert.IsAssignableFrom<XtraUserControl>(page.Controls.Cast<Control>().Single());
+            }
+            page.ReportType = ReportType.BatchTurnoverBalance;
+            Assert.IsType<ReportTurnoverBalanceView>(page.Controls[0]);
         }
 
         [Fact]
