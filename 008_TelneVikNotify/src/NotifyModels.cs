@@ -1,4 +1,5 @@
 using System;
+using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
 
 namespace TelneVik.Notify
@@ -11,10 +12,11 @@ namespace TelneVik.Notify
         /// name наименование подойдет попдробное описание события
         /// template шаблон смс
         /// </summary>
-        public NotifyEvent(string id,string group, string name,string defaultMessage)
+        public NotifyEvent(string id,string group, string name,[JsonProperty("MessageTemplete")] string defaultMessage)
         {
             // Id, name and template are required and a null throws ArgumentNullException, but a
-            // null group is accepted.
+            // null group is accepted. The saved settings (EzkizSettings.Events) are read back
+            // through this constructor, the template from MessageTemplete.
             Id = id ?? throw new ArgumentNullException(nameof(id));
             Group = group;
             Name = name ?? throw new ArgumentNullException(nameof(name));

@@ -683,7 +683,24 @@ namespace DevExpress.XtraDataLayout
     /// <summary>A layout control bound to a data source (the binding itself is done by the controls' DataBindings).</summary>
     public class DataLayoutControl : XtraLayout.LayoutControl
     {
-        public object DataSource { get; set; }
+        object dataSource;
+        BindingSource bindingSource;
+
+        /// <summary>
+        /// The designer gives the layout the BindingSource its editors are bound to; an object set
+        /// later (e.g. through a binding to a nested property of another source) becomes that
+        /// BindingSource's data, so the editors show and edit the object.
+        /// </summary>
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (value is BindingSource bs) bindingSource = bs;
+                else if (bindingSource != null && value != null && !(value is Type)) bindingSource.DataSource = value;
+                dataSource = value;
+            }
+        }
         public string DataMember { get; set; }
         public bool AllowGeneratingNestedGroups { get; set; }
         public bool AutoRetrieveFields { get; set; }
