@@ -1403,7 +1403,6 @@ namespace TelneVik.Data
 		private string _DateTime;
 		private DateTime _SendTime;
 		private byte _ServiceId;
-		private string _FileName;
 
 		[Column(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int ID { get { return this._ID; } set { if (this._ID != value) { this.SendPropertyChanging(); this._ID = value; this.SendPropertyChanged("ID"); } } }
@@ -1438,8 +1437,11 @@ namespace TelneVik.Data
 		[Column(Storage="_ServiceId", DbType="TinyInt NOT NULL")]
 		public byte ServiceId { get { return this._ServiceId; } set { if (this._ServiceId != value) { this.SendPropertyChanging(); this._ServiceId = value; this.SendPropertyChanged("ServiceId"); } } }
 
-		[Column(Storage="_FileName", DbType="NVarChar(250)")]
-		public string FileName { get { return this._FileName; } set { if (this._FileName != value) { this.SendPropertyChanging(); this._FileName = value; this.SendPropertyChanged("FileName"); } } }
+		/// <summary>
+		/// Where PdfPrinter.PrintAndSave keeps the receipt the fiscal module answered: a file beside
+		/// the program named for the document (the code never sets it, so it is not a column).
+		/// </summary>
+		public string FileName { get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OFD_" + this._DocType + "_" + this._DocID + ".pdf"); } }
 	}
 
 	[Table(Name="dbo.Payments")]

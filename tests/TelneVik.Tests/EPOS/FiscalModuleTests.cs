@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using TelneVik.E_POS;
 using TelneVik.E_POS.Operations;
 using TelneVik.Tests.Infrastructure;
@@ -55,6 +57,49 @@ namespace TelneVik.Tests.EPOS
             Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(closed.Message.Paycheck)));
             Assert.False(new GetZ(_settings, _logger).Go(0).IsSuccess);
         }
+
+        [Fact]
+        public void SaleIsRefusedWhileNoZReportIsOpen()
+        {
+            new OpenZ(_settings, _logger).Do();
+            new CloseZ(_settings, _logger).Do();
+
+            var response = new Sale(_settings, _logger).Send(CashSale("Z-" + Guid.NewGuid().ToString("N")));
+
+            Assert.False(response.IsSuccess);
+            Assert.Equal("ERROR_ZREPORT_IS_NOT_OPEN", response.Message);
+        }
+
+        [Fact]
+        public void LastReceiptIsReprintedAsItsPdf()
+        {
+            new OpenZ(_settings, _logger).Do();
+            var number = "L-" + Guid.NewGuid().ToString("N");
+            var sale = new Sale(_settings, _logger).Send(CashSale(number));
+            // where the report stand-in puts what it prints with no printer installed
+            var printed = Environment.GetEnvironmentVariable("TELNEVIK_PRINT_DIR");
+            if (string.IsNullOrEmpty(printed))
+                printed = Path.Combine(Path.GetTempPath(), "telnevik-print");
+
+            var info = new GetLastSale(_settings, _logger).Go();
+
+            Assert.Equal(sale.Info.ReceiptSeq, info.ReceiptSeq);
+            var text = Directory.GetFiles(printed, "*.txt").Single(f => File.ReadAllText(f).Contains(number));
+            Assert.StartsWith("%PDF", File.ReadAllText(Path.ChangeExtension(text, ".pdf")));
+        }
+
+        // A sale paid in cash (no card-type dialog) of one line at 7 000.
+        private static Sale.Request CashSale(string number) => new Sale.Request
+        {
+            Method = "sale",
+            StaffName = "Кассир",
+            Params = new Sale.Request.Param
+            {
+                PaycheckNumber = number,
+                ReceivedCash = 700000,
+                Items = new List<Sale.Request.Item> { new Sale.Request.Item { Name = "Хлеб", ClassCode = "03004001001000001", PackageCode = "1", Price = 700000, Amount = 1000, VatPercent = 12 } }
+            }
+        };
 
         private class Logger : TelneVik.E_POS.Services.ILogger
         {

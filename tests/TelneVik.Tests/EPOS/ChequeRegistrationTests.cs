@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TelneVik.Data;
+using TelneVik.E_POS;
+using TelneVik.E_POS.Services;
+using TelneVik.E_POS.Views;
+using TelneVik.Tests.Infrastructure;
+using Xunit;
+using Session = TelneVik.E_POS.Session;
+using Settings = TelneVik.E_POS.Settings;
+
+namespace TelneVik.Tests.EPOS
+{
+    // The cashier's fiscal registration through 007's Session, as PaymentForm calls it after a paid cheque
+    // (Session.SendSaleAsync), against the E-POS stand-in; the till's settings are saved as the settings view saves
+    // them. In the Services collection, with a SQL Server stand-in of its own.
+    [Collection("Services")]
+    public class ChequeRegistrationTests : IClassFixture<SqlServerFixture>
+    {
+        private const int CashierId = 1;
+        private readonly SqlServerFixture _db;
+
+        public ChequeRegistrationTests(SqlServerFixture db, ServicesFixture services)
+        {
+            _db = db;
+            Session.SetConnectionString(db.ConnectionString);
+            Session.SetCashierId(CashierId);
+            SettingsService.SaveToDb(CashierId, new Settings
+            {
+                Use = true, API_URL = services.Url + "epos", Token = "epos-demo-token", CashNumber = "EP000000000001",
+                CompanyName = "ООО \"TelneVik Demo\"", CompanyAddress = "Ташкент", CompanyINN = "301234567", PrinterSize = 58,
+                DefaultClassCode = "03004001001000001", DefaultPackageCode = "1"
+            });
+            Session.OpenZ();
+        }
+
+        [Fact]
+        public void PaidChequeIsRegisteredOnceAndItsReceiptKept()
+        {
+            var chequeId = Cheque(null, 2);
+
+            Register(chequeId);
+            Register(chequeId);
+
+            using (var db = new dboDataContext(_db.ConnectionString))
+            {
+                var ofd = db.OFDs.Single(o => o.DocID == chequeId);
+                Assert.Equal("sale", ofd.DocType);
+                Assert.Equal("UZ191211501010", ofd.TerminalId);
+                Assert.True(db.Cheques.Single(c => c.ID == chequeId).OfdRegistered);
+                Assert.StartsWith("%PDF", File.ReadAllText(ofd.FileName));
+                File.Delete(ofd.FileName);
+            }
+        }
+
+        [Fact]
+        public void ReturnChequeIsRegisteredAsARefundOfItsSale()
+        {
+            var saleId = Cheque(null, 3);
+            Register(saleId);
+            var returnId = Cheque(saleId, -1);
+
+            Register(returnId);
+
+            using (var db = new dboDataContext(_db.ConnectionString))
+            {
+                var sale = db.OFDs.Single(o => o.DocID == saleId);
+                var refund = db.OFDs.Single(o => o.DocID == returnId);
+                Assert.Equal("refund", refund.DocType);
+                Assert.Equal(int.Parse(sale.ReceiptSeq) + 1, int.Parse(refund.ReceiptSeq));
+                Assert.True(db.Cheques.Single(c => c.ID == returnId).OfdRegistered);
+                File.Delete(sale.FileName);
+                File.Delete(refund.FileName);
+            }
+        }
+
+        // Registers the cheque as PaymentForm does; the error form a failed registration opens is closed, so its
+        // exception ends the test.
+        private static void Register(int chequeId)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<SaleRegisterErrorForm>().ToList().ForEach(f => f.Close());
+                timer.Start();
+                Session.SendSaleAsync(chequeId);
+            }
+        }
+
+        // A paid cheque of one line of a new product at 7 000 (a return of parentId when quantity is negative), the
+        // sale paid in cash.
+        private int Cheque(int? parentId, int quantity)
+        {
+            using (var db = new dboDataContext(_db.ConnectionString))
+            {
+                var user = new User { Name = "Кассир", Login = "cashier", IsActive = true };
+                db.Users.InsertOnSubmit(user);
+                db.SubmitChanges();
+                var session = new TelneVik.Data.Session { CashierID = CashierId, UserID = user.ID, CreatedDate = DateTime.Now };
+                db.Sessions.InsertOnSubmit(session);
+                db.SubmitChanges();
+                var product = new Product { Name = "Парацетамол №20", PieceQuantity = 1, VAT = 12, IsActive = true };
+                var batch = new DocumentBatch
+                {
+                    Document = new TelneVik.Data.Document { TypeID = 1, CreatedDate = DateTime.Now, ActivationDate = DateTime.Now, CurrencyRate = 1 },
+                    Product = product, Barcode = "4780000000011", Quantity = 10, BasePrice = 5000, SellPrice = 7000, ActivationDate = DateTime.Now, IsActive = true
+                };
+                var cheque = new TelneVik.Data.Cheque { Session = session, User = user, ParentID = parentId, CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now, IsPaid = true };
+                cheque.ChequeBaskets.Add(new ChequeBasket { DocumentBatch = batch, Quantity = quantity, SoldPrice = 7000 });
+                if (quantity > 0)
+                    cheque.ChequePayments.Add(new ChequePayment { SessionID = session.ID, TypeID = 1, Date = DateTime.Now, Price = 7000 * quantity, Currency = "UZS", CurrencyRate = 1 });
+                db.Cheques.InsertOnSubmit(cheque);
+                db.SubmitChanges();
+                return cheque.ID;
+            }
+        }
+    }
+}
