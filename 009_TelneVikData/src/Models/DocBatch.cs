@@ -57,8 +57,8 @@ namespace TelneVik.Data.Models
         public decimal? SellSum => SellPrice * Quantity;
         public decimal? WeightSum => Weight * Quantity;
         public decimal? VolumeSum => Volume * Quantity;
-        /// <summary>Mark-up over the buy price in percent: bought 100, sold 125 gives 25.</summary>
-        public decimal? ExtraCharge => BasePrice > 0 ? (SellPrice - BasePrice) * 100 / BasePrice : null;
-        public decimal? ExtraChargeByCurrent => CurrentPrice > 0 ? (SellPrice - CurrentPrice) * 100 / CurrentPrice : null;
+        /// <summary>Mark-up over the buy price as a fraction, as the grids' "0.00%" shows it: bought 100, sold 125 gives 0.25.</summary>
+        public decimal? ExtraCharge => BasePrice > 0 ? (SellPrice - BasePrice) / BasePrice : null;
+        public decimal? ExtraChargeByCurrent => CurrentPrice > 0 ? (SellPrice - CurrentPrice) / CurrentPrice : null;
     }
 }

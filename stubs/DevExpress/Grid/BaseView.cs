@@ -297,15 +297,27 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (PropertyDescriptor p in listProperties)
                     if (!typeof(IList).IsAssignableFrom(p.PropertyType) && p.IsBrowsable)
                     {
-                        // As the grid does: the caption from [DisplayName] or [Display(Name)], the format from [DisplayFormat].
                         var column = Columns.AddVisible(p.Name);
-                        var name = (p.Attributes[typeof(System.ComponentModel.DataAnnotations.DisplayAttribute)] as System.ComponentModel.DataAnnotations.DisplayAttribute)?.Name;
-                        if (name != null || p.DisplayName != p.Name) column.Caption = name ?? p.DisplayName;
-                        var format = (p.Attributes[typeof(System.ComponentModel.DataAnnotations.DisplayFormatAttribute)] as System.ComponentModel.DataAnnotations.DisplayFormatAttribute)?.DataFormatString;
+                        column.Caption = FieldCaption(p.Name);
+                        var format = FieldFormat(p.Name);
                         if (format != null) { column.DisplayFormat.FormatType = FormatType.Custom; column.DisplayFormat.FormatString = format; }
                     }
             }
             finally { EndUpdate(); }
+        }
+
+        // As the grid does: a field's caption from [DisplayName] or [Display(Name)], its format from [DisplayFormat].
+        internal string FieldCaption(string fieldName)
+        {
+            var p = listProperties?.Find(fieldName, false);
+            return p == null ? null : (p.Attributes[typeof(System.ComponentModel.DataAnnotations.DisplayAttribute)] as System.ComponentModel.DataAnnotations.DisplayAttribute)?.Name
+                ?? (p.DisplayName != p.Name ? p.DisplayName : null);
+        }
+
+        internal string FieldFormat(string fieldName)
+        {
+            var p = listProperties?.Find(fieldName, false);
+            return (p?.Attributes[typeof(System.ComponentModel.DataAnnotations.DisplayFormatAttribute)] as System.ComponentModel.DataAnnotations.DisplayFormatAttribute)?.DataFormatString;
         }
 
         public virtual void PopulateColumns(object dataSource) { SetDataSource(dataSource); PopulateColumns(); }
@@ -623,6 +635,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (value is bool b) return b ? "Да" : "Нет";
             if (column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString))
                 return column.DisplayFormat.GetDisplayText(value);
+            var format = FieldFormat(column.FieldName);
+            if (format != null) return FormatInfo.FormatValue(value, format);
             if (value is DateTime d) return d.TimeOfDay == TimeSpan.Zero ? d.ToString("d", CultureInfo.CurrentCulture) : d.ToString("g", CultureInfo.CurrentCulture);
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }

@@ -146,8 +146,8 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get => name; set { name = value ?? ""; } }
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(true); } }
         public string Caption { get => caption; set { caption = value; Changed(false); } }
-        /// <summary>The header text: Caption, or the field name split into words as the grid shows it.</summary>
-        public string GetCaption() => !string.IsNullOrEmpty(caption) ? caption : SplitFieldName(fieldName);
+        /// <summary>The header text: Caption, the field's display name, or the field name split into words as the grid shows it.</summary>
+        public string GetCaption() => !string.IsNullOrEmpty(caption) ? caption : View?.FieldCaption(fieldName) ?? SplitFieldName(fieldName);
         public string GetTextCaption() => GetCaption();
         public string ToolTip { get; set; }
         public object Tag { get; set; }

@@ -39,6 +39,7 @@ namespace TelneVik.BackOffice.ReportViews
             GridControl.MainView = GridView;
             GridView.OptionsBehavior.Editable = false;
             GridView.OptionsView.ShowGroupPanel = false;
+            GridView.OptionsView.ColumnAutoWidth = false;
             SettingManager.SetGridViewSettings(GridView);
             Controls.Add(GridControl);
             Controls.Add(_filters);
@@ -100,8 +101,9 @@ namespace TelneVik.BackOffice.ReportViews
 
         protected CheckEdit AddCheck(string caption)
         {
-            var check = new CheckEdit { AutoSize = true };
+            var check = new CheckEdit();
             check.Properties.Caption = caption;
+            check.Width = TextRenderer.MeasureText(caption, check.Font).Width + 30;
             return AddFilter(null, check);
         }
 
