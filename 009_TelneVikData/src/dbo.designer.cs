@@ -781,7 +781,7 @@ namespace TelneVik.Data
 		private DateTime? _ActivationDate;
 		private bool _IsActive;
 		private string _Notes;
-		private int? _DocFlowId;
+		private string _DocFlowId;
 		private int _SyncType;
 		private int _SyncVersion;
 		private DateTime? _SyncTime;
@@ -844,8 +844,8 @@ namespace TelneVik.Data
 		[Column(Storage="_Notes", DbType="NVarChar(MAX)")]
 		public string Notes { get { return this._Notes; } set { if (this._Notes != value) { this.SendPropertyChanging(); this._Notes = value; this.SendPropertyChanged("Notes"); } } }
 
-		[Column(Storage="_DocFlowId", DbType="Int")]
-		public int? DocFlowId { get { return this._DocFlowId; } set { if (this._DocFlowId != value) { this.SendPropertyChanging(); this._DocFlowId = value; this.SendPropertyChanged("DocFlowId"); } } }
+		[Column(Storage="_DocFlowId", DbType="NVarChar(50)")]
+		public string DocFlowId { get { return this._DocFlowId; } set { if (this._DocFlowId != value) { this.SendPropertyChanging(); this._DocFlowId = value; this.SendPropertyChanged("DocFlowId"); } } }
 
 		[Column(Storage="_SyncType", DbType="Int NOT NULL")]
 		public int SyncType { get { return this._SyncType; } set { if (this._SyncType != value) { this.SendPropertyChanging(); this._SyncType = value; this.SendPropertyChanged("SyncType"); } } }
