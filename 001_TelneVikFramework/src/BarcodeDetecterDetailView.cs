@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using RawInput_dll;
 using System;
 using System.Drawing;
 using System.IO;
@@ -8,13 +9,16 @@ namespace TelneVik.Framework
 {
     /// <summary>
     /// The barcode scanner settings: the name of the scanner's input device, kept in Scaner.txt
-    /// where the cashier reads it, and a field to try the scanner in.
+    /// where the cashier reads it, and a field to try the scanner in; a code scanned here fills in
+    /// the device that sent it.
     /// </summary>
     public class BarcodeDetecterDetailView : XtraForm
     {
         private const string barcodeSettings = "Scaner.txt";
 
         private BarcodeReader barcodeReader;
+        private RawInput _rawinput;
+        private string deviceName = "";
         private LabelControl labelDevice;
         private TextEdit txtDevice;
         private LabelControl labelTest;
@@ -31,7 +35,20 @@ namespace TelneVik.Framework
             // A code typed by the scanner is shown in the test field, which has the focus first so
             // that a scan changes nothing else.
             barcodeReader = new BarcodeReader(this);
-            barcodeReader.BarcodeHandler = barcode => txtBarcode.Text = barcode;
+            barcodeReader.BarcodeHandler = barcode =>
+            {
+                txtBarcode.Text = barcode;
+                if (!string.IsNullOrWhiteSpace(deviceName))
+                    txtDevice.Text = deviceName;
+            };
+            _rawinput = new RawInput(this.Handle, false);
+            _rawinput.KeyPressed += _rawinput_KeyPressed;
+            FormClosed += (s, e) => _rawinput.KeyPressed -= _rawinput_KeyPressed;
+        }
+
+        private void _rawinput_KeyPressed(object sender, RawInputEventArg e)
+        {
+            deviceName = e.KeyPressEvent.DeviceName;
         }
 
         private void btnOk_Click(object sender, EventArgs e)

@@ -1,0 +1,138 @@
+// Stand-in for the RawInput_dll library (not the real one): the barcode scanner device. A code is a line appended to the
+// file named by RAWINPUT_SCANNER; it is typed into the focused control of the application's last opened form, one key
+// every few milliseconds as a keyboard-wedge scanner types, then Enter. Mono's SendKeys types only into the window
+// that a window manager made active, so the keys go through Mono's own SendKeys parser and input queue to that control.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace RawInput_dll
+{
+    internal static class Scanner
+    {
+        public const string Variable = "RAWINPUT_SCANNER";
+
+        private static readonly Queue<char> pending = new Queue<char>();
+        private static Control owner;
+        private static string path;
+        private static System.Windows.Forms.Timer typing;
+        // Key messages of the scanner still on their way to the form.
+        private static int scannerMessages;
+
+        public static void Attach(IntPtr parentHandle)
+        {
+            var control = Control.FromHandle(parentHandle);
+            if (control != null)
+                owner = control;
+            var file = Environment.GetEnvironmentVariable(Variable);
+            if (string.IsNullOrEmpty(file) || file == path)
+                return;
+            path = file;
+            new Thread(() => Read(file)) { IsBackground = true, Name = "RawInput scanner" }.Start();
+        }
+
+        public static bool IsScannerKey(Message m)
+        {
+            if (scannerMessages == 0)
+                return false;
+            scannerMessages--;
+            return true;
+        }
+
+        private static void Read(string file)
+        {
+            long position = File.Exists(file) ? new FileInfo(file).Length : 0;
+            var line = new StringBuilder();
+            while (file == path)
+            {
+                try
+                {
+                    var length = File.Exists(file) ? new FileInfo(file).Length : 0;
+                    if (length < position)
+                        position = 0;
+                    if (length > position)
+                    {
+                        using (var fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+                        {
+                            fs.Position = position;
+                            var bytes = new byte[length - position];
+                            var read = fs.Read(bytes, 0, bytes.Length);
+                            position += read;
+                            foreach (var c in Encoding.UTF8.GetString(bytes, 0, read))
+                            {
+                                if (c != '\n')
+                                {
+                                    line.Append(c);
+                                    continue;
+                                }
+                                Scan(line.ToString().TrimEnd('\r'));
+                                line.Clear();
+                            }
+                        }
+                    }
+                }
+                catch (IOException)
+                {
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        private static void Scan(string code)
+        {
+            var control = owner;
+            if (code.Length == 0 || control == null || control.IsDisposed || !control.IsHandleCreated)
+                return;
+            control.BeginInvoke((MethodInvoker)delegate
+            {
+                foreach (var c in code)
+                    pending.Enqueue(c);
+                pending.Enqueue('\r');
+                if (typing == null)
+                {
+                    typing = new System.Windows.Forms.Timer { Interval = 10 };
+                    typing.Tick += (s, e) => TypeNext();
+                }
+                typing.Start();
+            });
+        }
+
+        private static void TypeNext()
+        {
+            if (scannerMessages > 0)
+                return;
+            if (pending.Count == 0)
+            {
+                typing.Stop();
+                return;
+            }
+            var c = pending.Dequeue();
+            var keys = c == '\r' ? "{ENTER}" : "+^%~(){}[]".IndexOf(c) >= 0 ? "{" + c + "}" : c.ToString();
+
+            var sendKeys = typeof(SendKeys);
+            sendKeys.GetMethod("Parse", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { keys });
+            var queue = (Queue)sendKeys.GetField("keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            scannerMessages += queue.Count;
+            var xplatUI = sendKeys.Assembly.GetType("System.Windows.Forms.XplatUI");
+            xplatUI.GetMethod("SendInput", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { FocusedHandle(), queue });
+            queue.Clear();
+        }
+
+        private static IntPtr FocusedHandle()
+        {
+            Control focused = null;
+            foreach (Form form in Application.OpenForms)
+                if (form.Visible)
+                    focused = form;
+            focused = focused ?? owner;
+            while (focused is ContainerControl container && container.ActiveControl != null)
+                focused = container.ActiveControl;
+            return focused.Handle;
+        }
+    }
+}
