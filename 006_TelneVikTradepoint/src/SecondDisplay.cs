@@ -222,8 +222,8 @@ namespace TelneVik.Tradepoint
             // 
             // label_Total
             // 
-            this.label_Total.Appearance.Font = new Font("Tahoma", 36F, FontStyle.Bold);
             this.label_Total.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.label_Total.Appearance.Font = new Font("Tahoma", 36F, FontStyle.Bold);
             this.label_Total.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.label_Total.AutoSizeMode = LabelAutoSizeMode.None;
             this.label_Total.Location = new Point(404, 12);

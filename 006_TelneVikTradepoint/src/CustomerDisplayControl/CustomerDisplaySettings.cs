@@ -109,6 +109,7 @@ namespace TelneVik.CustomerDisplayControl
 
                 SettingManager.CashierSecondMonitorName = Convert.ToString(combo_Monitor.EditValue);
                 SettingManager.CashierSecondMonitorPictures = text_Pictures.Text.Trim();
+                SettingManager.SaveSystemSettings();
 
                 this.DialogResult = DialogResult.OK;
             }
@@ -257,7 +258,8 @@ namespace TelneVik.CustomerDisplayControl
             this.btnPictures.Name = "btnPictures";
             this.btnPictures.Text = "...";
             this.btnPictures.Click += new EventHandler(this.btnPictures_Click);
-            Place(this.btnPictures, 375, 59, 30);
+            this.btnPictures.Location = new Point(375, 58);
+            this.btnPictures.Size = new Size(30, 23);
             // 
             // btnOk
             // 

@@ -37,6 +37,8 @@ namespace DevExpress.XtraGrid
             Keys key = keyData & Keys.KeyCode;
             if ((key == Keys.Enter || key == Keys.Escape) && !IsCurrentCellInEditMode && View != null && View.HandleKeyDown(new KeyEventArgs(keyData)))
                 return true;
+            // An Enter the view leaves goes on as a key, so the form's key preview sees it (a scanner ends its code with it).
+            if (key == Keys.Enter && !IsCurrentCellInEditMode) return false;
             return base.ProcessDialogKey(keyData);
         }
 
