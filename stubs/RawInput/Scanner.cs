@@ -33,7 +33,8 @@ namespace RawInput_dll
             if (string.IsNullOrEmpty(file) || file == path)
                 return;
             path = file;
-            new Thread(() => Read(file)) { IsBackground = true, Name = "RawInput scanner" }.Start();
+            long position = File.Exists(file) ? new FileInfo(file).Length : 0;
+            new Thread(() => Read(file, position)) { IsBackground = true, Name = "RawInput scanner" }.Start();
         }
 
         public static bool IsScannerKey(Message m)
@@ -44,9 +45,8 @@ namespace RawInput_dll
             return true;
         }
 
-        private static void Read(string file)
+        private static void Read(string file, long position)
         {
-            long position = File.Exists(file) ? new FileInfo(file).Length : 0;
             var line = new StringBuilder();
             while (file == path)
             {
