@@ -1,7 +1,7 @@
 // Stand-in for the RawInput_dll library (not the real one): the barcode scanner device. A code is a line appended to the
-// file named by RAWINPUT_SCANNER; it is typed into the focused control of the application's last opened form, one key
-// every few milliseconds as a keyboard-wedge scanner types, then Enter. Mono's SendKeys types only into the window
-// that a window manager made active, so the keys go through Mono's own SendKeys parser and input queue to that control.
+// file named by RAWINPUT_SCANNER; it is typed into the focused control (that of the last opened form when no form has
+// the focus), one key every few milliseconds as a keyboard-wedge scanner types, then Enter. Mono's SendKeys types only
+// into the window a window manager made active, so the keys go through Mono's own SendKeys parser and input queue.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -127,7 +127,7 @@ namespace RawInput_dll
         {
             Control focused = null;
             foreach (Form form in Application.OpenForms)
-                if (form.Visible)
+                if (form.Visible && (focused == null || !focused.ContainsFocus))
                     focused = form;
             focused = focused ?? owner;
             while (focused is ContainerControl container && container.ActiveControl != null)
