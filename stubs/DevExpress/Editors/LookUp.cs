@@ -89,7 +89,19 @@ namespace DevExpress.XtraEditors.Repository
         protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo;
 
         public event ProcessNewValueEventHandler ProcessNewValue;
-        public object DataSource { get => dataSource; set { dataSource = value; OnPropertiesChanged(); } }
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                // A binding source given new rows later (ListChanged) refills the list.
+                if (dataSource is IBindingList old) old.ListChanged -= DataSource_ListChanged;
+                dataSource = value;
+                if (dataSource is IBindingList list) list.ListChanged += DataSource_ListChanged;
+                OnPropertiesChanged();
+            }
+        }
+        void DataSource_ListChanged(object sender, ListChangedEventArgs e) => OnPropertiesChanged();
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
         public bool ShowHeader { get; set; } = true;
