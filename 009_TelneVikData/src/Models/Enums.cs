@@ -56,12 +56,13 @@ namespace TelneVik.Data.Models
     }
 
     /// <summary>
-    /// Payments.Class.
+    /// Payments.Class, as the payment form offers it: buying goods (Закуп товаров) or operating
+    /// expenses (Операционные расходы).
     /// </summary>
     public enum PaymentClass
     {
-        Cash = 0,
-        Bank = 1,
+        Purchase = 0,
+        Expenses = 1,
     }
 
     /// <summary>
