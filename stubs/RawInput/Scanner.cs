@@ -41,7 +41,9 @@ namespace RawInput_dll
         {
             if (scannerMessages == 0)
                 return false;
-            scannerMessages--;
+            // The next key follows as soon as this one's messages (and the character they make) are through.
+            if (--scannerMessages == 0 && pending.Count > 0)
+                owner.BeginInvoke((MethodInvoker)TypeNext);
             return true;
         }
 
