@@ -8,7 +8,6 @@ using TelneVik.Framework;
 using System.Drawing;
 using DevExpress.XtraGrid.Columns;
 using System.ComponentModel.DataAnnotations;
-using TelneVik.Framework.QueryProcesses;
 using TelneVik.Data.Models;
 using TelneVik.Data;
 using Batch = TelneVik.Data.Models.Batch;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using TelneVik.Data;
 using TelneVik.Framework;
 using Session = TelneVik.Framework.Session;
+using Configuration = TelneVik.Framework.Configuration;
 
 namespace TelneVik.Document
 {
@@ -16,7 +17,6 @@ namespace TelneVik.Document
 
         private BarcodeReader barcodeReader;
 
-        private IContainer components;
         private DevExpress.XtraGrid.GridControl DocumentBatchsGridControl;
         private DevExpress.XtraEditors.TextEdit txtDocumentNumber;
         private DevExpress.XtraBars.BarManager barManager1;

@@ -10,7 +10,6 @@ using DevExpress.Data;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using TelneVik.BackOffice.Configuration;
 using TelneVik.BackOffice.SingleObjectAddEditForms;
 using TelneVik.Data;
 using TelneVik.Data.Models;
@@ -62,9 +61,9 @@ namespace TelneVik.Document
 			{
 				using (dboDataContext dbo = Program.GetDboDataContext())
 				{
-					// Only documents with TypeID 8 open here. Any other id shows the warning and
-					// closes with DialogResult.No.
-					doc = dbo.Documents.FirstOrDefault(f => f.ID == this.DocumentId && f.TypeID == 8);
+					// Only documents of the form's type (TypeID 8 for a return) open here. Any other
+					// id shows the warning and closes with DialogResult.No.
+					doc = dbo.Documents.FirstOrDefault(f => f.ID == this.DocumentId && f.TypeID == TypeID);
 
 					if (doc == null)
 					{
@@ -76,7 +75,7 @@ namespace TelneVik.Document
 
 					this.txtDocumentNumber.Text = doc.Number;
 					this.dateEditDocumentDate.EditValue = doc.Date;
-					this.lookUpEditSuppliers.Text = doc.Supplier.Name;
+					this.lookUpEditSuppliers.Text = doc.Supplier?.Name;
 					this.lup_SettlementCurrency.Text = doc.SettlementCurrency;
 					this.spin_CurrencyRate.Value = doc.CurrencyRate;
 
@@ -109,6 +108,7 @@ namespace TelneVik.Document
 			this.colProductQuantity.Visible = enabled;
 			this.view.OptionsBehavior.ReadOnly = !enabled;
 			this.view.OptionsBehavior.Editable = enabled;
+			this.UpdateEnablesByType();
 		}
 
 		private bool IsDocActivated()
@@ -409,7 +409,7 @@ namespace TelneVik.Document
 			{
 				row.Quantity = Math.Abs(row.Quantity ?? Math.Abs(0));
 			}
-			else if (row.Quantity > row.Quantity2)
+			else if (row.Quantity > row.Quantity2 && docType != DocType.Inventory)
 			{
 				row.Quantity = row.Quantity2 ?? 0;
 			}
@@ -700,6 +700,10 @@ namespace TelneVik.Document
 							batch.ActivationDate = now;
 
 							// update parent batch
+							if (docType == DocType.Inventory)
+								SetCountedQuantity(batch, now);
+							else
+							{
                             batch.ParentDocumentBatch.Batch.CurrentQuantity -= batch.Quantity;
                             if (batch.ParentDocumentBatch.Batch.CurrentQuantity <= 0)
                             {
@@ -707,6 +711,7 @@ namespace TelneVik.Document
                                 batch.ParentDocumentBatch.Batch.CurrentQuantity = 0;
                                 batch.ParentDocumentBatch.ClosedDate = now;
                             }
+							}
 							// While a line sits in an unactivated return, its parent batch and
 							// stock batch are kept inactive. Activation turns them back on, and so
 							// does deleting the line.
@@ -758,6 +763,11 @@ namespace TelneVik.Document
 
 		private void button_Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
+			if (docType != DocType.ReturnToSupplier)
+			{
+				PrintGrid();
+				return;
+			}
 			try
 			{
 				ReturnToSupplierReport report = new ReturnToSupplierReport();

@@ -21,7 +21,7 @@ using DevExpress.XtraGrid.Views.Base;
 using TelneVik.Framework;
 using TelneVik.Framework.DataBase;
 using TelneVik.Framework.Controls;
-using TelneVik.Framework.Classes;
+using Configuration = TelneVik.Framework.Configuration;
 using Batch = TelneVik.Data.Batch;
 
 namespace TelneVik.Document

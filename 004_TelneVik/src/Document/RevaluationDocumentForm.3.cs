@@ -535,14 +535,5 @@ namespace TelneVik.Document
                 Logger.LogException(e);
             }
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -31,7 +31,6 @@ namespace TelneVik.Document
         TelneVik.Framework.BarcodeReader barcodeReader;
         private bool isDocChanged = false;
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.TextEdit txtDocumentNumber;
         private DevExpress.XtraEditors.DateEdit dateEditDocumentDate;
         private DevExpress.XtraBars.BarManager barManager1;

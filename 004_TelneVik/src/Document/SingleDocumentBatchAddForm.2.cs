@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using TelneVik.BackOffice.Helpers;
+using TelneVik.Models;
 using TelneVik.Data;
 using DevExpress.XtraEditors;
 using TelneVik.BackOffice.Managers;
-using TelneVik.Framework.Extensions;
 
 namespace TelneVik.Document
 {
@@ -595,7 +594,7 @@ namespace TelneVik.Document
                     var newItem = new TelneVik.Data.DocumentBatch
                     {
                         Barcode = txtBarCode.Text,
-                        FactoryPrice = calc_FactoryPrice.EditValue != null ? calc_FactoryPrice.Value : (decimal?)null,
+                        FactoryPrice = calc_FactoryPrice.EditValue != null ? calc_FactoryPrice.Value : 0,
                         BaseCurrencyPrice = calcBaseCurrencyPrice.Value,
                         BasePrice = calcBasePrice.Value / calcEdit_PiceValue.Value,
                         Weight = calc_Weight.Value == 0 ? (decimal?)null : calc_Weight.Value,

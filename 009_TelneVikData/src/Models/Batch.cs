@@ -43,6 +43,16 @@ namespace TelneVik.Data.Models
         public bool IsActive { get; set; }
         public List<Batch> Detail { get; set; }
 
+        public decimal? SellSum => SellPrice * CurrentQuantity;
+        /// <summary>Mark-up over the buy price as a fraction (the grid shows it as a percent).</summary>
+        public decimal? ExtraCharge => BasePrice > 0 ? (SellPrice - BasePrice) / BasePrice : null;
+
+        /// <summary>A copy of the row (the selector splits a batch into packs and pieces).</summary>
+        public Batch Clone()
+        {
+            return (Batch)MemberwiseClone();
+        }
+
         public override bool Equals(object obj)
         {
             var batch = obj as Batch;

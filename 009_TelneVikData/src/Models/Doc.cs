@@ -3,8 +3,9 @@ using System;
 namespace TelneVik.Data.Models
 {
     /// <summary>
-    /// A document in the document lists.
+    /// A document in the document lists (and the header of the income exchange file).
     /// </summary>
+    [Serializable]
     public class Doc
     {
         public int ID { get; set; }

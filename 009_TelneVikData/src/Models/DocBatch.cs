@@ -4,8 +4,10 @@ namespace TelneVik.Data.Models
 {
     /// <summary>
     /// A line of a document (income, revaluation, return…). Prices are per single piece and the
-    /// quantity is in pieces, so a sum is price × quantity.
+    /// quantity is in pieces, so a sum is price × quantity. Serializable: the income exchange file
+    /// (ImportExportIncomeDocument) carries its lines as DocBatch.
     /// </summary>
+    [Serializable]
     public class DocBatch
     {
         public int ID { get; set; }
@@ -60,5 +62,22 @@ namespace TelneVik.Data.Models
         /// <summary>Mark-up over the buy price as a fraction, as the grids' "0.00%" shows it: bought 100, sold 125 gives 0.25.</summary>
         public decimal? ExtraCharge => BasePrice > 0 ? (SellPrice - BasePrice) / BasePrice : null;
         public decimal? ExtraChargeByCurrent => CurrentPrice > 0 ? (SellPrice - CurrentPrice) / CurrentPrice : null;
+
+        // The return and write-off grids show prices per pack (price × PieceValue) and split the
+        // quantity in pieces into whole packs and the pieces left over; editing either part sets
+        // Quantity. 25 pieces at 10 a pack are 2 packs and 5 pieces.
+        public decimal? BaseSum2 => BasePrice * Quantity / Pieces;
+        public decimal? SellSum2 => SellPrice * Quantity / Pieces;
+        public decimal? CurrentQuantityDisplay
+        {
+            get => Quantity.HasValue ? Math.Floor(Quantity.Value / Pieces) : (decimal?)null;
+            set => Quantity = (value ?? 0) * Pieces + (CurrenyPieceQuantityDisplay ?? 0);
+        }
+        public decimal? CurrenyPieceQuantityDisplay
+        {
+            get => Quantity % Pieces;
+            set => Quantity = (CurrentQuantityDisplay ?? 0) * Pieces + (value ?? 0);
+        }
+        private int Pieces => PieceValue > 0 ? PieceValue : 1;
     }
 }

@@ -19,7 +19,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum ResizeMode { Default, FrameResize, LiveResize }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
-    public enum PopupFilterMode { Default, StartsWith, Contains }
     public enum SpinStyles { Vertical, Horizontal }
     public enum ContentVisibility { Auto, Always, Never }
     public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
@@ -170,4 +169,9 @@ namespace DevExpress.XtraEditors.Mask
         public System.Globalization.CultureInfo Culture { get; set; }
         public void Assign(MaskProperties source) { if (source == null) return; maskType = source.maskType; editMask = source.editMask; UseMaskAsDisplayFormat = source.UseMaskAsDisplayFormat; }
     }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum PopupFilterMode { Default, StartsWith, Contains }
 }

@@ -51,6 +51,9 @@ namespace DevExpress.XtraGrid
         internal TextBox FindBox { get; }
         internal Label CaptionLabel { get; }
 
+        /// <summary>The bar manager whose menus the grid would use (stored, no effect).</summary>
+        public object MenuManager { get; set; }
+
         /// <summary>The rows to show: an IList (List&lt;T&gt;, BindingList&lt;T&gt;, BindingSource), a DataTable/DataView/DataSet or a query.</summary>
         [DefaultValue(null), AttributeProvider(typeof(IListSource))]
         public object DataSource

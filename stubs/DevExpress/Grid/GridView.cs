@@ -323,6 +323,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 t.Scroll += OnTableScroll;
                 t.DataError += OnTableDataError;
                 t.CurrentCellDirtyStateChanged += OnCurrentCellDirtyStateChanged;
+                t.CellContentClick += OnCellContentClick;
                 GridControl.FindBox.TextChanged += OnFindTextChanged;
                 GridControl.FindBox.KeyDown += OnFindBoxKeyDown;
             }
@@ -337,6 +338,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             attached = false;
             t.CellValueNeeded -= OnCellValueNeeded;
             t.CellValuePushed -= OnCellValuePushed;
+            t.CellContentClick -= OnCellContentClick;
             t.CellFormatting -= OnCellFormatting;
             t.CurrentCellChanged -= OnCurrentCellChanged;
             t.SelectionChanged -= OnTableSelectionChanged;
@@ -590,6 +592,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             // A check box writes its value at once, as the grid's check editor does.
             if (Table.IsCurrentCellDirty && Table.CurrentCell is DataGridViewCheckBoxCell) Table.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono's check box cell does not report itself dirty when clicked: the click itself writes the value.
+            if (Table.CurrentCell is DataGridViewCheckBoxCell) Table.EndEdit();
         }
 
         void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

@@ -180,8 +180,12 @@ namespace DevExpress.XtraPrinting
                 if (next == '\'')
                 {
                     var hex = rtf.Substring(i + 1, Math.Min(3, rtf.Length - i - 1));
+                    var hex4 = rtf.Substring(i + 1, Math.Min(4, rtf.Length - i - 1));
                     int code;
-                    if (mono && hex.Length == 3 && int.TryParse(hex, System.Globalization.NumberStyles.HexNumber, null, out code) && code >= 0x100) i += 3;
+                    // Mono writes the code unpadded: 3 hex digits for Cyrillic, 4 for signs such as № (2116).
+                    if (mono && hex4.Length == 4 && !(int.TryParse(hex, System.Globalization.NumberStyles.HexNumber, null, out code) && code >= 0x400 && code < 0x500)
+                        && int.TryParse(hex4, System.Globalization.NumberStyles.HexNumber, null, out code) && code >= 0x1000) i += 4;
+                    else if (mono && hex.Length == 3 && int.TryParse(hex, System.Globalization.NumberStyles.HexNumber, null, out code) && code >= 0x100) i += 3;
                     else { code = Convert.ToInt32(hex.Substring(0, 2), 16); i += 2; code = encoding.GetString(new[] { (byte)code })[0]; }
                     if (skip < 0) sb.Append((char)code);
                     continue;

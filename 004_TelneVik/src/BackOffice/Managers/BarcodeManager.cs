@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using TelneVik.BackOffice.Import;
@@ -31,6 +33,46 @@ namespace TelneVik.BackOffice.Managers
                 foreach (Batch batch in db.Batches.Where(b => b.Barcode != null))
                     batch.Barcode = FixCheckSum(batch.Barcode);
                 db.SubmitChanges();
+            }
+        }
+
+        /// <summary>
+        /// A new line's barcode for the product, made as the import makes one (EAN-13 when the
+        /// setting asks for it, else the product's ID).
+        /// </summary>
+        public static string Generate(int productId)
+        {
+            return ImportManager.GenerateBarcode(productId);
+        }
+
+        /// <summary>
+        /// Whether another product than productId has this barcode, on a document line or among
+        /// its own barcodes.
+        /// </summary>
+        public static bool IsBarcodeExists(string barcode, int productId)
+        {
+            return GetProductsWithBarcode(barcode, productId).Count > 0;
+        }
+
+        /// <summary>
+        /// The other products with this barcode, one "code name" a line.
+        /// </summary>
+        public static string GetProductsUsedBarcode(string barcode, int productId)
+        {
+            return string.Join(Environment.NewLine, GetProductsWithBarcode(barcode, productId));
+        }
+
+        static List<string> GetProductsWithBarcode(string barcode, int productId)
+        {
+            using (dboDataContext db = Program.GetDboDataContext())
+            {
+                var fromBatches = db.DocumentBatches.Where(b => b.Barcode == barcode && b.ProductID != productId)
+                    .Select(b => b.Product).Distinct().ToList();
+                // Barcodes holds one barcode a line; Contains only narrows, the split decides.
+                var fromProducts = db.Products.Where(p => p.ID != productId && p.Barcodes.Contains(barcode)).ToList()
+                    .Where(p => p.Barcodes.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Any(b => b.Trim() == barcode));
+                return fromBatches.Concat(fromProducts).GroupBy(p => p.ID)
+                    .Select(g => g.First().Code + " " + g.First().Name).ToList();
             }
         }
 

@@ -282,9 +282,9 @@ namespace TelneVik.BackOffice.Moves
             }
         }
 
-        private Document CreateMoveDocument(Branch branch, string currency, decimal rate)
+        private Data.Document CreateMoveDocument(Branch branch, string currency, decimal rate)
         {
-            var doc = new Document
+            var doc = new Data.Document
                 {
                    Notes = "авто распределиние",
                    Date = DateTime.Now,
@@ -304,7 +304,7 @@ namespace TelneVik.BackOffice.Moves
             return doc;
         }
 
-        private void InsertItemsToMoveDocument(Document doc, List<BranchItem> items)
+        private void InsertItemsToMoveDocument(Data.Document doc, List<BranchItem> items)
         {
             foreach (var branchItem in items)
             {

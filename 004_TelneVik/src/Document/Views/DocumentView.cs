@@ -550,7 +550,7 @@ namespace TelneVik.Document.Views
                     this.openedWriteOffForms.Remove((sender as WriteOffDocumentForm));
                 }
             }
-            else if (sender is ReturnToSupplierDocumentForm)
+            else if (sender is ReturnToSupplierDocumentForm && !(sender is MoveToDocumentForm))
             {
                 lock (openedReturnSuppliresForms)
                 {

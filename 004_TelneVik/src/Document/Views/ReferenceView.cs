@@ -4,6 +4,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using TelneVik.Data;
 using TelneVik.Data.Models;
 using TelneVik.Document;
+using TelneVik.BackOffice.ProductItemForms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
