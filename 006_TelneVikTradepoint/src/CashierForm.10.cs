@@ -1013,7 +1013,7 @@ namespace TelneVik.Tradepoint
             this.page_WriteOff.Name = "page_WriteOff";
             this.page_WriteOff.ShowCaptionButton = false;
             this.page_WriteOff.Text = "Документ";
-            this.page_WriteOff.Visible = false;
+            this.page_WriteOff.Visible = true;
             // page_Installment
             this.page_Installment.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
             this.ribbonPageGroup13});

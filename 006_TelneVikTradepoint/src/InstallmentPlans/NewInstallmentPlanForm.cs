@@ -139,6 +139,8 @@ namespace TelneVik.Tradepoint.InstallmentPlans
                     // The editors show the plan only from here on, because the binding source gets
                     // its instance at load.
                     installmentPlanBindingSource.DataSource = installmentPlan;
+                    // Mono's bindings do not follow PropertyChanged: the editors read the plan again.
+                    installmentPlan.PropertyChanged += (s, a) => installmentPlanBindingSource.ResetBindings(false);
 
                 }
             }
