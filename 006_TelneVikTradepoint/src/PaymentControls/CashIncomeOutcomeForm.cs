@@ -114,7 +114,7 @@ namespace TelneVik.Tradepoint.PaymentControls
                 Currency = Settings.DefaultCurrency?.Code,
                 CurrencyRate = 1,
                 AmountInDefaultCurrency = amount,
-                Class = (int)PaymentClass.Cash,
+                Class = (int)PaymentClass.Purchase,
                 IsActive = true,
                 Notes = notes,
                 ModifiedUser = Session.UserName,
