@@ -33,9 +33,11 @@ namespace TelneVik.Tests.Reports
     {
         private static ReportData _data;
         private static string _catalog;
+        private readonly SqlServerFixture _db;
 
         public ReportViewTests(SqlServerFixture db)
         {
+            _db = db;
             if (_catalog == null)
             {
                 _catalog = TelneVik.Tests.BackOffice.DatabaseToolsTests.NewCatalog(db, "Reports");
@@ -170,6 +172,42 @@ namespace TelneVik.Tests.Reports
 
             Field<LookUpEdit>(view, "_supplier").EditValue = _data.Supplier;
             Assert.Equal(new[] { 200m, 175m, 135m }, Rows<ReportSettlement>(view).Select(s => s.EndBalance));
+        }
+
+        [Fact]
+        public void JournalsListTheOrdersAndTheInstalmentPlans()
+        {
+            // a catalog of its own: a cheque of 60 to Каримов last month, 20 paid in cash and 40 in debt on a plan of two months
+            SettingManager.ConnectionString = TelneVik.Tests.BackOffice.DatabaseToolsTests.NewCatalog(_db, "Journals");
+            using (var db = new TelneVik.Data.dboDataContext(SettingManager.ConnectionString))
+            {
+                var user = new TelneVik.Data.User { Name = "Кассир", Login = "seller", IsActive = true };
+                var customer = new TelneVik.Data.Customer { Name = "Каримов", Phone = "+998901112233", IsActive = true };
+                var product = new TelneVik.Data.Product { Name = "Рис", PieceQuantity = 1, IsActive = true };
+                db.Users.InsertOnSubmit(user);
+                db.Customers.InsertOnSubmit(customer);
+                db.Products.InsertOnSubmit(product);
+                db.SubmitChanges();
+                var session = new TelneVik.Data.Session { CashierID = 1, UserID = user.ID, CreatedDate = DateTime.Now };
+                db.Sessions.InsertOnSubmit(session);
+                db.SubmitChanges();
+                var cheque = TelneVik.Data.Managers.ChequeManager.AddNewCheque(user.ID, session.ID, db, 0, customer.ID, null);
+                cheque.CreatedDate = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-1);
+                cheque.IsPaid = true;
+                db.ChequePayments.InsertOnSubmit(new TelneVik.Data.ChequePayment { ChequeID = cheque.ID, SessionID = session.ID, TypeID = 1, Price = 20, Date = cheque.CreatedDate, CurrencyRate = 1 });
+                db.ChequePayments.InsertOnSubmit(new TelneVik.Data.ChequePayment { ChequeID = cheque.ID, SessionID = session.ID, TypeID = -1, Price = 40, Date = cheque.CreatedDate, CurrencyRate = 1 });
+                db.InstallmentPlans.InsertOnSubmit(new TelneVik.Data.InstallmentPlan { ChequeID = cheque.ID, Amount = 60, InitialAmount = 20, Duration = 2, Interval = 1, IntervalPaymentAmount = 20, ModifiedTime = DateTime.Now });
+                db.MobileBaskets.InsertOnSubmit(new TelneVik.Data.MobileBasket { Id = Guid.NewGuid(), Name = "Заказ Алиевой", ProductId = product.ID, Quantity = 1.5m, Price = 16, Username = "admin" });
+                db.SubmitChanges();
+            }
+
+            var plans = new InstallmentPlanView();
+            Rows<object>(plans);
+            // made last month: 20 + 20 due, 20 paid
+            Assert.Equal(new object[] { "Каримов", 40m, 20m }, new[] { "Customer", "Debt", "ToPay" }.Select(s => Cell(plans, s)));
+            var orders = new OrdersView();
+            Assert.Single(Rows<object>(orders));
+            Assert.Equal(new object[] { "Заказ Алиевой", "Рис", 24m }, new[] { "Name", "Product", "Sum" }.Select(s => Cell(orders, s)));
         }
 
         [Fact]
