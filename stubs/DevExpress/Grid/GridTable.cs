@@ -58,6 +58,15 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             View?.HandleKeyPress(e);
+            // A character the form's key preview left opens the cell's editor with it (the view's editor opens on a key
+            // press, not on its key down: a scanner's code the form takes never starts an edit).
+            if (!e.Handled && !char.IsControl(e.KeyChar) && CurrentCell != null && !CurrentCell.ReadOnly && !IsCurrentCellInEditMode
+                && BeginEdit(false) && EditingControl is TextBox box)
+            {
+                box.Text = e.KeyChar.ToString();
+                box.SelectionStart = 1;
+                e.Handled = true;
+            }
             if (!e.Handled) base.OnKeyPress(e);
         }
 
@@ -134,5 +143,12 @@ namespace DevExpress.XtraGrid
                     TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
             }
         }
+    }
+
+    /// <summary>A text cell of the table: of the keys only F2 opens its editor (Mono's table opens it on any key down,
+    /// before the form's key preview has taken the character; GridTable.OnKeyPress opens it on a character).</summary>
+    internal sealed class GridTextCell : DataGridViewTextBoxCell
+    {
+        public override bool KeyEntersEditMode(KeyEventArgs e) => e.KeyCode == Keys.F2;
     }
 }

@@ -398,7 +398,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         DataGridViewColumn CreateTableColumn(GridColumn column)
         {
             bool check = IsCheckColumn(column);
-            DataGridViewColumn c = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false } : new DataGridViewTextBoxColumn();
+            DataGridViewColumn c = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false } : new DataGridViewTextBoxColumn { CellTemplate = new GridTextCell() };
             c.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;
             c.HeaderText = GetColumnHeaderText(column);
             c.Tag = column;
