@@ -612,7 +612,8 @@ namespace DevExpress.XtraLayout
 
         class Moved { public int Dy; public List<Control> Controls = new List<Control>(); public Dictionary<BaseLayoutItem, Rectangle> Before = new Dictionary<BaseLayoutItem, Rectangle>(); }
 
-        /// <summary>Hiding the last visible item of a row moves what is below that row up by its height.</summary>
+        /// <summary>Hiding the last visible item of a row moves what is below that row up by its height (an item
+        /// reaching above and below the row, such as a column's spacer, only gets shorter).</summary>
         void Collapse(BaseLayoutItem item)
         {
             var r = AbsoluteBounds(item);
@@ -621,7 +622,7 @@ namespace DevExpress.XtraLayout
             {
                 if (other == item || other is LayoutControlGroup || !IsShown(other)) continue;
                 var o = AbsoluteBounds(other);
-                if (!o.IsEmpty && o.Top < r.Bottom && o.Bottom > r.Top) return;
+                if (!o.IsEmpty && o.Top < r.Bottom && o.Bottom > r.Top && !(o.Top < r.Top && o.Bottom > r.Bottom)) return;
             }
             var moved = new Moved { Dy = -r.Height };
             foreach (Control c in Controls) if (c.Top >= r.Bottom - 1) { c.Top -= r.Height; moved.Controls.Add(c); }
