@@ -13,6 +13,7 @@ using TelneVik.BackOffice.Moves;
 using TelneVik.Data;
 using TelneVik.Data.Models;
 using TelneVik.Document;
+using TelneVik.Document.Views;
 using TelneVik.Framework.Configuration;
 using TelneVik.Tests.BackOffice;
 using TelneVik.Tests.Infrastructure;
@@ -297,6 +298,42 @@ namespace TelneVik.Tests.Documents
                 FillAndActivate(form, "Чай", 12);
 
             Assert.Equal(12, StockBatch("Чай").CurrentQuantity);
+        }
+        [Fact]
+        public void AnInactiveEmptyDocumentIsDeletedFromTheList()
+        {
+            int docId = NewIncome();
+
+            using (var view = new DocumentView(DocType.Income))
+            using (Dialogs.AnswerYes())
+            {
+                view.UpdateView();
+                view.DeleteDocument();
+            }
+
+            using (var context = NewContext())
+                Assert.False(context.Documents.Any(d => d.ID == docId));
+        }
+
+        [Fact]
+        public void PrintingAnIncomePreviewsItsLines()
+        {
+            int docId = NewIncome(("Чай", 10, 50, 70));
+            var dir = Path.Combine(Path.GetTempPath(), "telnevik-print-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("TELNEVIK_PRINT_DIR", dir);
+
+            using (var form = new InComeDocumentForm(docId))
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Text.StartsWith("Предварительный просмотр")).ToList().ForEach(f => f.Close());
+                timer.Start();
+                Call(form, "InComeDocumentForm_Shown", form, EventArgs.Empty);
+                Call(form, "button_Print_ItemClick", null, null);
+            }
+
+            string text = File.ReadAllText(Directory.GetFiles(dir, "*.txt").Single());
+            Assert.Contains("Приходная накладная № П-1", text);
+            Assert.Contains("| Чай | 10 |", text);
         }
     }
 
