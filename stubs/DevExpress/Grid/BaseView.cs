@@ -821,6 +821,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (!OptionsSelection.MultiSelect) { selection.Clear(); if (rowHandle >= 0) selection.Add(rowHandle); }
             }
+            if (OptionsSelection.MultiSelect && rowHandle >= 0 && selection.Count == 0) selection.Add(rowHandle); // the focused row is selected when none is
             OnFocusedRowMoved(rowHandle);
             if (prev != rowHandle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, rowHandle));
         }
