@@ -170,7 +170,9 @@ namespace DevExpress.XtraBars
             bool menu = link != null && link.Place == LinkPlace.Menu;
             view.Text = caption;
             view.Enabled = enabled;
-            view.Available = IsShown && (link == null || link.Visible);
+            bool available = IsShown && (link == null || link.Visible);
+            // Mono's status strip does not lay out again when an item becomes available (the Sync button)
+            if (view.Available != available) { view.Available = available; view.Owner?.PerformLayout(); }
             view.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             view.Image = link != null && link.Place == LinkPlace.Ribbon ? (ImageOptions.LargeImage ?? ImageOptions.Image) : (ImageOptions.Image ?? ImageOptions.LargeImage);
             bool textOnly = view.Image == null || style == BarItemPaintStyle.Caption || (style == BarItemPaintStyle.CaptionInMenu && !menu);
