@@ -598,6 +598,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             // Mono's check box cell does not report itself dirty when clicked: the click itself writes the value.
             if (Table.CurrentCell is DataGridViewCheckBoxCell) Table.EndEdit();
+            // A click on a cell is a click on its column's editor (DocumentView's re-sync check box).
+            if (e.RowIndex >= 0) ColumnAt(e.ColumnIndex)?.ColumnEdit?.RaiseClick(this, EventArgs.Empty);
         }
 
         void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
