@@ -57,6 +57,8 @@ namespace TelneVik.Data.Models
         public decimal? BaseSum => BasePrice * Quantity;
         public decimal? CurrentSum => CurrentPrice * Quantity;
         public decimal? SellSum => SellPrice * Quantity;
+        /// <summary>The cashier's return form (ReturnGoodsDocumentForm): what the line's customer gets back.</summary>
+        public decimal? ReturnSellSum => SellPrice * Quantity;
         public decimal? WeightSum => Weight * Quantity;
         public decimal? VolumeSum => Volume * Quantity;
         /// <summary>Mark-up over the buy price as a fraction, as the grids' "0.00%" shows it: bought 100, sold 125 gives 0.25.</summary>

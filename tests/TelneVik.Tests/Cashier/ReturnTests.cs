@@ -62,6 +62,7 @@ namespace TelneVik.Tests.Cashier
             {
                 form.Show();
                 Application.DoEvents();
+                Assert.Equal(4000m, Till.Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(form, "DocumentBatchGridView").GetRowCellValue(0, "ReturnSellSum"));
                 Till.Click(form, "button_Accept_ItemClick");
             }
 
