@@ -439,7 +439,10 @@ namespace DevExpress.XtraEditors
                 if (target == typeof(DateTime)) { if (DateTime.TryParse(t, culture, DateTimeStyles.None, out var d)) { result = d; return true; } return false; }
                 if (IsNumericType(target))
                 {
-                    t = t.Replace(" ", "").Replace("\u00a0", "").Replace(culture.NumberFormat.CurrencySymbol, "").Replace("%", "");
+                    // The programs set the currency symbol to "" (none) or " " + a symbol: an empty one is no text to take out.
+                    string symbol = culture.NumberFormat.CurrencySymbol.Trim();
+                    if (symbol.Length > 0) t = t.Replace(symbol, "");
+                    t = t.Replace(" ", "").Replace("\u00a0", "").Replace("%", "");
                     string sep = culture.NumberFormat.NumberDecimalSeparator;
                     t = t.Replace(sep == "," ? "." : ",", sep);
                     if (!decimal.TryParse(t, NumberStyles.Any, culture, out var m)) return false;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -45,36 +47,44 @@ namespace TelneVik.Tests.References
                 Assert.Equal(127000m, TelneVik.CurrencyManager.ExchangeToDefault(10, usd.Code, usd.Rate, db));
         }
 
+        // Typed as the user does, under the culture the back office's start sets (ru-RU, no currency symbol): the
+        // bound payment takes the amount when the click on Сохранить moves the focus.
         [Fact]
         public void SupplierPaymentIsRecordedListedAndEdited()
         {
             int supplierId = Seed("Payments");
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-Ru") { NumberFormat = { CurrencySymbol = "" } };
+            try
+            {
+                var form = new SinglePaymentAddForm(null);
+                form.Show();
+                Find<GridLookUpEdit>(form, "ContractorLookUpEdit").EditValue = supplierId;
+                Type(Find<CalcEdit>(form, "AmountCalcEdit"), "500000");
+                Save(form);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
 
-            var form = new SinglePaymentAddForm(null);
-            form.Show();
-            Find<GridLookUpEdit>(form, "ContractorLookUpEdit").EditValue = supplierId;
-            Find<CalcEdit>(form, "AmountCalcEdit").EditValue = 500000m;
-            form.ValidateChildren(); // as leaving the fields does: the bound payment takes their values
-            Find<SimpleButton>(form, "button_Save").PerformClick();
-            Assert.Equal(DialogResult.OK, form.DialogResult);
+                var payment = ListedPayments().Single();
+                Assert.Equal("ООО Поставщик", payment.Contractor);
+                Assert.Equal(500000m, payment.Amount);
+                Assert.Equal("UZS", payment.Currency);
 
-            var payment = ListedPayments().Single();
-            Assert.Equal("ООО Поставщик", payment.Contractor);
-            Assert.Equal(500000m, payment.Amount);
-            Assert.Equal("UZS", payment.Currency);
-
-            // Turned into money received (Приход): kept with a minus, as a new one would be.
-            var edit = new SinglePaymentEditForm(payment.Id);
-            edit.Show();
-            Find<CalcEdit>(edit, "AmountCalcEdit").EditValue = 450000m;
-            Find<RadioGroup>(edit, "radio_Direction").SelectedIndex = 1;
-            edit.ValidateChildren();
-            Find<SimpleButton>(edit, "button_Save").PerformClick();
-            Assert.Equal(DialogResult.OK, edit.DialogResult);
-            edit.Close(); // as OK closes the dialog shown modally
-            Assert.Equal(-450000m, ListedPayments().Single().Amount);
-            using (var db = new dboDataContext(SettingManager.ConnectionString))
-                Assert.Equal(-450000m, db.Payments.Single().AmountInDefaultCurrency);
+                // Turned into money received (Приход): kept with a minus, as a new one would be.
+                var edit = new SinglePaymentEditForm(payment.Id);
+                edit.Show();
+                Type(Find<CalcEdit>(edit, "AmountCalcEdit"), "450000");
+                Find<RadioGroup>(edit, "radio_Direction").SelectedIndex = 1;
+                Save(edit);
+                Assert.Equal(DialogResult.OK, edit.DialogResult);
+                edit.Close(); // as OK closes the dialog shown modally
+                Assert.Equal(-450000m, ListedPayments().Single().Amount);
+                using (var db = new dboDataContext(SettingManager.ConnectionString))
+                    Assert.Equal(-450000m, db.Payments.Single().AmountInDefaultCurrency);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -103,6 +113,21 @@ namespace TelneVik.Tests.References
                 db.SubmitChanges();
                 return supplier.ID;
             }
+        }
+
+        // Typed into the field's text box, as the keys do (the editor's own value changes only with the text).
+        private static void Type(BaseEdit editor, string text)
+        {
+            editor.Focus();
+            editor.InnerControl.Controls.OfType<TextBox>().Single().Text = text;
+        }
+
+        // The click moves the focus to the button first: the field left is validated.
+        private static void Save(Form form)
+        {
+            var save = Find<SimpleButton>(form, "button_Save");
+            save.Focus();
+            save.PerformClick();
         }
 
         private static DialogResult SaveCurrency(SingleCurrencyForm form, string code, string name, decimal rate)
