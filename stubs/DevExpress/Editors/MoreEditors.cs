@@ -288,8 +288,9 @@ namespace DevExpress.XtraEditors
             for (int i = 0; i < n; i++)
             {
                 int col = i % columns, row = i / columns;
-                int height = Math.Min(h, Math.Max(inner.Font.Height + 8, 20));
-                int top = Properties.ItemVertAlignment == RadioItemVertAlignment.Top ? area.Top + row * h : area.Top + row * h + (h - height) / 2;
+                // A centred item fills its row, so its caption still fits once the form scales its controls.
+                int height = Properties.ItemVertAlignment == RadioItemVertAlignment.Top ? Math.Min(h, Math.Max(Font.Height + 8, 20)) : h;
+                int top = area.Top + row * h;
                 buttons[i].Bounds = new Rectangle(area.Left + col * w, top, w, height);
             }
         }
