@@ -143,6 +143,8 @@ namespace DevExpress.XtraEditors
         public object MenuManager { get; set; }
         public bool IsLoading { get; private set; }
         public virtual bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
+        /// <summary>A colour the code sets on the editor colours its text (the payment form's change).</summary>
+        public override Color ForeColor { get => base.ForeColor; set { base.ForeColor = value; if (inner != null) inner.ForeColor = value; } }
         public virtual BorderStyles BorderStyle { get => properties.BorderStyle; set => properties.BorderStyle = value; }
         public string ErrorText { get; set; }
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
@@ -493,6 +495,9 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
 
+        /// <summary>HideTextEditor: only the buttons show.</summary>
+        protected virtual bool HidesText => Properties.TextEditStyle == TextEditStyles.HideTextEditor;
+
         /// <summary>Whether a button gets its own WinForms button (drop-down kinds are the hosted control's own arrow).</summary>
         protected virtual bool ShowsButton(EditorButton button) => button.Visible;
 
@@ -502,8 +507,8 @@ namespace DevExpress.XtraEditors
             RebuildButtons();
             if (inner != null)
             {
-                inner.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
-                if (inner is TextBox box && Properties.TextEditStyle == TextEditStyles.DisableTextEditor) box.ReadOnly = true;
+                inner.Visible = !HidesText;
+                if (inner is TextBox box && Properties.TextEditStyle != TextEditStyles.Standard) box.ReadOnly = true;
             }
         }
 
@@ -513,7 +518,7 @@ namespace DevExpress.XtraEditors
             SuspendLayout();
             foreach (var c in buttonControls) { Controls.Remove(c); c.Dispose(); }
             buttonControls.Clear();
-            bool hideText = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
+            bool hideText = HidesText;
             foreach (var b in Properties.Buttons)
             {
                 if (!ShowsButton(b)) continue;
@@ -616,6 +621,10 @@ namespace DevExpress.XtraEditors
 
         protected override bool ShowsButton(EditorButton button) =>
             base.ShowsButton(button) && button.Kind != ButtonPredefines.Combo && button.Kind != ButtonPredefines.DropDown;
+
+        /// <summary>A drop-down editor without its text box still draws its value (not editable): the payment form's
+        /// amount due and change, a document's date.</summary>
+        protected override bool HidesText => false;
 
         protected bool popupOpen;
         public override bool IsPopupOpen => popupOpen;

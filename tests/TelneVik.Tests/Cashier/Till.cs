@@ -93,23 +93,41 @@ namespace TelneVik.Tests.Cashier
                 return db.Batches.Single(s => s.DocumentBatchID == batch).CurrentQuantity;
         }
 
-        // Pays the cheque in the payment form: cash and card as typed, then "Оплатить".
+        // Pays the cheque in the payment form: card and cash typed into their fields, then a click on "Оплатить" (which
+        // the form enables once enough is tendered). The culture is the cashier program's: ru-RU without a currency symbol.
         public bool Pay(int cheque, decimal cash, decimal card = 0)
         {
             var items = TelneVik.Tradepoint.Queries.BasketQueries.Load(cheque);
-            using (var form = new PaymentForm(cheque, items))
-            using (new Answer("button_Close"))
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+            System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencySymbol = "";
+            try
             {
-                form.Show();
-                Application.DoEvents();
-                Field<DevExpress.XtraEditors.CalcEdit>(form, "calcATM").EditValue = card;
-                Field<DevExpress.XtraEditors.CalcEdit>(form, "calcCash").EditValue = cash;
-                Application.DoEvents();
-                Click(form, "btnOk_Click");
-                form.Close();
+                using (var form = new PaymentForm(cheque, items))
+                using (new Answer("button_Close"))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Type(Field<DevExpress.XtraEditors.CalcEdit>(form, "calcATM"), card);
+                    Type(Field<DevExpress.XtraEditors.CalcEdit>(form, "calcCash"), cash);
+                    Field<DevExpress.XtraEditors.SimpleButton>(form, "btnOk").PerformClick();
+                    Application.DoEvents();
+                    form.Close();
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
             using (var db = Context())
                 return db.Cheques.Single(s => s.ID == cheque).IsPaid;
+        }
+
+        // Types an amount into the text box of a payment field, as the cashier does.
+        private static void Type(DevExpress.XtraEditors.CalcEdit field, decimal amount)
+        {
+            field.InnerControl.Controls.OfType<TextBox>().Single().Text = amount.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            Application.DoEvents();
         }
 
         public static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
