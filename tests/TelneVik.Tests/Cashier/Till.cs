@@ -93,9 +93,10 @@ namespace TelneVik.Tests.Cashier
                 return db.Batches.Single(s => s.DocumentBatchID == batch).CurrentQuantity;
         }
 
-        // Pays the cheque in the payment form: card and cash typed into their fields, then a click on "Оплатить" (which
-        // the form enables once enough is tendered). The culture is the cashier program's: ru-RU without a currency symbol.
-        public bool Pay(int cheque, decimal cash, decimal card = 0)
+        // Pays the cheque in the payment form: what first does there, card and cash typed into their fields, then a click
+        // on "Оплатить" (which the form enables once enough is tendered). The culture is the cashier program's: ru-RU
+        // without a currency symbol.
+        public bool Pay(int cheque, decimal cash, decimal card = 0, Action<PaymentForm> first = null)
         {
             var items = TelneVik.Tradepoint.Queries.BasketQueries.Load(cheque);
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
@@ -104,15 +105,18 @@ namespace TelneVik.Tests.Cashier
             try
             {
                 using (var form = new PaymentForm(cheque, items))
-                using (new Answer("button_Close"))
                 {
                     form.Show();
                     Application.DoEvents();
-                    Type(Field<DevExpress.XtraEditors.CalcEdit>(form, "calcATM"), card);
-                    Type(Field<DevExpress.XtraEditors.CalcEdit>(form, "calcCash"), cash);
-                    Field<DevExpress.XtraEditors.SimpleButton>(form, "btnOk").PerformClick();
-                    Application.DoEvents();
-                    form.Close();
+                    first?.Invoke(form);
+                    using (new Answer("button_Close"))
+                    {
+                        Type(Field<DevExpress.XtraEditors.CalcEdit>(form, "calcATM"), card);
+                        Type(Field<DevExpress.XtraEditors.CalcEdit>(form, "calcCash"), cash);
+                        Field<DevExpress.XtraEditors.SimpleButton>(form, "btnOk").PerformClick();
+                        Application.DoEvents();
+                        form.Close();
+                    }
                 }
             }
             finally
@@ -124,7 +128,7 @@ namespace TelneVik.Tests.Cashier
         }
 
         // Types an amount into the text box of a payment field, as the cashier does.
-        private static void Type(DevExpress.XtraEditors.CalcEdit field, decimal amount)
+        public static void Type(DevExpress.XtraEditors.CalcEdit field, decimal amount)
         {
             field.InnerControl.Controls.OfType<TextBox>().Single().Text = amount.ToString(System.Globalization.CultureInfo.CurrentCulture);
             Application.DoEvents();
