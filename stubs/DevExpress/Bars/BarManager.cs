@@ -210,15 +210,17 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>The strip of one side of a form where bars dock.</summary>
+    /// <summary>The strip of one side of a form where bars dock; it is as high (wide) as its strips.</summary>
     [ToolboxItem(false)]
     public class BarDockControl : Control
     {
         readonly List<ToolStrip> strips = new List<ToolStrip>();
 
-        public BarDockControl() { TabStop = false; }
+        public BarDockControl() { TabStop = false; AutoSize = true; }
 
         public BarManager Manager { get; set; }
+
+        bool Vertical => Dock == DockStyle.Left || Dock == DockStyle.Right;
 
         internal void Show(List<Bar> bars)
         {
@@ -226,32 +228,36 @@ namespace DevExpress.XtraBars
             foreach (var s in strips) { LinkViews.Clear(s.Items); Controls.Remove(s); s.Dispose(); }
             strips.Clear();
             bars.Sort((a, b) => a.DockRow != b.DockRow ? a.DockRow.CompareTo(b.DockRow) : a.DockCol.CompareTo(b.DockCol));
-            bool vertical = Dock == DockStyle.Left || Dock == DockStyle.Right;
             // Controls docked later sit nearer the edge, so the first row is added last.
             for (int i = bars.Count - 1; i >= 0; i--)
             {
                 var strip = bars[i].CreateStrip();
-                strip.Dock = vertical ? DockStyle.Left : DockStyle.Top;
-                if (vertical) strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+                strip.Dock = Vertical ? DockStyle.Left : DockStyle.Top;
+                if (Vertical) strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+                // Mono draws the first link past a full row over the row's start and hides the rest in the
+                // overflow menu, so a bar's links that do not fit wrap into further rows instead.
+                else if (!(strip is StatusStrip)) strip.LayoutStyle = ToolStripLayoutStyle.Flow;
                 strips.Add(strip);
                 Controls.Add(strip);
             }
             ResumeLayout(true);
-            FitToStrips();
+            Parent?.PerformLayout(this, "Bounds");
         }
 
-        void FitToStrips()
+        /// <summary>The form's layout sizes the dock by this (AutoSize): its strips wrapped to the given width.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
         {
             int size = 0;
             foreach (var s in strips)
-                size += Dock == DockStyle.Left || Dock == DockStyle.Right ? s.GetPreferredSize(Size.Empty).Width : s.GetPreferredSize(Size.Empty).Height;
-            if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = size; else Height = size;
+                size += Vertical ? s.GetPreferredSize(Size.Empty).Width : s.GetPreferredSize(new Size(proposedSize.Width, 0)).Height;
+            return Vertical ? new Size(size, proposedSize.Height) : new Size(proposedSize.Width, size);
         }
 
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            if (strips.Count > 0 && e.AffectedControl != this) FitToStrips();
+            // A strip changed (links shown or hidden): the form sizes the dock again.
+            if (strips.Count > 0 && e.AffectedControl != this) Parent?.PerformLayout(this, "Bounds");
         }
     }
 
@@ -259,8 +265,9 @@ namespace DevExpress.XtraBars
     /// pressed, taking the innermost manager whose form holds the focused control.</summary>
     internal sealed class ShortcutFilter : IMessageFilter
     {
-        const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
+        const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104, WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204;
         static readonly List<WeakReference> managers = new List<WeakReference>();
+        static readonly List<WeakReference> forms = new List<WeakReference>();
         static ShortcutFilter instance;
 
         public static void Register(BarManager manager)
@@ -273,10 +280,31 @@ namespace DevExpress.XtraBars
 
         public bool PreFilterMessage(ref Message m)
         {
+            if (m.Msg == WM_LBUTTONDOWN || m.Msg == WM_RBUTTONDOWN) { Remember(Control.FromChildHandle(m.HWnd)); return false; }
             if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) return false;
             Keys key = ((Keys)(int)m.WParam.ToInt64() & Keys.KeyCode) | Control.ModifierKeys;
             var target = Control.FromChildHandle(m.HWnd);
+            // Mono leaves nothing focused once a dialog or a drop-down menu has closed (and has no active form
+            // without a window manager): the key then goes to the form last used that is still shown.
+            if (target == null) target = LastForm();
+            else Remember(target);
             return target != null && Process(key, target);
+        }
+
+        static void Remember(Control control)
+        {
+            var form = control?.FindForm();
+            if (form == null) return;
+            forms.RemoveAll(w => !w.IsAlive || w.Target == form);
+            forms.Add(new WeakReference(form));
+        }
+
+        static Form LastForm()
+        {
+            forms.RemoveAll(w => !w.IsAlive || ((Form)w.Target).IsDisposed);
+            for (int i = forms.Count - 1; i >= 0; i--)
+                if (forms[i].Target is Form f && f.Visible && f.Enabled) return f;
+            return null;
         }
 
         internal static bool Process(Keys key, Control target)

@@ -27,6 +27,24 @@ namespace DevExpress.XtraEditors
         public Color InactiveGlowColor { get; set; }
         public Color ActiveGlowColor { get; set; }
         public virtual bool SupportAdvancedTitlePainting => false;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            // Mono has placed the form by now; without a window manager it neither maximizes it nor keeps
+            // it on the screen. As Windows does, a maximized form fills the working area and a larger one
+            // is shrunk to it and kept inside it.
+            if (TopLevel && !IsMdiChild)
+            {
+                var area = Screen.FromControl(this).WorkingArea;
+                if (WindowState == FormWindowState.Maximized) Bounds = area;
+                else
+                {
+                    Size = new Size(Math.Min(Width, area.Width), Math.Min(Height, area.Height));
+                    Location = new Point(Math.Min(Math.Max(Left, area.Left), area.Right - Width), Math.Min(Math.Max(Top, area.Top), area.Bottom - Height));
+                }
+            }
+            base.OnLoad(e);
+        }
     }
 
     public class XtraUserControl : UserControl, ISupportLookAndFeel
