@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using TelneVik.Data;
@@ -61,6 +63,16 @@ namespace TelneVik.Tests.References
                 Assert.False(SettingManager.CanUserAddUser);
                 using (var db = new dboDataContext(SettingManager.ConnectionString))
                     Assert.Equal("2000000000015", db.Users.Single(u => u.ID == Session.UserID).IdentifyCode);
+
+                // The main form shows the references page only: no income (nor payments), customers or users.
+                using (var main = new MainForm())
+                {
+                    Assert.True(Field<RibbonPage>(main, "RibbonPageReferences").Visible);
+                    Assert.False(Field<RibbonPage>(main, "RibbonPageInCome").Visible);
+                    Assert.False(Field<RibbonPage>(main, "ribbonPagePayments").Visible);
+                    Assert.False(Field<RibbonPage>(main, "ribbonPageCustomers").Visible);
+                    Assert.False(Field<RibbonPageCategory>(main, "RibbonPageCategoryAdmining").Visible);
+                }
             }
             finally
             {
@@ -93,6 +105,57 @@ namespace TelneVik.Tests.References
                 Assert.Equal(2, db.Users.Count());
             Session.UserID = 1;
         }
+
+        // The skin and the font size chosen on the main form come back at the user's next start; another user keeps
+        // the defaults.
+        [Fact]
+        public void SkinAndFontChosenOnTheMainFormAreKeptPerUser()
+        {
+            SettingManager.ConnectionString = DatabaseToolsTests.NewCatalog(_db, "UserLook");
+            using (var db = new dboDataContext(SettingManager.ConnectionString))
+            {
+                db.Users.InsertOnSubmit(new User { Login = "ADMIN", Name = "АДМИН", IsActive = true });
+                db.Users.InsertOnSubmit(new User { Login = "KASSA", Name = "КАССИР", IsActive = true });
+                db.SubmitChanges();
+            }
+            try
+            {
+                SignedIn(1);
+                using (var main = new MainForm())
+                {
+                    var skin = Field<RibbonGalleryBarItem>(main, "ribbonGalleryBarItem1").Gallery.Groups[0].Items.Cast<GalleryItem>().Single(i => i.Caption == "Office 2013");
+                    typeof(MainForm).GetMethod("ribbonGalleryBarItem1_Gallery_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(main, new object[] { null, new GalleryItemClickEventArgs(skin, null) });
+                    Field<BarEditItem>(main, "eFontSize").EditValue = 14m;
+                }
+
+                SignedIn(1);
+                using (var main = new MainForm())
+                {
+                    Assert.Equal("Office 2013", Field<DevExpress.LookAndFeel.DefaultLookAndFeel>(main, "defaultLookAndFeel1").LookAndFeel.SkinName);
+                    Assert.Equal("14", Field<BarEditItem>(main, "eFontSize").EditValue?.ToString());
+                }
+
+                SignedIn(2);
+                using (var main = new MainForm())
+                {
+                    Assert.Equal("The Bezier", Field<DevExpress.LookAndFeel.DefaultLookAndFeel>(main, "defaultLookAndFeel1").LookAndFeel.SkinName);
+                    Assert.Equal("12", Field<BarEditItem>(main, "eFontSize").EditValue?.ToString());
+                }
+            }
+            finally
+            {
+                SignedIn(1);
+            }
+        }
+
+        private static void SignedIn(int userId)
+        {
+            SignedOut();
+            Session.UserID = userId;
+        }
+
+        private static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         private static List<TelneVik.Data.Models.User> Listed(UserView view)
         {
