@@ -26,8 +26,10 @@ namespace RawInput_dll
 
         public static void Attach(IntPtr parentHandle)
         {
+            // The window opened first keeps the codes while it lives: a dialog that also listens (the scanner settings)
+            // closes, and its window with it.
             var control = Control.FromHandle(parentHandle);
-            if (control != null)
+            if (control != null && (owner == null || owner.IsDisposed || !owner.IsHandleCreated))
                 owner = control;
             var file = Environment.GetEnvironmentVariable(Variable);
             if (string.IsNullOrEmpty(file) || file == path)
@@ -121,7 +123,11 @@ namespace RawInput_dll
             var queue = (Queue)sendKeys.GetField("keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             scannerMessages += queue.Count;
             var xplatUI = sendKeys.Assembly.GetType("System.Windows.Forms.XplatUI");
-            xplatUI.GetMethod("SendInput", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { FocusedHandle(), queue });
+            // Mono delivers the keys to the window it last focused, which after a closed dialog is the dialog's
+            // (no window manager gives the focus back): the focused control takes it first.
+            var handle = FocusedHandle();
+            xplatUI.GetMethod("SetFocus", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { handle });
+            xplatUI.GetMethod("SendInput", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { handle, queue });
             queue.Clear();
         }
 
