@@ -5,6 +5,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -369,7 +371,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInnerControl()
         {
-            var picker = new DateTimePicker { Format = DateTimePickerFormat.Short };
+            var picker = new DateEditPicker { Format = DateTimePickerFormat.Short };
             picker.ValueChanged += (s, e) => { if (!Updating) { ApplyFormat(false); OnInnerValueChanged(TrimTime(picker.Value)); } };
             picker.DropDown += (s, e) => OnInnerDropDown(true);
             picker.CloseUp += (s, e) => OnInnerDropDown(false);
@@ -439,5 +441,147 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerLostFocus() { }
         protected override void FilterKeyPress(KeyPressEventArgs e) { }
         public override string Text { get => EditValue is DateTime d ? FormatInfo.FormatValue(d, EditMask ?? "d") : ""; set => EditValue = DateTime.TryParse(value, out var d) ? d : (object)null; }
+    }
+
+    /// <summary>Mono's DateTimePicker takes keys only on a part clicked first and adds typed digits onto the old value:
+    /// here digits fill the shown pattern's parts in order (a full part or a separator moves on), Up/Down change the
+    /// focused part (the day at first), Left/Right move between parts.</summary>
+    class DateEditPicker : DateTimePicker
+    {
+        static readonly FieldInfo partsField = typeof(DateTimePicker).GetField("part_data", BindingFlags.NonPublic | BindingFlags.Instance);
+        int part = -1;
+        string typed = "";
+
+        string Pattern => Format == DateTimePickerFormat.Custom ? CustomFormat ?? "" : Format == DateTimePickerFormat.Long ? CultureInfo.CurrentCulture.DateTimeFormat.LongDatePattern
+            : Format == DateTimePickerFormat.Time ? CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern : CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+        string[] Parts { get { var m = Regex.Matches(Pattern, "d+|M+|y+|H+|h+|m+|s+|t+"); var r = new string[m.Count]; for (int i = 0; i < r.Length; i++) r[i] = m[i].Value; return r; } }
+        bool Empty => Format == DateTimePickerFormat.Custom && string.IsNullOrWhiteSpace(CustomFormat);
+
+        /// <summary>Mono's own non-literal parts: the selected one is drawn highlighted.</summary>
+        object[] MonoParts
+        {
+            get
+            {
+                var list = new System.Collections.Generic.List<object>();
+                if (partsField?.GetValue(this) is Array all)
+                    foreach (var p in all) if (!(bool)p.GetType().GetField("is_literal", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p)) list.Add(p);
+                return list.ToArray();
+            }
+        }
+
+        void ShowPart()
+        {
+            var parts = MonoParts;
+            for (int i = 0; i < parts.Length; i++) parts[i].GetType().GetField("is_selected", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(parts[i], i == part && Focused);
+            Invalidate();
+        }
+
+        void Apply(DateTime d)
+        {
+            if (d < MinDate || d > MaxDate) return;
+            if (Value == d) OnValueChanged(EventArgs.Empty); else Value = d;
+            ShowPart();
+        }
+
+        static int Max(char c) => c == 'd' ? 31 : c == 'M' ? 12 : c == 'y' ? 9999 : c == 'H' ? 23 : c == 'h' ? 12 : 59;
+
+        /// <summary>Puts the digits typed into the focused part and moves on to the next part.</summary>
+        void Commit()
+        {
+            var parts = Parts;
+            if (typed.Length == 0 || part < 0 || part >= parts.Length) { typed = ""; return; }
+            int n = int.Parse(typed);
+            bool twoDigitYear = typed.Length <= 2;
+            typed = "";
+            DateTime d = Empty ? DateTime.Today : Value;
+            switch (parts[part][0])
+            {
+                case 'd': if (n >= 1) d = new DateTime(d.Year, d.Month, Math.Min(n, DateTime.DaysInMonth(d.Year, d.Month)), d.Hour, d.Minute, d.Second); break;
+                case 'M': if (n >= 1 && n <= 12) d = new DateTime(d.Year, n, Math.Min(d.Day, DateTime.DaysInMonth(d.Year, n)), d.Hour, d.Minute, d.Second); break;
+                case 'y':
+                    if (twoDigitYear) n = CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(n);
+                    if (n >= 1) d = new DateTime(n, d.Month, Math.Min(d.Day, DateTime.DaysInMonth(n, d.Month)), d.Hour, d.Minute, d.Second);
+                    break;
+                case 'H': case 'h': if (n <= 23) d = d.Date.AddHours(n).AddMinutes(d.Minute).AddSeconds(d.Second); break;
+                case 'm': if (n <= 59) d = d.AddMinutes(n - d.Minute); break;
+                case 's': if (n <= 59) d = d.AddSeconds(n - d.Second); break;
+            }
+            if (part < parts.Length - 1) part++;
+            Apply(d);
+        }
+
+        void Step(int delta)
+        {
+            var parts = Parts;
+            DateTime d = Empty ? DateTime.Today : Value;
+            switch (part >= 0 && part < parts.Length ? parts[part][0] : 'd')
+            {
+                case 'M': d = d.AddMonths(delta); break;
+                case 'y': d = d.AddYears(delta); break;
+                case 'H': case 'h': d = d.AddHours(delta); break;
+                case 't': d = d.AddHours(12 * delta); break;
+                case 'm': d = d.AddMinutes(delta); break;
+                case 's': d = d.AddSeconds(delta); break;
+                default: d = d.AddDays(delta); break;
+            }
+            Apply(d);
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            switch (keyData) { case Keys.Up: case Keys.Down: case Keys.Left: case Keys.Right: return true; }
+            return base.IsInputKey(keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.Modifiers == Keys.None && Enabled)
+                switch (e.KeyCode)
+                {
+                    case Keys.Up: case Keys.Down: typed = ""; Step(e.KeyCode == Keys.Up ? 1 : -1); e.Handled = true; return;
+                    case Keys.Left: case Keys.Right:
+                        Commit();
+                        part = Math.Max(0, Math.Min(Parts.Length - 1, Math.Max(0, part) + (e.KeyCode == Keys.Right ? 1 : -1)));
+                        ShowPart(); e.Handled = true; return;
+                    case Keys.Enter: case Keys.Tab: Commit(); break;
+                }
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            var parts = Parts;
+            if (char.IsDigit(e.KeyChar) && part >= 0 && part < parts.Length && "dMyHhms".IndexOf(parts[part][0]) >= 0 && (parts[part].Length < 3 || parts[part][0] == 'y'))
+            {
+                typed += e.KeyChar;
+                char c = parts[part][0];
+                if (typed.Length >= (c == 'y' ? 4 : 2) || int.Parse(typed) * 10 > Max(c)) Commit();
+                e.Handled = true; return;
+            }
+            if (char.IsPunctuation(e.KeyChar) || e.KeyChar == ' ' || char.IsSymbol(e.KeyChar)) { Commit(); e.Handled = true; return; }
+            base.OnKeyPress(e);
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            typed = ""; part = 0; ShowPart();
+        }
+
+        protected override void OnLostFocus(EventArgs e)
+        {
+            Commit();
+            base.OnLostFocus(e);
+        }
+
+        /// <summary>Mono's picker does not take the focus when clicked.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!Focused && CanFocus) Focus();
+            base.OnMouseDown(e);
+            var parts = MonoParts;
+            int clicked = Array.FindIndex(parts, p => (bool)p.GetType().GetField("is_selected", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p));
+            if (clicked >= 0) { typed = ""; part = clicked; }
+        }
     }
 }
