@@ -425,6 +425,53 @@ namespace DevExpress.XtraLayout
 
         static bool IsFixedSize(Control c) => c is Button;
 
+        bool scaled;
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            scaled = true;
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (scaled && built) { scaled = false; FitCaptions(); }
+        }
+
+        /// <summary>After the form's scaling, gives each caption at the left of its control its whole text and, when the
+        /// control before it in the same row leaves no room for it (scaling moves the controls closer but keeps the
+        /// widths of fixed-size editors), moves that control and the rest of the row to the right.</summary>
+        void FitCaptions()
+        {
+            var shown = new List<Control>();
+            var items = new List<LayoutControlItem>();
+            foreach (var i in AllItems())
+            {
+                if (!(i is LayoutControlItem ci) || ci.Control == null || ci.Control.Parent != this || !IsShown(ci)) continue;
+                shown.Add(ci.Control);
+                if (ci.CaptionLabel != null && (ci.TextLocation == Locations.Default || ci.TextLocation == Locations.Left)) items.Add(ci);
+            }
+            items.Sort((a, b) => a.Control.Left.CompareTo(b.Control.Left));
+            foreach (var ci in items)
+            {
+                var c = ci.Control;
+                var label = ci.CaptionLabel;
+                int text = TextRenderer.MeasureText(ci.Text, label.Font).Width;
+                int w = ci.TextAlignMode == TextAlignModeItem.AutoSize ? text : label.Width;
+                int left = c.Left - Distance(ci) - Math.Min(w, text), room = int.MinValue;
+                foreach (var other in shown)
+                    if (other != c && other.Left < c.Left && other.Top < c.Bottom && other.Bottom > c.Top) room = Math.Max(room, other.Right + 2);
+                if (left < room)
+                {
+                    int dx = room - left, from = c.Left;
+                    foreach (var other in shown)
+                        if (other.Left >= from && other.Top < c.Bottom && other.Bottom > c.Top) other.Left += dx;
+                }
+                label.Bounds = new Rectangle(c.Left - Distance(ci) - w, label.Top, w, label.Height);
+            }
+        }
+
         AppearanceObject CaptionAppearance(BaseLayoutItem item)
         {
             if (item.AppearanceItemCaption.Font != null || !item.AppearanceItemCaption.ForeColor.IsEmpty) return item.AppearanceItemCaption;
