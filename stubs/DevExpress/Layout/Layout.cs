@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (not the real library): the layout control. Child controls keep the bounds the designer gave
-// them; each item's Text is shown as a caption label beside its control; hiding an item hides its control (and, when
+// them (after the form's scaling, moved right where a caption has no room); each item's Text is shown as a caption
+// label beside its control; hiding an item hides its control (and, when
 // nothing else is left in its row, moves what is below it up); a tabbed group shows one page at a time.
 using System;
 using System.Collections.Generic;
