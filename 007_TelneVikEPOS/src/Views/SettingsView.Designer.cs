@@ -162,7 +162,6 @@ namespace TelneVik.E_POS.Views
             this.TokenTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.settingsBindingSource, "Token", true));
             this.TokenTextEdit.Location = new System.Drawing.Point(161, 59);
             this.TokenTextEdit.Name = "TokenTextEdit";
-            this.TokenTextEdit.Properties.ReadOnly = true;
             this.TokenTextEdit.Size = new System.Drawing.Size(220, 20);
             this.TokenTextEdit.StyleController = this.dataLayoutControl1;
             this.TokenTextEdit.TabIndex = 5;

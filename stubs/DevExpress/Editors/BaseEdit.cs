@@ -303,8 +303,17 @@ namespace DevExpress.XtraEditors
 
         protected override void OnValidating(CancelEventArgs e)
         {
+            NullForEmpty();
             base.OnValidating(e);
             properties.RaiseValidating(this, e);
+        }
+
+        /// <summary>Mono's binding writes an empty editor's null as DBNull, which a property of a class type refuses (and
+        /// then keeps the focus in the editor); .NET writes null there.</summary>
+        internal void NullForEmpty()
+        {
+            foreach (Binding b in DataBindings)
+                if (b.DataSourceNullValue is DBNull && !(b.BindingManagerBase?.Current is System.Data.DataRowView)) b.DataSourceNullValue = null;
         }
 
         public virtual void SelectAll() { }

@@ -321,13 +321,15 @@ namespace DevExpress.XtraLayout
         public void EndUpdate() { initializing = false; Rebuild(); }
         public void BestFit() { }
 
-        /// <summary>Validates the focused editor and writes its bound value to the data source.</summary>
+        /// <summary>Validates the focused editor and writes every editor's bound value to the data source (the callers'
+        /// BindingSource.EndEdit writes them all under .NET, not under Mono: a value set in code was lost).</summary>
         public new bool Validate()
         {
             foreach (Control c in Controls)
+                if (c.ContainsFocus && c is BaseEdit edit && !edit.DoValidate()) return false;
+            foreach (Control c in Controls)
             {
-                if (!c.ContainsFocus) continue;
-                if (c is BaseEdit edit && !edit.DoValidate()) return false;
+                (c as BaseEdit)?.NullForEmpty();
                 foreach (Binding b in c.DataBindings) b.WriteValue();
             }
             return true;
