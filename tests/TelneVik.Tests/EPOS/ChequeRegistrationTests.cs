@@ -21,10 +21,12 @@ namespace TelneVik.Tests.EPOS
     {
         private const int CashierId = 1;
         private readonly SqlServerFixture _db;
+        private readonly string _url;
 
         public ChequeRegistrationTests(SqlServerFixture db, ServicesFixture services)
         {
             _db = db;
+            _url = services.Url + "epos";
             Session.SetConnectionString(db.ConnectionString);
             Session.SetCashierId(CashierId);
             SettingsService.SaveToDb(CashierId, new Settings
@@ -74,6 +76,32 @@ namespace TelneVik.Tests.EPOS
                 File.Delete(sale.FileName);
                 File.Delete(refund.FileName);
             }
+        }
+
+        // Настройка → Виртуальная касса of a till with no settings yet: the fields typed one after another, Получить
+        // asks the module for its number, Сохранить saves them all.
+        [Fact]
+        public void SettingsViewSavesWhatIsTypedAndTheModulesCashNumber()
+        {
+            using (var view = new SettingsView(2))
+            {
+                view.Show();
+                var typed = new[] { "API_URLTextEdit", _url, "TokenTextEdit", "epos-demo-token", "CompanyNameTextEdit", "ООО Тест",
+                    "CompanyAddressTextEdit", "Ташкент", "CompanyINNTextEdit", "301234567" };
+                for (var i = 0; i < typed.Length; i += 2)
+                {
+                    var box = Cashier.Till.Field<DevExpress.XtraEditors.TextEdit>(view, typed[i]).InnerControl;
+                    box.Focus();
+                    box.Text = typed[i + 1];
+                }
+                Cashier.Till.Click(view, "button_GetCashNumber_Click");
+                Cashier.Till.Click(view, "button_Save_Click");
+
+                Assert.Equal(DialogResult.OK, view.DialogResult);
+            }
+            var saved = SettingsService.GetFromDb(2);
+            Assert.Equal("epos-demo-token", saved.Token);
+            Assert.Equal("EP000000000001", saved.CashNumber);
         }
 
         // Registers the cheque as PaymentForm does; the error form a failed registration opens is closed, so its
