@@ -295,7 +295,7 @@ namespace DevExpress.XtraPrinting.Native
             add("<< /Type /Catalog /Pages 2 0 R >>");
             add("");
             var differences = new StringBuilder("<< /Type /Encoding /BaseEncoding /WinAnsiEncoding /Differences [128");
-            foreach (var c in extra) differences.Append(" /uni" + ((int)c).ToString("X4"));
+            foreach (var c in extra) differences.Append(" /" + GlyphName(c));
             var encoding = add(differences.Append("] >>").ToString());
             var cmap = new StringBuilder("/CIDInit /ProcSet findresource begin 12 dict begin begincmap\n/CIDSystemInfo << /Registry (Adobe) /Ordering (UCS) /Supplement 0 >> def\n/CMapName /Adobe-Identity-UCS def /CMapType 2 def\n1 begincodespacerange <00> <FF> endcodespacerange\n");
             var pairs = Enumerable.Range(32, 95).Select(i => new KeyValuePair<int, int>(i, i)).Concat(extra.Select(c => new KeyValuePair<int, int>(codes[c], c))).ToList();
@@ -308,8 +308,11 @@ namespace DevExpress.XtraPrinting.Native
             }
             cmap.Append("endcmap CMapName currentdict /CMap defineresource pop end end");
             var toUnicode = addStream(Latin1(cmap.ToString()), "");
+            // The widths the layout measured with (a viewer draws the letters past ASCII at zero width without them).
+            Func<bool, string> widths = bold => " /FirstChar 32 /LastChar " + (127 + extra.Count) + " /Widths [" +
+                string.Join(" ", Enumerable.Range(32, 96).Select(i => (char)i).Concat(extra).Select(c => ((int)(TextMetrics.CharWidth(c, bold) * 1000)).ToString(CultureInfo.InvariantCulture))) + "]";
             var fonts = new[] { "Helvetica", "Helvetica-Bold", "Helvetica-Oblique", "Helvetica-BoldOblique" }
-                .Select(f => add("<< /Type /Font /Subtype /Type1 /BaseFont /" + f + " /Encoding " + encoding + " 0 R /ToUnicode " + toUnicode + " 0 R >>")).ToList();
+                .Select(f => add("<< /Type /Font /Subtype /Type1 /BaseFont /" + f + widths(f.Contains("Bold")) + " /Encoding " + encoding + " 0 R /ToUnicode " + toUnicode + " 0 R >>")).ToList();
             var fontResources = "/Font << " + string.Join(" ", fonts.Select((f, i) => "/F" + (i + 1) + " " + f + " 0 R")) + " >>";
 
             var kids = new List<int>();
@@ -345,6 +348,15 @@ namespace DevExpress.XtraPrinting.Native
                 ms.Write(t, 0, t.Length);
                 return ms.ToArray();
             }
+        }
+
+        /// <summary>The Adobe glyph list's name of a letter: the standard fonts' Cyrillic letters are named afii…, others uniXXXX.</summary>
+        static string GlyphName(char c)
+        {
+            if (c == '\u0401' || c == '\u0451') return c == '\u0401' ? "afii10023" : "afii10071";
+            if (c == '\u2116') return "afii61352";
+            var i = c >= '\u0410' && c <= '\u042F' ? c - 0x410 + 10017 : c >= '\u0430' && c <= '\u044F' ? c - 0x430 + 10065 : 0;
+            return i == 0 ? "uni" + ((int)c).ToString("X4") : "afii" + (i + ((i - 10017) % 48 >= 6 ? 1 : 0));
         }
 
         static void WriteItem(StringBuilder s, PageItem item, float pageHeight, Dictionary<char, byte> codes, List<int> images, Func<byte[], string, int> addStream)
