@@ -78,6 +78,60 @@ namespace TelneVik.Tests.EPOS
             }
         }
 
+        // A cheque paid by card asks for the card type and the terminal's transaction number before it is sent.
+        [Fact]
+        public void CardPaidChequeIsRegisteredAfterTheCardTypeDialog()
+        {
+            var chequeId = Cheque(null, 1, (int)TelneVik.Data.Models.PaymentType.Card);
+            var asked = false;
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<CardTypeForm>().ToList().ForEach(f =>
+                {
+                    asked = true;
+                    Cashier.Till.Field<DevExpress.XtraEditors.TextEdit>(f, "text_Pptid").EditValue = "TX123456";
+                    Cashier.Till.Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOk").PerformClick();
+                });
+                timer.Start();
+                Register(chequeId);
+            }
+
+            Assert.True(asked);
+            using (var db = new dboDataContext(_db.ConnectionString))
+            {
+                var ofd = db.OFDs.Single(o => o.DocID == chequeId);
+                Assert.True(db.Cheques.Single(c => c.ID == chequeId).OfdRegistered);
+                File.Delete(ofd.FileName);
+            }
+        }
+
+        // A registration the module refuses (a wrong token) is shown to the cashier and no registration is kept.
+        [Fact]
+        public void RefusedRegistrationShowsTheErrorForm()
+        {
+            var chequeId = Cheque(null, 1);
+            var settings = Session.GetSettings();
+            settings.Token = "wrong";
+            string shown = null;
+            try
+            {
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<SaleRegisterErrorForm>().ToList().ForEach(f => { shown = Cashier.Till.Field<DevExpress.XtraEditors.MemoEdit>(f, "memo_Message").Text; f.Close(); });
+                    timer.Start();
+                    Session.SendSaleAsync(chequeId);
+                }
+            }
+            finally
+            {
+                settings.Token = "epos-demo-token";
+            }
+
+            Assert.Equal("ERROR_INVALID_TOKEN", shown);
+            using (var db = new dboDataContext(_db.ConnectionString))
+                Assert.False(db.OFDs.Any(o => o.DocID == chequeId));
+        }
+
         // Настройка → Виртуальная касса of a till with no settings yet: the fields typed one after another, Получить
         // asks the module for its number, Сохранить saves them all.
         [Fact]
@@ -117,8 +171,8 @@ namespace TelneVik.Tests.EPOS
         }
 
         // A paid cheque of one line of a new product at 7 000 (a return of parentId when quantity is negative), the
-        // sale paid in cash.
-        private int Cheque(int? parentId, int quantity)
+        // sale paid in cash or the payment type given.
+        private int Cheque(int? parentId, int quantity, int paymentType = 1)
         {
             using (var db = new dboDataContext(_db.ConnectionString))
             {
@@ -137,7 +191,7 @@ namespace TelneVik.Tests.EPOS
                 var cheque = new TelneVik.Data.Cheque { Session = session, User = user, ParentID = parentId, CreatedDate = DateTime.Now, ModifiedDate = DateTime.Now, IsPaid = true };
                 cheque.ChequeBaskets.Add(new ChequeBasket { DocumentBatch = batch, Quantity = quantity, SoldPrice = 7000 });
                 if (quantity > 0)
-                    cheque.ChequePayments.Add(new ChequePayment { SessionID = session.ID, TypeID = 1, Date = DateTime.Now, Price = 7000 * quantity, Currency = "UZS", CurrencyRate = 1 });
+                    cheque.ChequePayments.Add(new ChequePayment { SessionID = session.ID, TypeID = paymentType, Date = DateTime.Now, Price = 7000 * quantity, Currency = "UZS", CurrencyRate = 1 });
                 db.Cheques.InsertOnSubmit(cheque);
                 db.SubmitChanges();
                 return cheque.ID;
