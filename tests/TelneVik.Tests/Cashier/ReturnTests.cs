@@ -57,7 +57,9 @@ namespace TelneVik.Tests.Cashier
             var lines = SoldDocumentBatchsSelectForm.GetSoldBatchs(sale);
             Assert.Equal(2m, lines.Single().Quantity2);
             lines.Single().Quantity = 1;
-            using (var form = new ReturnGoodsDocumentForm(null, sale, lines))
+            // The cashier's window opens it and reloads its stock once the return is accepted.
+            using (var cashier = new CashierForm())
+            using (var form = new ReturnGoodsDocumentForm(cashier, sale, lines))
             using (new Answer())
             {
                 form.Show();

@@ -146,10 +146,13 @@ namespace TelneVik.Tests.Cashier
     }
 
     // While it lives, every modal dialog the job opens is answered: once fill has filled it in (it answers false while
-    // the dialog is not ready), its named button, else its OK or Yes button, is clicked.
+    // the dialog is not ready), its named button, else its OK or Yes button, is clicked. A dialog still not ready after
+    // 30 s is closed and the test fails when the Answer ends, rather than waiting for ever.
     internal sealed class Answer : IDisposable
     {
         private readonly Timer _timer = new Timer { Interval = 50 };
+        private DateTime? _notReadySince;
+        private string _failure;
 
         public Answer(string button = null, Func<Form, bool> fill = null)
         {
@@ -158,7 +161,15 @@ namespace TelneVik.Tests.Cashier
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(w => w.Modal && w.Visible).ToList())
                 {
                     if (fill != null && !fill(form))
+                    {
+                        _notReadySince = _notReadySince ?? DateTime.Now;
+                        if (DateTime.Now - _notReadySince < TimeSpan.FromSeconds(30))
+                            continue;
+                        _failure = "The dialog " + form.GetType().Name + " was not ready to be answered in 30 s";
+                        form.Close();
                         continue;
+                    }
+                    _notReadySince = null;
                     var buttons = form.Controls.Find(button ?? "-", true).OfType<Button>()
                         .Concat(Descendants(form).OfType<Button>().Where(w => w.DialogResult == DialogResult.OK || w.DialogResult == DialogResult.Yes || w.Text == "OK" || w.Text == "Yes"));
                     var answer = buttons.FirstOrDefault();
@@ -174,6 +185,11 @@ namespace TelneVik.Tests.Cashier
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
-        public void Dispose() => _timer.Dispose();
+        public void Dispose()
+        {
+            _timer.Dispose();
+            if (_failure != null)
+                throw new TimeoutException(_failure);
+        }
     }
 }

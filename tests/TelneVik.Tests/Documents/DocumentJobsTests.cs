@@ -304,10 +304,11 @@ namespace TelneVik.Tests.Documents
         {
             int docId = NewIncome();
 
-            using (var view = new DocumentView(DocType.Income))
+            // As the main form: the view is made empty (its dates are set after its first query) and then given its type.
+            using (var view = new DocumentView(DocType.None))
             using (Dialogs.AnswerYes())
             {
-                view.UpdateView();
+                view.DocType = DocType.Income;
                 view.DeleteDocument();
             }
 
