@@ -41,6 +41,8 @@ namespace TelneVik.Tests.Cashier
                 Session.UserID = user.ID;
                 Session.UserName = user.Name;
                 Session.CashierID = cashier.ID;
+                // The cashier program's settings name its till.
+                SettingManager.CashierID = cashier.ID.ToString();
                 Session.SessionID = session.ID;
             }
             // As the cashier window tells the fiscal module its till; the module reads the till's settings anew.
