@@ -1,8 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using TelneVik.Data.Models;
+using TelneVik.Framework.Configuration;
+using TelneVik.Framework.Notifications;
+using TelneVik.Notify;
+using TelneVik.Notify.Services;
 using TelneVik.Tests.Infrastructure;
 using TelneVik.Tradepoint;
 using TelneVik.Tradepoint.InstallmentPlans;
@@ -60,6 +66,33 @@ namespace TelneVik.Tests.Cashier
                 Assert.True(db.InstallmentPlans.Single(s => s.ChequeID == cheque).IsClosed);
                 Assert.Equal(0m, db.ChequePayments.Where(w => w.ChequeID == cheque && w.TypeID == -1).Sum(s => s.Price));
             }
+        }
+
+        [Fact]
+        public void NewPlanSendsTheCustomerAnSms()
+        {
+            string sms = Environment.GetEnvironmentVariable("TELNEVIK_SMS_URL");
+            using (var services = new ServicesFixture())
+            {
+                var account = JObject.Parse(File.ReadAllText(Path.Combine(services.DataFolder, "sms.json")));
+                var settings = new EzkizSettings { UserName = (string)account["email"], Password = (string)account["password"] };
+                settings.UpdateEvents(NotifyProxy.Events);
+                settings.Events.ForEach(f => f.Use = true);
+                SettingManager.SaveSetting("Ezkiz", settings.Serialize());
+                SettingManager.UseEskizSMS = true;
+                NotifyProxy.Init();
+                // the SMS notifier logs in on a pool thread
+                for (var until = DateTime.Now.AddSeconds(30); NotifyService._notifiers.Count == 0 && DateTime.Now < until;)
+                    System.Threading.Thread.Sleep(100);
+
+                NewPlan(1000000, 20, 4, 200000);
+
+                var log = File.ReadAllLines(Path.Combine(services.DataFolder, "sms.log"));
+                SettingManager.UseEskizSMS = false;
+                NotifyProxy.Init();
+                Assert.StartsWith("998901112233\t", Assert.Single(log));
+            }
+            Environment.SetEnvironmentVariable("TELNEVIK_SMS_URL", sms);
         }
 
         // The debt form is filled in once it has listed the customer's cheques in debt.
