@@ -437,7 +437,7 @@ namespace DevExpress.XtraEditors
             return TryConvert(text, target, out object result) ? result : text;
         }
 
-        internal static bool IsNumber(object value) => value is decimal || value is double || value is float || value is int || value is long || value is short || value is byte;
+        internal static bool IsNumber(object value) => value != null && IsNumericType(value.GetType());
 
         internal static bool TryConvert(string text, Type target, out object result)
         {
