@@ -39,8 +39,8 @@ namespace TelneVik.Tradepoint
                     new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.FullControl, AccessControlType.Allow);
                 var securitySettings = new MutexSecurity();
                 securitySettings.AddAccessRule(allowEveryoneRule);
-                // Mono keeps no access rules on a mutex (PlatformNotSupportedException); the
-                // mutex then guards the copies of the same user only.
+                // Mono keeps no access rules on a mutex (PlatformNotSupportedException), and its
+                // named mutex is not shared between processes: the guard holds on Windows only.
                 try { mutex.SetAccessControl(securitySettings); } catch (PlatformNotSupportedException) { }
 
                 bool obtained = false;

@@ -1193,6 +1193,7 @@ namespace TelneVik.Document
             this.ribbonPageGroupStoreReport.ItemLinks.Add(this.btnCashierReportProductHistory);
             this.ribbonPageGroupStoreReport.ItemLinks.Add(this.btnBatchReportRemains);
             this.ribbonPageGroupStoreReport.ItemLinks.Add(this.btnBatchReportTurnoverBalance);
+            this.ribbonPageGroupStoreReport.ItemLinks.Add(this.btnBatchReportRevenue);
             this.ribbonPageGroupStoreReport.ItemLinks.Add(this.bnPurchaseManagement);
             this.ribbonPageGroupStoreReport.ItemLinks.Add(this.page_Analytics, true);
             this.ribbonPageGroupStoreReport.Name = "ribbonPageGroupStoreReport";

@@ -22,7 +22,8 @@ namespace TelneVik.Data.Models
     /// <summary>
     /// Documents.TypeID: income 1, write-off 2, revaluation 3, inventory 4, return from a
     /// customer 5, return to a supplier 8. A branch document is a return to supplier whose
-    /// supplier is a branch. The main form names "no document page" Undefined, the view None.
+    /// supplier is a branch. The main form names "no document page" Undefined, the view None;
+    /// the transfer page MovementInternal, the view Branches.
     /// </summary>
     public enum DocType
     {
@@ -32,9 +33,8 @@ namespace TelneVik.Data.Models
         Revaluation = 3,
         Inventory = 4,
         ReturnFromCustomer = 5,
-        MovementInternal = 7,
+        MovementInternal = 7, Branches = MovementInternal,
         ReturnToSupplier = 8,
-        Branches = 9,
     }
 
     /// <summary>

@@ -7,6 +7,9 @@ using System.Reflection;
 using System.Security;
 using System.Text;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using TelneVik.BackOffice.DocumentForms;
 using TelneVik.BackOffice.Import;
 using TelneVik.BackOffice.Managers;
 using TelneVik.BackOffice.Moves;
@@ -16,6 +19,7 @@ using TelneVik.Document;
 using TelneVik.Document.Views;
 using TelneVik.Framework.Configuration;
 using TelneVik.Tests.BackOffice;
+using TelneVik.Tests.Cashier;
 using TelneVik.Tests.Infrastructure;
 using Xunit;
 
@@ -216,16 +220,7 @@ namespace TelneVik.Tests.Documents
                 context.Suppliers.InsertOnSubmit(new Supplier { Name = "Филиал 2", TypeID = (int)SupplierType.Branch, IsActive = true });
                 context.SubmitChanges();
             }
-            int docId = NewIncome(("Чай", 10, 50, 70));
-            new IncomeManager().Activate(docId, false);
-
-            var mover = new Mover();
-            mover.LoadBranchs();
-            mover.FillItemsFromDocument(new List<int> { docId });
-            mover.Branchs.ForEach(b => b.RequestPercentage = 0.3m);
-            mover.CheckBranchRequestPercentagies();
-            mover.AutoDistribution();
-            typeof(Mover).GetMethod("CreateDocs", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mover, null);
+            Distribute(0.3m);
 
             using (var context = NewContext())
             {
@@ -236,6 +231,75 @@ namespace TelneVik.Tests.Documents
             }
             Assert.Equal(4, StockBatch("Чай").CurrentQuantity);
         }
+
+        // An income of ten teas, activated and shared out by Mover, each branch its share.
+        private static void Distribute(decimal share)
+        {
+            int docId = NewIncome(("Чай", 10, 50, 70));
+            new IncomeManager().Activate(docId, false);
+            var mover = new Mover();
+            mover.LoadBranchs();
+            mover.FillItemsFromDocument(new List<int> { docId });
+            mover.Branchs.ForEach(b => b.RequestPercentage = share);
+            mover.CheckBranchRequestPercentagies();
+            mover.AutoDistribution();
+            typeof(Mover).GetMethod("CreateDocs", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mover, null);
+        }
+
+        // With sync on, the main form's Перемещение page lists the transfers to branches (the distribution's too), and
+        // its Создать (the view's AddDocument while the form shows it) opens the transfer header, then the transfer
+        // document, which the page then lists.
+        [Fact]
+        public void TheTransferPageListsTransfersAndCreatesOne()
+        {
+            int branchId;
+            using (var context = NewContext())
+            {
+                var branch = new Supplier { Name = "Филиал 1", TypeID = (int)SupplierType.Branch, IsActive = true };
+                context.Suppliers.InsertOnSubmit(branch);
+                context.Currencies.InsertOnSubmit(new Currency { Code = "UZS", Name = "сум", CurrencyRate = 1, IsActive = true });
+                context.SubmitChanges();
+                branchId = branch.ID;
+            }
+            Distribute(0.5m);
+            var systemSettings = typeof(SettingManager).GetField("_systemSettings", BindingFlags.Static | BindingFlags.NonPublic);
+            SettingManager.UseSyncService = true;
+            try
+            {
+                using (var main = new MainForm())
+                {
+                    Field<RibbonControl>(main, "ribbon").SelectedPage = Field<RibbonPage>(main, "page_Move");
+                    var view = Field<DocumentView>(main, "documentView");
+                    Assert.Equal("Филиал 1", Assert.Single((List<Doc>)view.DataSource).SupplierName);
+
+                    using (new Answer("button_Save", f =>
+                    {
+                        if (f is MoveToNewEditForm)
+                        {
+                            ((LookUpEdit)f.Controls.Find("lookUp_Supplier", true).Single()).EditValue = branchId;
+                            ((LookUpEdit)f.Controls.Find("lookUp_Currency", true).Single()).EditValue = "UZS";
+                        }
+                        return true;
+                    }))
+                        view.AddDocument();
+                    using (var form = Application.OpenForms.OfType<MoveToDocumentForm>().Single())
+                    {
+                        FillAndActivate(form, "Чай", 2);
+                        form.Close();
+                    }
+                    view.UpdateView();
+                    Assert.Equal(2, ((List<Doc>)view.DataSource).Count(d => d.SupplierID == branchId));
+                }
+                Assert.Equal(3, StockBatch("Чай").CurrentQuantity);
+            }
+            finally
+            {
+                systemSettings.SetValue(null, null);
+            }
+        }
+
+        private static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 
         // Fills a stock document with the product's batch, sets the line's quantity as the grid would and activates
         // it with the form's own handlers.

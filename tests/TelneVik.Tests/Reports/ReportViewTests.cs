@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -18,6 +20,7 @@ using TelneVik.BackOffice.ReportViews.SalesBySellersReports;
 using TelneVik.BackOffice.ReportViews.StoreAnalytics;
 using TelneVik.BackOffice.ReportViews.XYZAnalysis;
 using TelneVik.Data.Models;
+using TelneVik.Document;
 using TelneVik.Document.ReportViews;
 using TelneVik.Document.Views;
 using TelneVik.Framework.Configuration;
@@ -78,13 +81,20 @@ namespace TelneVik.Tests.Reports
         [Fact]
         public void RevenueAndXyzShowTheBatchesAndTheProductsOverThePeriod()
         {
-            var revenue = new ReportRevenueView();
-            Click(revenue, "btnSearch_Click");
-            var grid = (GridView)Field<GridControl>(revenue, "BatchsGridControl").MainView;
-            var fields = new[] { "InComeQuantity", "ExpenditureQuantity", "WriteOffQuantity", "ReturnGoodQuantity", "ReturnToSupplierQnt", "RemindByTillQuantity" };
-            // aspirin's income, the aspirin brought back (a batch of its own), bandages
-            Assert.Equal(new object[] { 10m, 3m, 1m, 1m, null, 6m }, fields.Select(f => grid.GetRowCellValue(0, f)));
-            Assert.Equal(new object[] { 20m, 7m, null, null, 5m, 8m }, fields.Select(f => grid.GetRowCellValue(2, f)));
+            // opened as the user does: Отчеты, then Склад → Доход
+            TelneVik.Framework.Session.UserID = 1;
+            using (var main = new MainForm())
+            {
+                Field<RibbonControl>(main, "ribbon").SelectedPage = Field<RibbonPage>(main, "RibbonPageReports");
+                Field<RibbonPageGroup>(main, "ribbonPageGroupStoreReport").ItemLinks.Cast<BarItemLink>().Single(l => l.Caption == "Доход").Item.PerformClick();
+                var revenue = Field<ReportView>(main, "reportView").Controls.OfType<ReportRevenueView>().Single();
+                Click(revenue, "btnSearch_Click");
+                var grid = (GridView)Field<GridControl>(revenue, "BatchsGridControl").MainView;
+                var fields = new[] { "InComeQuantity", "ExpenditureQuantity", "WriteOffQuantity", "ReturnGoodQuantity", "ReturnToSupplierQnt", "RemindByTillQuantity" };
+                // aspirin's income, the aspirin brought back (a batch of its own), bandages
+                Assert.Equal(new object[] { 10m, 3m, 1m, 1m, null, 6m }, fields.Select(f => grid.GetRowCellValue(0, f)));
+                Assert.Equal(new object[] { 20m, 7m, null, null, 5m, 8m }, fields.Select(f => grid.GetRowCellValue(2, f)));
+            }
 
             // by day of the week: the 3 packs of aspirin (the code's measure: pieces × 0.1 × pieces a pack) on the day sold
             var xyz = new XYZView();
@@ -264,7 +274,7 @@ namespace TelneVik.Tests.Reports
             return view;
         }
 
-        private static TField Field<TField>(object view, string name) where TField : Control
+        private static TField Field<TField>(object view, string name) where TField : class
         {
             for (var type = view.GetType(); type != null; type = type.BaseType)
             {

@@ -180,7 +180,7 @@ namespace TelneVik.BackOffice.ReportViews
         {
             { (int)DocType.Income, "Приход" }, { (int)DocType.WriteOff, "Списание" }, { (int)DocType.Revaluation, "Переоценка" },
             { (int)DocType.Inventory, "Инвентаризация" }, { (int)DocType.ReturnFromCustomer, "Возврат от покупателя" },
-            { (int)DocType.MovementInternal, "Перемещение" }, { (int)DocType.ReturnToSupplier, "Возврат поставщику" }, { (int)DocType.Branches, "Филиалы" }
+            { (int)DocType.MovementInternal, "Перемещение" }, { (int)DocType.ReturnToSupplier, "Возврат поставщику" }
         };
 
         /// <summary>
