@@ -313,7 +313,8 @@ namespace DevExpress.XtraEditors
         internal void NullForEmpty()
         {
             foreach (Binding b in DataBindings)
-                if (b.DataSourceNullValue is DBNull && !(b.BindingManagerBase?.Current is System.Data.DataRowView)) b.DataSourceNullValue = null;
+                if (b.DataSourceNullValue is DBNull && !(b.BindingManagerBase?.Count > 0 && b.BindingManagerBase.Current is System.Data.DataRowView))
+                    b.DataSourceNullValue = null;
         }
 
         public virtual void SelectAll() { }

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (not the real library): the editors on their nearest WinForms controls —
 // MemoEdit (multiline TextBox), ComboBoxEdit (ComboBox), CheckEdit and ToggleSwitch (CheckBox), SpinEdit and CalcEdit
-// (NumericUpDown), DateEdit and TimeEdit (DateTimePicker).
+// (NumericUpDown; a value set in code is kept within MinValue … MaxValue where they are set), DateEdit and TimeEdit
+// (DateTimePicker).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -254,6 +255,15 @@ namespace DevExpress.XtraEditors
             box.Text = ((NumericBox)box).AutoDecimals ? d.ToString("0.##########", CultureInfo.CurrentCulture) : d.ToString("F" + box.DecimalPlaces, CultureInfo.CurrentCulture);
         }
 
+        /// <summary>A number set in code is kept within MinValue … MaxValue where either is set (both 0: no limits).</summary>
+        public static object Limit(object value, decimal min, decimal max)
+        {
+            if (min == 0 && max == 0 || value == null || value is DBNull) return value;
+            decimal d;
+            try { d = Convert.ToDecimal(value, CultureInfo.CurrentCulture); } catch (Exception) { return value; }
+            return d < min ? min : d > Math.Max(min, max) ? Math.Max(min, max) : value;
+        }
+
         /// <summary>Sets the decimals from the edit or display format (or the mask); without one they follow the value.</summary>
         public static void SetDecimals(NumericUpDown box, RepositoryItemTextEdit p, bool isFloat, int max = 10)
         {
@@ -282,6 +292,7 @@ namespace DevExpress.XtraEditors
         public override string EditorTypeName => "SpinEdit";
         public event EventHandler ValueChanged;
         public SpinEdit() { EditValue = 0m; }
+        public override object EditValue { get => base.EditValue; set => base.EditValue = NumericInner.Limit(value, Properties.MinValue, Properties.MaxValue); }
 
         public decimal Value
         {
@@ -325,6 +336,7 @@ namespace DevExpress.XtraEditors
     public class CalcEdit : PopupBaseEdit
     {
         public CalcEdit() { EditValue = 0m; }
+        public override object EditValue { get => base.EditValue; set => base.EditValue = NumericInner.Limit(value, Properties.MinValue, Properties.MaxValue); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCalcEdit();
         public new RepositoryItemCalcEdit Properties => (RepositoryItemCalcEdit)base.Properties;
         public override string EditorTypeName => "CalcEdit";

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (not the real library): the grid control. It shows its DataSource through its
 // MainView on a DataGridView (in virtual mode, values come from the view), with an optional caption line,
-// find box and auto filter row above it and a footer with the column summaries below it.
+// find box and auto filter row above it and a footer with the column summaries below it. Export writes a workbook
+// (a banded view's band row first).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -194,14 +195,22 @@ namespace DevExpress.XtraGrid
         public string TextStringFormat { get; set; }
     }
 
-    /// <summary>Writes a view's rows to a file: a minimal Office Open XML workbook (header row of captions, then the rows), or CSV.</summary>
+    /// <summary>Writes a view's rows to a file: a minimal Office Open XML workbook (a banded view's band row, the header row of
+    /// captions, then the rows), or CSV.</summary>
     static class GridExport
     {
         internal static void Export(ColumnView view, string path)
         {
             if (view == null) return;
             var cols = view.GetVisibleColumns().Where(c => c.OptionsColumn.Printable != Utils.DefaultBoolean.False).ToList();
-            var table = new List<string[]> { cols.Select(c => c.GetCaption()).ToArray() };
+            var table = new List<string[]>();
+            // A banded view writes its bands first: each band's caption over its first column.
+            if (view is Views.BandedGrid.BandedGridView banded && banded.OptionsView.ShowBands)
+            {
+                var bands = cols.Select(c => (c as Views.BandedGrid.BandedGridColumn)?.OwnerBand).ToList();
+                table.Add(bands.Select((b, i) => b != null && (i == 0 || bands[i - 1] != b) ? b.Caption : "").ToArray());
+            }
+            table.Add(cols.Select(c => c.GetCaption()).ToArray());
             for (int h = 0; h < view.RowCount; h++) table.Add(cols.Select(c => view.GetRowCellDisplayText(h, c)).ToArray());
             WriteXlsx(path, table);
         }

@@ -2,7 +2,8 @@
 // main view it draws on the grid's DataGridView: one table column per visible column, cells read and written
 // through the view, RowStyle and format rules applied while painting, the focused row kept in step with the
 // table's current row. Appearance and option settings are stored; those that have a DataGridView counterpart
-// (fonts, colours, alignment, headers, footer, editability, multi-select) are applied.
+// (fonts, colours, alignment, headers, footer, editability, multi-select) are applied; the header row grows with its
+// font. A column of a plain button editor shows its first button in each row, and a click on it raises ButtonClick.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,6 +13,7 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -378,6 +380,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!Appearance.Row.ForeColor.IsEmpty) t.DefaultCellStyle.ForeColor = Appearance.Row.ForeColor;
                 if (!Appearance.SelectedRow.BackColor.IsEmpty) t.DefaultCellStyle.SelectionBackColor = Appearance.SelectedRow.BackColor;
                 if (Appearance.HeaderPanel.Font != null) t.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+                // The header row grows with its font (Mono draws no caption that does not fit its height).
+                t.ColumnHeadersHeight = Math.Max(23, (Appearance.HeaderPanel.Font ?? t.Font).Height + 9);
                 t.AlternatingRowsDefaultCellStyle.BackColor = OptionsView.EnableAppearanceOddRow && !Appearance.OddRow.BackColor.IsEmpty ? Appearance.OddRow.BackColor : Color.Empty;
                 foreach (var column in GetVisibleColumns().ToList()) t.Columns.Add(CreateTableColumn(column));
                 t.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -398,7 +402,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         DataGridViewColumn CreateTableColumn(GridColumn column)
         {
             bool check = IsCheckColumn(column);
-            DataGridViewColumn c = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false } : new DataGridViewTextBoxColumn { CellTemplate = new GridTextCell() };
+            // A button editor's column (the cheque's delete column) shows its first visible button in every row.
+            var button = ButtonOf(column);
+            DataGridViewColumn c = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false }
+                : button != null ? new DataGridViewButtonColumn { Text = ButtonText(button), UseColumnTextForButtonValue = true }
+                : new DataGridViewTextBoxColumn { CellTemplate = new GridTextCell() };
             c.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;
             c.HeaderText = GetColumnHeaderText(column);
             c.Tag = column;
@@ -429,6 +437,23 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>The text of a column's header.</summary>
         protected virtual string GetColumnHeaderText(GridColumn column) => column.GetCaption();
+
+        /// <summary>The button a column of a plain button editor shows (not a spin, date or look-up editor's).</summary>
+        static EditorButton ButtonOf(GridColumn column) =>
+            column?.ColumnEdit?.GetType() == typeof(RepositoryItemButtonEdit) ? ((RepositoryItemButtonEdit)column.ColumnEdit).Buttons.FirstOrDefault(b => b.Visible) : null;
+
+        static string ButtonText(EditorButton button)
+        {
+            if (!string.IsNullOrEmpty(button.Caption)) return button.Caption;
+            switch (button.Kind)
+            {
+                case ButtonPredefines.Plus: return "+";
+                case ButtonPredefines.Minus: return "−";
+                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "×";
+                case ButtonPredefines.OK: return "✓";
+                default: return "…";
+            }
+        }
 
         static DataGridViewContentAlignment ToAlignment(HorzAlignment h, VertAlignment v, HorzAlignment defaultH)
         {
@@ -598,8 +623,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             // Mono's check box cell does not report itself dirty when clicked: the click itself writes the value.
             if (Table.CurrentCell is DataGridViewCheckBoxCell) Table.EndEdit();
-            // A click on a cell is a click on its column's editor (DocumentView's re-sync check box).
-            if (e.RowIndex >= 0) ColumnAt(e.ColumnIndex)?.ColumnEdit?.RaiseClick(this, EventArgs.Empty);
+            // A click on a cell is a click on its column's editor (DocumentView's re-sync check box), on a button its ButtonClick.
+            if (e.RowIndex < 0) return;
+            var column = ColumnAt(e.ColumnIndex);
+            column?.ColumnEdit?.RaiseClick(this, EventArgs.Empty);
+            var button = ButtonOf(column);
+            if (button != null && button.Enabled) ((RepositoryItemButtonEdit)column.ColumnEdit).RaiseButtonClick(this, new ButtonPressedEventArgs(button));
         }
 
         void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

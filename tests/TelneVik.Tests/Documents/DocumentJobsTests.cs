@@ -151,15 +151,31 @@ namespace TelneVik.Tests.Documents
                 return (List<ImportItem>)Call(form, "GetItemsFromFile", path);
         }
 
+        // The form's own template (Генерация шаблона: its grid exported), its two rows read back as captions.
+        private static List<string[]> Template()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "telnevik-template-" + Guid.NewGuid().ToString("N") + ".xls");
+            using (var form = new ImportRestForm())
+                ((DevExpress.XtraGrid.GridControl)typeof(ImportRestForm).GetField("gridControl1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).ExportToXls(path);
+            var rows = new List<string[]>();
+            using (var stream = File.OpenRead(path))
+            using (var reader = ExcelDataReader.ExcelReaderFactory.CreateReader(stream))
+                while (reader.Read())
+                    rows.Add(Enumerable.Range(0, reader.FieldCount).Select(i => Convert.ToString(reader.GetValue(i))).ToArray());
+            return rows;
+        }
+
         [Fact]
-        public void AnIncomeImportedFromAWorkbookGetsItsLinesAndProducts()
+        public void AnIncomeImportedFromTheTemplateGetsItsLinesAndProducts()
         {
             int docId = NewIncome();
-            string path = Workbook(
-                new[] { "Товар", "", "", "", "Цена", "" },
-                new[] { "Наименование", "Штрих-код", "Ед. уп.", "Кол-во в упаковке", "Упаковок", "Покупная", "Продажная" },
-                new[] { "Кофе молотый", "4780000000019", "уп", "10", "3", "100", "150" },
-                new[] { "Какао", "", "шт", "1", "7", "20", "25" });
+            // the template filled in with two lines, each value under its column's caption
+            var template = Template();
+            string[] Line(params string[] captionAndValue) => template[1]
+                .Select(caption => Enumerable.Range(0, captionAndValue.Length / 2).Where(i => captionAndValue[2 * i] == caption).Select(i => captionAndValue[2 * i + 1]).FirstOrDefault() ?? "").ToArray();
+            string path = Workbook(template[0], template[1],
+                Line("Наименование", "Кофе молотый", "Штрих-код", "4780000000019", "Ед. уп.", "уп", "Кол-во в упаковке", "10", "Упаковок", "3", "Покупная", "100", "Продажная", "150"),
+                Line("Наименование", "Какао", "Ед. уп.", "шт", "Кол-во в упаковке", "1", "Упаковок", "7", "Покупная", "20", "Продажная", "25"));
 
             new ImportManager().Import(docId, ReadWorkbook(path));
 

@@ -158,6 +158,50 @@ namespace TelneVik.Tests.EPOS
             Assert.Equal("EP000000000001", saved.CashNumber);
         }
 
+        // The cashier's Z report (ZView, opened as its dialog): «Предыдущий» past the first report empties the window,
+        // which still closes (the field it opened with validated on closing).
+        [Fact]
+        public void ZWindowClosesAfterPreviousPastTheFirstReport()
+        {
+            Exception failure = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => failure = e.Exception;
+            bool emptied = false;
+            var view = new ZView();
+            Application.ThreadException += caught;
+            try
+            {
+                using (var timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        // the module's messages (no such report) answered
+                        Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+                        if (!view.Visible || timer.Tag != null)
+                            return;
+                        timer.Tag = view;
+                        var source = Cashier.Till.Field<BindingSource>(view, "messageInfoBindingSource");
+                        for (var i = 0; i < 50 && source.DataSource != null; i++)
+                            Cashier.Till.Click(view, "button_Previous_ItemClick");
+                        emptied = source.DataSource == null;
+                        Cashier.Till.Field<DevExpress.XtraEditors.TextEdit>(view, "NumberTextEdit").Focus();
+                        view.Close();
+                        // a refused close is ended here, so that the test fails rather than waits
+                        if (failure != null)
+                            source.DataSource = new TelneVik.E_POS.Operations.GetZ.MessageInfo();
+                        view.Close();
+                    };
+                    timer.Start();
+                    view.ShowDialog();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+            }
+            Assert.True(emptied);
+            Assert.Null(failure);
+        }
+
         // Registers the cheque as PaymentForm does; the error form a failed registration opens is closed, so its
         // exception ends the test.
         private static void Register(int chequeId)

@@ -17,7 +17,8 @@ namespace TelneVik.Tests.SystemSettings
     using Document = TelneVik.Data.Document;
 
     // Export stock to Excel (ExportRestForm): the form lists the remains when it loads and its Export button writes
-    // the grid to a workbook in the folder the user picks; read back here with ExcelDataReader.
+    // the grid (its band row first, as ImportRestForm reads it) to a workbook in the folder the user picks; read back
+    // here with ExcelDataReader.
     [Collection("Database")]
     public class StockExportTests
     {
@@ -54,6 +55,9 @@ namespace TelneVik.Tests.SystemSettings
             using (var stream = File.OpenRead(path))
             using (var reader = ExcelReaderFactory.CreateReader(stream))
             {
+                // the bands' row (Товар, Цена, Количество), then the columns'
+                reader.Read();
+                Assert.Equal("Товар", reader.GetValue(0));
                 reader.Read();
                 var header = Enumerable.Range(0, reader.FieldCount).Select(i => Convert.ToString(reader.GetValue(i))).ToList();
                 while (reader.Read())
