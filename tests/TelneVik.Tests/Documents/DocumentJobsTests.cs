@@ -305,6 +305,10 @@ namespace TelneVik.Tests.Documents
                     }
                     view.UpdateView();
                     Assert.Equal(2, ((List<Doc>)view.DataSource).Count(d => d.SupplierID == branchId));
+
+                    // the income page names its contractor a supplier again
+                    Field<RibbonControl>(main, "ribbon").SelectedPage = Field<RibbonPage>(main, "RibbonPageInCome");
+                    Assert.Equal("Поставщик", Field<DevExpress.XtraGrid.Columns.GridColumn>(view, "DocumentGridColumn_Supplier").Caption);
                 }
                 Assert.Equal(3, StockBatch("Чай").CurrentQuantity);
             }

@@ -193,8 +193,8 @@ namespace TelneVik.Document.Views
 
                     var query = db.Documents.AsQueryable();
 
-                    // These two types set the shared caption and label text to supplier or branch
-                    // wording. Other types leave them as last set.
+                    // The shared caption and label text read branch for branch documents, supplier
+                    // for every other type.
                     switch (DocType)
                     {
                         case DocType.ReturnToSupplier:
@@ -209,6 +209,7 @@ namespace TelneVik.Document.Views
                             query = query.Where(w => w.TypeID == (int)Data.Models.DocType.ReturnToSupplier && w.Supplier != null && w.Supplier.TypeID == (int)SupplierType.Branch);
                             break;
                         default:
+                            DocumentGridColumn_Supplier.Caption = lblSupplier.Text = "Поставщик";
                             query = query.Where(w => w.TypeID == (int)DocType);
                             break;
                     }
