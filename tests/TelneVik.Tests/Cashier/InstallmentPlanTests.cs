@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using TelneVik.Data.Models;
 using TelneVik.Framework.Configuration;
 using TelneVik.Framework.Notifications;
-using TelneVik.Notify;
-using TelneVik.Notify.Services;
 using TelneVik.Tests.Infrastructure;
 using TelneVik.Tradepoint;
 using TelneVik.Tradepoint.InstallmentPlans;
@@ -74,16 +71,7 @@ namespace TelneVik.Tests.Cashier
             string sms = Environment.GetEnvironmentVariable("TELNEVIK_SMS_URL");
             using (var services = new ServicesFixture())
             {
-                var account = JObject.Parse(File.ReadAllText(Path.Combine(services.DataFolder, "sms.json")));
-                var settings = new EzkizSettings { UserName = (string)account["email"], Password = (string)account["password"] };
-                settings.UpdateEvents(NotifyProxy.Events);
-                settings.Events.ForEach(f => f.Use = true);
-                SettingManager.SaveSetting("Ezkiz", settings.Serialize());
-                SettingManager.UseEskizSMS = true;
-                NotifyProxy.Init();
-                // the SMS notifier logs in on a pool thread
-                for (var until = DateTime.Now.AddSeconds(30); NotifyService._notifiers.Count == 0 && DateTime.Now < until;)
-                    System.Threading.Thread.Sleep(100);
+                Notify.BroadcastTests.SignInSms(services);
 
                 NewPlan(1000000, 20, 4, 200000);
 

@@ -52,16 +52,7 @@ namespace TelneVik.Tests.Notify
             string sms = Environment.GetEnvironmentVariable("TELNEVIK_SMS_URL");
             using (var services = new ServicesFixture())
             {
-                var account = JObject.Parse(File.ReadAllText(Path.Combine(services.DataFolder, "sms.json")));
-                var settings = new EzkizSettings { UserName = (string)account["email"], Password = (string)account["password"] };
-                settings.UpdateEvents(NotifyProxy.Events);
-                settings.Events.ForEach(f => f.Use = true);
-                SettingManager.SaveSetting("Ezkiz", settings.Serialize());
-                SettingManager.UseEskizSMS = true;
-                NotifyProxy.Init();
-                // the SMS notifier logs in on a pool thread
-                for (var until = DateTime.Now.AddSeconds(30); NotifyService._notifiers.Count == 0 && DateTime.Now < until;)
-                    System.Threading.Thread.Sleep(100);
+                SignInSms(services);
 
                 var view = new CustomerView();
                 view.UpdateView();
@@ -76,6 +67,22 @@ namespace TelneVik.Tests.Notify
                 NotifyProxy.Init();
             }
             Environment.SetEnvironmentVariable("TELNEVIK_SMS_URL", sms);
+        }
+
+        // The SMS service switched on with the stand-in's account and every event, as its settings form saves them, and
+        // its notifier signed in.
+        internal static void SignInSms(ServicesFixture services)
+        {
+            var account = JObject.Parse(File.ReadAllText(Path.Combine(services.DataFolder, "sms.json")));
+            var settings = new EzkizSettings { UserName = (string)account["email"], Password = (string)account["password"] };
+            settings.UpdateEvents(NotifyProxy.Events);
+            settings.Events.ForEach(f => f.Use = true);
+            SettingManager.SaveSetting("Ezkiz", settings.Serialize());
+            SettingManager.UseEskizSMS = true;
+            NotifyProxy.Init();
+            // the SMS notifier logs in on a pool thread
+            for (var until = DateTime.Now.AddSeconds(30); NotifyService._notifiers.Count == 0 && DateTime.Now < until;)
+                System.Threading.Thread.Sleep(100);
         }
     }
 }
