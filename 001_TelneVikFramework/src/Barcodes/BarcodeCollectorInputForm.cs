@@ -83,7 +83,7 @@ namespace TelneVik.Framework.Barcodes
 
         private void combo_Delimiter_EditValueChanged(object sender, EventArgs e)
         {
-            if (combo_Delimiter.EditValue != null)
+            if (combo_Delimiter.EditValue != null && combo_Delimiter.EditValue.ToString().Length > 0)
             {
                 // Only the first character of the chosen text becomes the delimiter.
                 Delimiter = combo_Delimiter.EditValue.ToString()[0];
