@@ -1659,7 +1659,7 @@ namespace TelneVik.Framework.Configuration
         /// </summary>
         public static bool CanNotUserShowWholeSalePrice
         {
-            get { return _GetUserBoolSetting(Keys.CanNotUserShowWholeSalePrice); }
+            get { return _GetUserBoolSetting(Keys.CanNotUserShowWholeSalePrice, false); }
         }
 
 
@@ -1669,7 +1669,7 @@ namespace TelneVik.Framework.Configuration
         /// </summary>
         public static bool CanNotUserShowDetailFormOnAddToCheque
         {
-            get { return _GetUserBoolSetting(Keys.CanNotUserShowDetailFormOnAddToCheque); }
+            get { return _GetUserBoolSetting(Keys.CanNotUserShowDetailFormOnAddToCheque, false); }
         }
 
 
