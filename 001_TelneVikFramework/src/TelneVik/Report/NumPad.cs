@@ -31,9 +31,10 @@ namespace TelneVik.Report
             }
             else
             {
-                // A press sends only the key-down event, and every handler below passes up as
-                // false.
+                // A press sends the key-down event followed by the key-up event, and every
+                // handler below passes up as false.
                 keybd_event((byte)key, 0x45, 0x1, (UIntPtr)0);
+                keybd_event((byte)key, 0x45, 0x2 | 0x1, (UIntPtr)0);
             }
         }
 
@@ -131,9 +132,9 @@ namespace TelneVik.Report
 
         private void numPad_Dot_Click(object sender, EventArgs e)
         {
-            // Sends the comma key although the button shows a dot, so the typed character depends
-            // on the active keyboard layout.
-            PressKey(Keys.Oemcomma, false);
+            // Sends the numpad decimal key, which types the decimal separator of the active
+            // keyboard layout.
+            PressKey(Keys.Decimal, false);
         }
     }
 }
