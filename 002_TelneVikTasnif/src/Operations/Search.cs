@@ -29,9 +29,9 @@ namespace TelneVik.Tasnif.Operations
         public Response Send(Request request)
         {
             request.Lang = _settings.Lang;
-            // SearchText is formatted in without URL encoding. A search such as "a&b" would be
-            // split by the query parser. Lang is always the settings value, never the caller's.
-            return _client.Get<Response>(string.Format("cl-api/integration-mxik/search?lang={0}&page={1}&search_text={2}&size={3}", request.Lang, request.Page, request.SearchText, request.Size));
+            // SearchText is URL encoded, so a search such as "a&b" stays one
+            // parameter. Lang is always the settings value, never the caller's.
+            return _client.Get<Response>(string.Format("cl-api/integration-mxik/search?lang={0}&page={1}&search_text={2}&size={3}", request.Lang, request.Page, Uri.EscapeDataString(request.SearchText ?? string.Empty), request.Size));
         }
 
         public class Request
