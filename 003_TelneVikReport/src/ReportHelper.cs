@@ -30,8 +30,6 @@ namespace TelneVik.Report
         public static string Header { get; set; }
         public static string Footer { get; set; }
 
-        static DevExpress.XtraReports.UI.XtraReport report = null;
-
         #region Test Report
 
         /// <summary>
@@ -132,6 +130,11 @@ namespace TelneVik.Report
 
         public static void ShowChegueReport(ChegueSource cheque, string printerName, string reportFile = "", bool preview = false)
         {
+            if (preview)
+            {
+                ShowChegueReportSync(cheque, printerName, reportFile, preview);
+                return;
+            }
             var customCulture = Thread.CurrentThread.CurrentCulture;
             // The task runs on a thread-pool thread, which does not inherit the caller's culture.
             // The culture is captured here and reapplied inside the task so that amounts and dates
@@ -204,6 +207,7 @@ namespace TelneVik.Report
 
             // ".repx" is appended here, so reportFile is a bare layout name. If no file exists and
             // the name is unknown, the switch falls back to Cheque58.
+            DevExpress.XtraReports.UI.XtraReport report = null;
             var reportFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, reportFile + ".repx");
             if (File.Exists(reportFilePath))
             {
@@ -242,17 +246,17 @@ namespace TelneVik.Report
                 if (SettingManager.CashierIsRestGrouped)
                 {
                     // Lines that agree on every key field are merged into one. Lines that differ
-                    // in any field, such as price or VAT, stay separate. Quantities and
-                    // DiscountPercentage are summed, and the earliest expiry date is kept.
+                    // in any field, such as price, VAT or discount, stay separate. Quantities
+                    // are summed, and the earliest expiry date is kept.
                     var items = cheque.Items
-                        .GroupBy(i => new { i.ProductID, i.ProductCode, i.ProductName, i.Factory, i.Unit, i.ProductUnit, i.PieceUnitName, i.PieceValue, i.SellPrice, i.SoldPrice, i.Mark, i.VAT, i.IdentityCode })
+                        .GroupBy(i => new { i.ProductID, i.ProductCode, i.ProductName, i.Factory, i.Unit, i.ProductUnit, i.PieceUnitName, i.PieceValue, i.SellPrice, i.SoldPrice, i.Mark, i.VAT, i.IdentityCode, i.DiscountPercentage })
                         .Select(ig =>
                         {
                             return new Basket()
                             {
                                 CurrentQuantity = ig.Sum(s => s.CurrentQuantity),
                                 CurrenyPieceQuantity = ig.Sum(s => s.CurrenyPieceQuantity),
-                                DiscountPercentage = ig.Sum(s => s.DiscountPercentage),
+                                DiscountPercentage = ig.Key.DiscountPercentage,
                                 ExpireDate = ig.Min(i => i.ExpireDate),
                                 Factory = ig.Key.Factory,
                                 PieceUnitName = ig.Key.PieceUnitName,
