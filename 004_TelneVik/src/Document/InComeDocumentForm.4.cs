@@ -146,8 +146,16 @@ namespace TelneVik.Document
             if (form.ShowDialog() != DialogResult.OK || form.Items == null || form.Items.Count == 0)
                 return;
 
-            new ImportManager().Import(doc.ID, form.Items);
-            isChanged = true;
+            try
+            {
+                new ImportManager().Import(doc.ID, form.Items);
+                isChanged = true;
+            }
+            catch (Exception exp)
+            {
+                // The import is rolled back and logged by ImportManager.
+                MessageBox.Show(exp.Message, "Приход", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             button_Refresh.PerformClick();
         }
 

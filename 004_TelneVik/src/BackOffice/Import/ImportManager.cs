@@ -23,6 +23,10 @@ namespace TelneVik.BackOffice.Import
 
         public void Import(int docId, List<ImportItem> items)
         {
+            bool openedHere = context.Connection.State != ConnectionState.Open;
+            if (openedHere)
+                context.Connection.Open();
+            context.Transaction = context.Connection.BeginTransaction();
             try
             {
                 var doc = context.Documents.First(f => f.ID == docId);
@@ -35,14 +39,13 @@ namespace TelneVik.BackOffice.Import
                 {
                     if (item.UnitPieces <= 0)
                     {
-                        // This is a substring test against the literal list, so any fragment of it
-                        // matches after upper-casing, such as "K" or "КГ". A unit containing a
-                        // comma or space, such as "KG, КГ", also counts.
-                        if ("KG, КГ".Contains(item.Unit.ToUpper()))
+                        // The trimmed, upper-cased unit must equal one of the listed names exactly,
+                        // such as "KG" or "КГ".
+                        if (new[] { "KG", "КГ" }.Contains(item.Unit.Trim().ToUpper()))
                         {
                             item.UnitPieces = 1000;
                         }
-                        else if ("M, М".Contains(item.Unit.ToUpper()))
+                        else if (new[] { "M", "М" }.Contains(item.Unit.Trim().ToUpper()))
                         {
                             item.UnitPieces = 100;
                         }
@@ -132,14 +135,23 @@ namespace TelneVik.BackOffice.Import
                     context.DocumentBatches.InsertAllOnSubmit(batchs);
                     context.SubmitChanges();
                 }
+                context.Transaction.Commit();
 
                 
             }
             catch (Exception exp)
             {
-                // Errors are logged and not rethrown, so the caller cannot tell a failed import
-                // from a successful one. Records saved by earlier SubmitChanges calls remain.
+                // Errors are logged and rethrown after all records saved during this import are
+                // rolled back.
+                context.Transaction.Rollback();
                 Logger.LogException(exp);
+                throw;
+            }
+            finally
+            {
+                context.Transaction = null;
+                if (openedHere)
+                    context.Connection.Close();
             }
              
             
