@@ -270,12 +270,12 @@ namespace TelneVik.BackOffice.Moves
                 {
                     var doc = CreateMoveDocument(branch, currencyItem.Currency, currencyItem.Rate);
                     InsertItemsToMoveDocument(doc, currencyItem.Items.ToList());
-                    doc.BaseAmount = _db.DocumentBatches.Where(w => w.DocumentID == doc.ID).Sum(s => s.BasePrice * s.Quantity);
-                    doc.SellAmount = _db.DocumentBatches.Where(w => w.DocumentID == doc.ID).Sum(s => s.SellPrice * s.Quantity);
+                    doc.BaseAmount = _db.DocumentBatches.Where(w => w.DocumentID == doc.ID).Sum(s => (decimal?)s.BasePrice * s.Quantity) ?? 0;
+                    doc.SellAmount = _db.DocumentBatches.Where(w => w.DocumentID == doc.ID).Sum(s => (decimal?)s.SellPrice * s.Quantity) ?? 0;
                     // Unlike the other totals, this one is in packs: quantity is divided by
                     // PieceQuantity. The nullable cast lets Sum return null on an empty document
                     // instead of throwing.
-                    doc.BaseCurrencyAmount = _db.DocumentBatches.Where(w => w.DocumentID == doc.ID).Sum(s => (decimal?)s.BaseCurrencyPrice * s.Quantity / s.Product.PieceQuantity);
+                    doc.BaseCurrencyAmount = _db.DocumentBatches.Where(w => w.DocumentID == doc.ID).Sum(s => (decimal?)s.BaseCurrencyPrice * s.Quantity / ((s.Product.PieceQuantity >= 1) ? s.Product.PieceQuantity : 1));
                     _db.SubmitChanges();
                 }
                 tran.Complete();
@@ -325,9 +325,8 @@ namespace TelneVik.BackOffice.Moves
                         continue;
                     }
                     // Answering No stops the whole document: the remaining items are skipped and
-                    // the SubmitChanges below is not reached. Rows already queued on the context
-                    // are still pending and are not rolled back here.
-                    return;
+                    // the rows already queued on the context are saved by the SubmitChanges below.
+                    break;
                 }
                 var batch = new DocumentBatch
                     {
