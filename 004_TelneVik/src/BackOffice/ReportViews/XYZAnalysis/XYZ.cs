@@ -160,11 +160,10 @@ namespace TelneVik.BackOffice.ReportViews.XYZAnalysis
             });
 
             var monthes = new List<int>();
-            // This loop only covers a range inside one calendar year. If dateTo's month is lower
-            // than dateFrom's, as in November to February, the list stays empty and every item
-            // ends up with no ranks. The years of both dates are ignored.
-            for (int i = dateFrom.Month; i <= dateTo.Month; i++)
-                monthes.Add(i);
+            // This loop walks month by month from dateFrom to dateTo, so a range such as November
+            // to February spans the year boundary. At most twelve months are collected.
+            for (var d = new DateTime(dateFrom.Year, dateFrom.Month, 1); d <= dateTo && monthes.Count < 12; d = d.AddMonths(1))
+                monthes.Add(d.Month);
 
             var result = new List<Item>();
             foreach (var item in itemsQ.ToList())
