@@ -296,7 +296,7 @@ namespace TelneVik.BackOffice.ReportViews.XYZAnalysis
                     //Расчет прибыли за период(месяц)
                     //без учета скидок,
                     //в литрах.
-                    Value = productSales.Sum(s => ((s.Quantity * 0.1m) * s.DocumentBatch.Product.PieceQuantity) * ((s.SellPrice ?? (s.DocumentBatch.SellPrice - s.DocumentBatch.BasePrice)) * (1 - s.DiscountPercentage))) 
+                    Value = productSales.Sum(s => ((s.Quantity * 0.1m) * s.DocumentBatch.Product.PieceQuantity) * (((s.SellPrice ?? s.DocumentBatch.SellPrice) - s.DocumentBatch.BasePrice) * (1 - s.DiscountPercentage))) 
                 });
         }
 
