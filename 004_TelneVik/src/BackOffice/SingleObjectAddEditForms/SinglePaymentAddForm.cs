@@ -22,6 +22,7 @@ namespace TelneVik.BackOffice.SingleObjectAddEditForms
         private Payment _payment;
         private List<FixedRate> _fixedRates;   
         private BackgroundWorker _balanceLoader;
+        private int? _pendingContractorId;
         private decimal _balance;
       
 
@@ -297,8 +298,15 @@ namespace TelneVik.BackOffice.SingleObjectAddEditForms
             {
                 // An empty or non-numeric contractor resets the balance to zero without a query.
                 _balance = default(Decimal);
+                _pendingContractorId = null;
 
                 SetBalance();
+                return;
+            }
+
+            if (_balanceLoader.IsBusy)
+            {
+                _pendingContractorId = contractorId;
                 return;
             }
 
@@ -325,6 +333,14 @@ namespace TelneVik.BackOffice.SingleObjectAddEditForms
 
         private void _balanceLoader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_pendingContractorId.HasValue)
+            {
+                int nextId = _pendingContractorId.Value;
+                _pendingContractorId = null;
+                _balanceLoader.RunWorkerAsync(nextId);
+                return;
+            }
+
             SetBalance();
         }
     }
