@@ -116,7 +116,8 @@ namespace TelneVik.BackOffice.Workers
                 product.IdentityCode = item.Mxik;
                 product.PackageCode = item.PackageCode;
                 // Package name is cut to 50 characters before saving.
-                product.PackageName = item.PackageName.Cut(50);
+                if (item.PackageName != null)
+                    product.PackageName = item.PackageName.Cut(50);
                 db.SubmitChanges();
             }
         }
@@ -134,9 +135,9 @@ namespace TelneVik.BackOffice.Workers
             request.AddRange(items2.Select(s => s.Mxik).ToList());
             var response = new CheckMXIK(_settings).Send(request);
 
-            // When the check request succeeds, only the items picked above go on and the per-code
+            // When the check request fails, only the items picked above go on and the per-code
             // results are not read.
-            if (response.Success)
+            if (!response.Success)
             {
                 return result;
             }
@@ -259,10 +260,15 @@ WHERE   IsActive = 1
         }
 
         /// <summary>
-        /// Shows the counts in a message box once the background work ends.
+        /// Shows the counts, or the error, in a message box once the background work ends.
         /// </summary>
         private void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "MXIK", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             var builder = new StringBuilder(0);
             builder.AppendLine($"Проверено: {checkedCount}");
             builder.AppendLine($"Исправлено: {fixCount}");
