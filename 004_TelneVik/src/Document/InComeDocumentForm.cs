@@ -187,10 +187,10 @@ namespace TelneVik.Document
         private void UpdateEnables()
         {
             // Editing, deleting and importing lines need a loaded, not yet activated receipt whose
-            // supplier has TypeID 0. doc.Supplier is dereferenced without a null check, yet
-            // PopulateDocument reads it with ?., so a document with no supplier would throw here.
+            // supplier has TypeID 0. A document with no supplier is edited like one from a
+            // supplier, so its header can still be given one.
             var canEditDocument = doc != null && !doc.ActivationDate.HasValue 
-                && doc.Supplier.TypeID == 0;
+                && (doc.Supplier?.TypeID ?? 0) == 0;
 
             barAddButton.Visibility = BoolToVisibilityConverter.ToVisibility(canEditDocument);
             barDeleteButton.Visibility = BoolToVisibilityConverter.ToVisibility(canEditDocument);
