@@ -678,8 +678,10 @@ namespace TelneVik.Document
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                Logger.LogException(exc);
+                XtraMessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
