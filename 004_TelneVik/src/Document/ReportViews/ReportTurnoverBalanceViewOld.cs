@@ -195,10 +195,10 @@ namespace TelneVik.Document.ReportViews
                                 (decimal) (clone.BasePrice.Value*remind.PieceValue), 2);
 
                         // Per-piece prices become pack prices, e.g. 1.50 per piece with PieceValue
-                        // 10 gives 15.00. SellPrice must be set, because .Value on null throws and
-                        // the catch below drops the whole search.
-                        remind.SellPrice = Math.Round(
-                            (decimal)(clone.SellPrice.Value * remind.PieceValue), 2);
+                        // 10 gives 15.00. A missing price stays null.
+                        if (clone.SellPrice != null)
+                            remind.SellPrice = Math.Round(
+                                (decimal)(clone.SellPrice.Value * remind.PieceValue), 2);
 
                         if (clone.WholeSellPrice != null)
                             remind.WholeSellPrice = Math.Round(
@@ -270,13 +270,13 @@ namespace TelneVik.Document.ReportViews
                             // Second detail row holds the leftover pieces, e.g. 25 % 10 = 5.
                             clone.Quantity = (clone.Quantity % clone.PieceValue);
 
-                            clone.ExpenditureQuantityBeforeDTFrom = Math.Round(remind.ExpenditureQuantityBeforeDTFrom.GetValueOrDefault(0) % remind.PieceValue, 2);
-                            clone.ExpenditureQuantity = Math.Round(remind.ExpenditureQuantity.GetValueOrDefault(0) % remind.PieceValue, 2);
-                            clone.WriteOffQuantity = Math.Round(remind.WriteOffQuantity.GetValueOrDefault(0) % remind.PieceValue, 2);
-                            clone.ReturnGoodQuantity = Math.Round(remind.ReturnGoodQuantity.GetValueOrDefault(0) % remind.PieceValue, 2);
-                            clone.ReturnToSupplierQnt = Math.Round(remind.ReturnToSupplierQnt.GetValueOrDefault(0) % remind.PieceValue, 2);
+                            clone.ExpenditureQuantityBeforeDTFrom = Math.Round(clone.ExpenditureQuantityBeforeDTFrom.GetValueOrDefault(0) % clone.PieceValue, 2);
+                            clone.ExpenditureQuantity = Math.Round(clone.ExpenditureQuantity.GetValueOrDefault(0) % clone.PieceValue, 2);
+                            clone.WriteOffQuantity = Math.Round(clone.WriteOffQuantity.GetValueOrDefault(0) % clone.PieceValue, 2);
+                            clone.ReturnGoodQuantity = Math.Round(clone.ReturnGoodQuantity.GetValueOrDefault(0) % clone.PieceValue, 2);
+                            clone.ReturnToSupplierQnt = Math.Round(clone.ReturnToSupplierQnt.GetValueOrDefault(0) % clone.PieceValue, 2);
 
-                            clone.RevaluationQuantity = Math.Round(remind.RevaluationQuantity.GetValueOrDefault(0) % remind.PieceValue, 2);
+                            clone.RevaluationQuantity = Math.Round(clone.RevaluationQuantity.GetValueOrDefault(0) % clone.PieceValue, 2);
 
                             // The remainder row is labelled with the piece unit, so its quantity
                             // reads as pieces.
