@@ -345,6 +345,7 @@ namespace TelneVik.Document
                     catch (Exception exc)
                     {
                         Logger.LogException(exc);
+                        MessageBox.Show(exc.Message, @"Переоценка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // On failure the transaction rolls back and totals and the scale file are
                         // skipped; finally still closes the wait form and refreshes.
                         return;
@@ -475,6 +476,7 @@ namespace TelneVik.Document
             catch (Exception ex)
             {
                 Logger.LogException(ex);
+                insertCount = 0;
             }
 
             return insertCount;
