@@ -196,6 +196,14 @@ namespace TelneVik.Document
                 // the view, for example when a filter hides the row.
                 var rowIndex = DocumentBatchGridView.LocateByValue("ID", selectedProducts[0].ID);
 
+                if (rowIndex < 0)
+                {
+                    // A barcode filter left by an earlier scan may hide the row, so it is cleared
+                    // and the row is located again.
+                    colBarcode.ClearFilter();
+                    rowIndex = DocumentBatchGridView.LocateByValue("ID", selectedProducts[0].ID);
+                }
+
                 if (rowIndex > -1)
                 {
                     // Clearing the previous selection first leaves exactly one row selected and
