@@ -340,81 +340,90 @@ namespace TelneVik.Document
 
             isCalcValueChange = true;
 
-            if (e == calcEdit_PieceSalePrice)
+            try
             {
-                // The per-piece price times pieces per unit gives the unit sell price. Example:
-                // 2.5 per piece with 12 pieces per unit gives 30.
-                calcSellPrice.EditValue = Math.Round(calcEdit_PieceSalePrice.Value * calcEdit_PiceValue.Value, 8);
-                calcExtraCharge.Value = GetExtraCharge();
-            }
-
-            if (e == calcSellPrice)
-            {
-                calcExtraCharge.Value = GetExtraCharge();
-                // This divides by pieces per unit, so calcEdit_PiceValue must be nonzero here. The
-                // product reset sets it to 1.
-                calcEdit_PieceSalePrice.EditValue = Math.Round(calcSellPrice.Value / calcEdit_PiceValue.Value, 8);
-            }
-
-            if (e == calcExtraCharge)
-            {
-                // The markup is a percentage added to the base price. Example: base 80 with 25 %
-                // gives 80 * 25 / 100 + 80 = 100.
-                calcSellPrice.Value = Math.Round(calcBasePrice.Value * calcExtraCharge.Value / 100 + calcBasePrice.Value, 8);
-                calcEdit_PieceSalePrice.EditValue = Math.Round(calcSellPrice.Value / calcEdit_PiceValue.Value, 8);
-            }
-
-            if (e == calcBasePrice)
-            {
-                if (Framework.Configuration.SettingManager.FixedSellPrice)
+                if (e == calcEdit_PieceSalePrice)
                 {
+                    // The per-piece price times pieces per unit gives the unit sell price. Example:
+                    // 2.5 per piece with 12 pieces per unit gives 30.
+                    calcSellPrice.EditValue = Math.Round(calcEdit_PieceSalePrice.Value * calcEdit_PiceValue.Value, 8);
+                    calcExtraCharge.Value = GetExtraCharge();
+                }
+
+                if (e == calcSellPrice)
+                {
+                    calcExtraCharge.Value = GetExtraCharge();
+                    // This divides by pieces per unit, so calcEdit_PiceValue must be nonzero here. The
+                    // product reset sets it to 1.
+                    calcEdit_PieceSalePrice.EditValue = Math.Round(calcSellPrice.Value / calcEdit_PiceValue.Value, 8);
+                }
+
+                if (e == calcExtraCharge)
+                {
+                    // The markup is a percentage added to the base price. Example: base 80 with 25 %
+                    // gives 80 * 25 / 100 + 80 = 100.
                     calcSellPrice.Value = Math.Round(calcBasePrice.Value * calcExtraCharge.Value / 100 + calcBasePrice.Value, 8);
                     calcEdit_PieceSalePrice.EditValue = Math.Round(calcSellPrice.Value / calcEdit_PiceValue.Value, 8);
                 }
-                else
+
+                if (e == calcBasePrice)
                 {
-                    // When the sell price is not fixed, a zero markup clears the sell price to 0
-                    // instead of setting it equal to the base price. CheckAllParams accepts 0 in
-                    // that mode, because it rejects only negative values there.
-                    if (calcExtraCharge.Value == 0)
-                    {
-                        calcSellPrice.Value = 0;
-                        calcEdit_PieceSalePrice.EditValue = 0;
-                    }
-                    else
+                    if (Framework.Configuration.SettingManager.FixedSellPrice)
                     {
                         calcSellPrice.Value = Math.Round(calcBasePrice.Value * calcExtraCharge.Value / 100 + calcBasePrice.Value, 8);
                         calcEdit_PieceSalePrice.EditValue = Math.Round(calcSellPrice.Value / calcEdit_PiceValue.Value, 8);
                     }
+                    else
+                    {
+                        // When the sell price is not fixed, a zero markup clears the sell price to 0
+                        // instead of setting it equal to the base price. CheckAllParams accepts 0 in
+                        // that mode, because it rejects only negative values there.
+                        if (calcExtraCharge.Value == 0)
+                        {
+                            calcSellPrice.Value = 0;
+                            calcEdit_PieceSalePrice.EditValue = 0;
+                        }
+                        else
+                        {
+                            calcSellPrice.Value = Math.Round(calcBasePrice.Value * calcExtraCharge.Value / 100 + calcBasePrice.Value, 8);
+                            calcEdit_PieceSalePrice.EditValue = Math.Round(calcSellPrice.Value / calcEdit_PiceValue.Value, 8);
+                        }
+                    }
+
+                    // The markups are recalculated from the sell and wholesale prices that result.
+                    // They are rounded to 2 places while the prices keep 8, so the stored markup
+                    // matches what the prices actually give. Example: base 80, sell 100 gives 25.00.
+                    calcExtraCharge.Value = GetExtraCharge();
+                    calc_WholeSaleMarkup.Value = GetWholeSaleMarkup();
                 }
 
-                // The markups are recalculated from the sell and wholesale prices that result.
-                // They are rounded to 2 places while the prices keep 8, so the stored markup
-                // matches what the prices actually give. Example: base 80, sell 100 gives 25.00.
-                calcExtraCharge.Value = GetExtraCharge();
-                calc_WholeSaleMarkup.Value = GetWholeSaleMarkup();
-            }
+                if (e == calc_WholeSalePrice)
+                {
+                    calc_WholeSaleMarkup.Value = GetWholeSaleMarkup();
+                }
 
-            if (e == calc_WholeSalePrice)
+                if (e == calc_WholeSaleMarkup)
+                {
+                    calc_WholeSalePrice.Value = Math.Round(calcBasePrice.Value * calc_WholeSaleMarkup.Value / 100 + calcBasePrice.Value, 8);
+                }
+
+                if (e == calcBaseCurrencyPrice)
+                {
+                    // The currency price is converted with the form's currencyRate. The sell price is
+                    // then rebuilt from the current markup, but the wholesale markup is not
+                    // recalculated here.
+                    calcBasePrice.Value = Math.Round(calcBaseCurrencyPrice.Value * currencyRate, 8);
+                    extraChargeChanged();
+                }
+            }
+            catch (DivideByZeroException)
             {
-                calc_WholeSaleMarkup.Value = GetWholeSaleMarkup();
+                // Pieces per unit is 0; CheckAllParams reports it on save.
             }
-
-            if (e == calc_WholeSaleMarkup)
+            finally
             {
-                calc_WholeSalePrice.Value = Math.Round(calcBasePrice.Value * calc_WholeSaleMarkup.Value / 100 + calcBasePrice.Value, 8);
+                isCalcValueChange = false;
             }
-
-            if (e == calcBaseCurrencyPrice)
-            {
-                // The currency price is converted with the form's currencyRate. The sell price is
-                // then rebuilt from the current markup, but the wholesale markup is not
-                // recalculated here.
-                calcBasePrice.Value = Math.Round(calcBaseCurrencyPrice.Value * currencyRate, 8);
-                extraChargeChanged();
-            }
-
-            isCalcValueChange = false;
         }
 
         private void extraChargeChanged()
