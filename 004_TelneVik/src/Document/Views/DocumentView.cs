@@ -72,6 +72,9 @@ namespace TelneVik.Document.Views
 
             // The sync column and its re-sync click are shown only when the sync service is used.
             column_Synced.Visible = SettingManager.UseSyncService;
+
+            // Reload now that the default dates and the supplier list are in place.
+            UpdateView();
         }
 
         public TelneVik.Data.Models.DocType DocType
