@@ -57,7 +57,16 @@ namespace TelneVik.Document.Views
         public void UpdateView()
         {
             // Clearing happens before the None check, so None leaves no report behind.
+            var removed = new Control[Controls.Count];
+            Controls.CopyTo(removed, 0);
             Controls.Clear();
+            foreach (var control in removed)
+            {
+                if (control != _syncLogView && control != _abc && control != _xyz && control != _storeAnalytics)
+                {
+                    control.Dispose();
+                }
+            }
             if (ReportType == ReportType.None)
             {
                 Visible = false;
