@@ -523,7 +523,7 @@ namespace TelneVik.DocFlow.Didox
             this.ItemForAgentFio.Location = new System.Drawing.Point(0, 72);
             this.ItemForAgentFio.Name = "ItemForAgentFio";
             this.ItemForAgentFio.Size = new System.Drawing.Size(1160, 24);
-            this.ItemForAgentFio.Text = "ПИНФЛ доверенного лица";
+            this.ItemForAgentFio.Text = "ФИО доверенного лица";
             this.ItemForAgentFio.TextSize = new System.Drawing.Size(212, 13);
             // 
             // ItemForAgentTin
@@ -532,7 +532,7 @@ namespace TelneVik.DocFlow.Didox
             this.ItemForAgentTin.Location = new System.Drawing.Point(0, 96);
             this.ItemForAgentTin.Name = "ItemForAgentTin";
             this.ItemForAgentTin.Size = new System.Drawing.Size(1160, 110);
-            this.ItemForAgentTin.Text = "ФИО доверенного лица";
+            this.ItemForAgentTin.Text = "ПИНФЛ доверенного лица";
             this.ItemForAgentTin.TextSize = new System.Drawing.Size(212, 13);
             // 
             // dataLayoutControl4
