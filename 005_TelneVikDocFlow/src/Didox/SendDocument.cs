@@ -163,7 +163,7 @@ namespace TelneVik.DocFlow.Didox
             [DisplayName("Базовая цена*")]
             public decimal BaseSumma { get; set; }
             [DisplayName("% добавленной стоимости*")]
-            public decimal ProfitRate => Math.Round(PriceWithVat / BuyPriceWithVat * 100, 2) - 100;
+            public decimal ProfitRate => BuyPriceWithVat == decimal.Zero ? decimal.Zero : Math.Round(PriceWithVat / BuyPriceWithVat * 100, 2) - 100;
             [DisplayName("Количество*")]
             public decimal Count => Math.Round(Quantity, 2);
             [DisplayName("Цена*")]
