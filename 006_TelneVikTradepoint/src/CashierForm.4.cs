@@ -51,7 +51,7 @@ namespace TelneVik.Tradepoint
                 if (Batchs == null)
                     return;
 
-                var updateBatch = Batchs.FirstOrDefault(s => s.DocumentBatchID == batch.DocumentBatchID);
+                var updateBatch = Batchs.FirstOrDefault(s => s.DocumentBatchID == batch.DocumentBatchID || (s.Detail != null && s.Detail.Any(d => d.DocumentBatchID == batch.DocumentBatchID)));
 
                 if (updateBatch != null)
                 {
@@ -71,7 +71,7 @@ namespace TelneVik.Tradepoint
                     }
                     else
                     {
-                        var updateDetail = updateBatch.Detail.First(m => m.BatchID == batch.BatchID);
+                        var updateDetail = updateBatch.Detail.First(m => m.DocumentBatchID == batch.DocumentBatchID);
                         updateDetail.CurrentQuantity = batch.CurrentQuantity / updateBatch.PieceValue;
                         updateDetail.IsActive = batch.IsActive;
 
@@ -148,12 +148,12 @@ namespace TelneVik.Tradepoint
                                     {
                                         // The first extra batch turns the row into a group.
                                         // DocumentBatchID -1 stops it matching single-batch
-                                        // lookups, and the row lists itself as its first detail so
-                                        // the group sum still includes its own quantity.
+                                        // lookups, and the row lists a copy of itself as its first
+                                        // detail so the group sum still includes its own quantity.
                                         if (parent.Detail == null)
                                         {
+                                            parent.Detail = new List<Batch> { parent.Clone() };
                                             parent.DocumentBatchID = -1;
-                                            parent.Detail = new List<Batch> { parent };
                                         }
 
                                         parent.Detail.Add(batch);
