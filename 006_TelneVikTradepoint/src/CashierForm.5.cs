@@ -338,6 +338,12 @@ namespace TelneVik.Tradepoint
                     {
                         if (batches.Count() == 1)
                         {
+                            if (newQuantity == null)
+                            {
+                                var singleBatch = batches.First();
+                                var product = db.Products.First(f => f.ID == singleBatch.ProductID);
+                                newQuantity = quantity * product.PieceQuantity;
+                            }
                             AddBatchToBasket(batches.First().DocumentBatchID, isFocusToCheque, newQuantity, label);
                         }
                         else
@@ -362,7 +368,11 @@ namespace TelneVik.Tradepoint
                                         documentBatchId = form.SelectedBatchDocumentBatchID;
 
                                         if (documentBatchId >= 0)
+                                        {
+                                            if (newQuantity == null)
+                                                newQuantity = quantity * db.DocumentBatches.First(f => f.ID == documentBatchId).Product.PieceQuantity;
                                             AddBatchToBasket(documentBatchId, isFocusToCheque, newQuantity, label);
+                                        }
                                     }
                                     else
                                         return;
@@ -383,22 +393,21 @@ namespace TelneVik.Tradepoint
                                             .ToList();
                                         break;
                                     case "SMALLQUANTITY":
-                                        // The second OrderBy replaces the first ordering instead
-                                        // of refining it. Only CurrentQuantity decides the order
-                                        // here, so empty or negative batches can sort first.
+                                        // Batches with stock come first, then in ascending
+                                        // CurrentQuantity order.
                                         batches =
                                             batches
                                             .OrderByDescending(o => o.CurrentQuantity > 0)
-                                            .OrderBy(o => o.CurrentQuantity)
+                                            .ThenBy(o => o.CurrentQuantity)
                                             .ToList();
                                         break;
                                     case "SHELF_LIFE":
-                                        // As in the case above, OrderBy discards the stock-first
-                                        // ordering. Only ExpireDate decides the order.
+                                        // Batches with stock come first, then in ascending
+                                        // ExpireDate order.
                                         batches =
                                             batches
                                             .OrderByDescending(o => o.CurrentQuantity > 0)
-                                            .OrderBy(o => o.ExpireDate)
+                                            .ThenBy(o => o.ExpireDate)
                                             .ToList();
                                         break;
                                 }
