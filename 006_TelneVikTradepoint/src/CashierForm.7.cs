@@ -348,6 +348,9 @@ namespace TelneVik.Tradepoint
             try
             {
                 var maxBuyPrice = GetProductMaxBuyPrice(basket.ProductID, basket.DocumentBatchID);
+                var originalQuantity = basket.CurrentQuantity;
+                var originalPrice = basket.SellPrice;
+                var originalLabel = basket.Label;
                 var chegueBasketDetailForm = new ChegueBasketDetailView(basket, maxBuyPrice);
                 if (chegueBasketDetailForm.ShowDialog(this) != DialogResult.OK)
                     return;
@@ -384,15 +387,36 @@ namespace TelneVik.Tradepoint
                 // and label, so the cheque never holds both versions at once.
                 DeleteBasketFromCheque(basket.ID);
 
-                if (ChequeBasketManager.AddBasket(chequeID, basket.DocumentBatchID, out Batch batch,
-                                                    Program.GetDboDataContext(),
-                                                    !SettingManager.CanCashierSellExpiredProducts,
-                                                    editedQuantity,
-                                                    sellPrice, chegueBasketDetailForm.Basket.Label))
+                bool added = false;
+                try
                 {
-                    UpdateChequeBasket();
-                    UpdateBatchInGrid(batch);
-                    Framework.Helpers.Beep.OnProductInsert();
+                    if (ChequeBasketManager.AddBasket(chequeID, basket.DocumentBatchID, out Batch batch,
+                                                        Program.GetDboDataContext(),
+                                                        !SettingManager.CanCashierSellExpiredProducts,
+                                                        editedQuantity,
+                                                        sellPrice, chegueBasketDetailForm.Basket.Label))
+                    {
+                        added = true;
+                        UpdateChequeBasket();
+                        UpdateBatchInGrid(batch);
+                        Framework.Helpers.Beep.OnProductInsert();
+                    }
+                }
+                finally
+                {
+                    if (!added)
+                    {
+                        // The edited line was not taken, so the original line is put back.
+                        if (ChequeBasketManager.AddBasket(chequeID, basket.DocumentBatchID, out Batch restoredBatch,
+                                                            Program.GetDboDataContext(),
+                                                            false,
+                                                            originalQuantity,
+                                                            originalPrice, originalLabel))
+                        {
+                            UpdateChequeBasket();
+                            UpdateBatchInGrid(restoredBatch);
+                        }
+                    }
                 }
 
             }
