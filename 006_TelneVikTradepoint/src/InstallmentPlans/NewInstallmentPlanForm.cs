@@ -147,6 +147,9 @@ namespace TelneVik.Tradepoint.InstallmentPlans
             catch (Exception ex)
             {
                 Logger.LogException(ex);
+                MessageBox.Show(ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                DialogResult = DialogResult.No;
+                Close();
             }
         }
 
@@ -313,6 +316,7 @@ namespace TelneVik.Tradepoint.InstallmentPlans
             catch (Exception ex)
             {
                 Logger.LogException(ex);
+                MessageBox.Show(ex.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
