@@ -15,46 +15,50 @@ namespace TelneVik.Tradepoint
         }
 
         long lastMessageId = 0;
+        readonly object sendLock = new object();
 
         public void Send(string message, long messageId)
         {
             // Messages with a lower id than the last one sent are dropped; an equal id is still
             // sent.
-            if (lastMessageId > messageId)
-                return;
-            try
+            lock (sendLock)
             {
-                decimal number;
-                // Parsing and formatting use the current culture.
-                if (!string.IsNullOrWhiteSpace(settings.NumberFormat) && decimal.TryParse(message, out number))
-                    message = string.Format("{0:" + settings.NumberFormat + "}", number);
-
-                var fMessage = ASCII_CodeToChar(settings.StartBytes) + message + ASCII_CodeToChar(settings.EndBytes);
-                var clear = ASCII_CodeToChar(settings.Clear);
-                // Control codes such as 27 or 13 count as whitespace here, so a sequence made only
-                // of those is treated as empty.
-                if (string.IsNullOrWhiteSpace(fMessage) && string.IsNullOrWhiteSpace(clear))
+                if (lastMessageId > messageId)
                     return;
+                try
+                {
+                    decimal number;
+                    // Parsing and formatting use the current culture.
+                    if (!string.IsNullOrWhiteSpace(settings.NumberFormat) && decimal.TryParse(message, out number))
+                        message = string.Format("{0:" + settings.NumberFormat + "}", number);
+
+                    var fMessage = ASCII_CodeToChar(settings.StartBytes) + message + ASCII_CodeToChar(settings.EndBytes);
+                    var clear = ASCII_CodeToChar(settings.Clear);
+                    // Control codes such as 27 or 13 count as whitespace here, so a sequence made only
+                    // of those is treated as empty.
+                    if (string.IsNullOrWhiteSpace(fMessage) && string.IsNullOrWhiteSpace(clear))
+                        return;
 
 
-                if (string.IsNullOrWhiteSpace(settings.PortName)) return;
+                    if (string.IsNullOrWhiteSpace(settings.PortName)) return;
 
-                OpenSerialPort();
+                    OpenSerialPort();
 
-                if (!string.IsNullOrWhiteSpace(clear))
-                    serialPort.Write(clear);
+                    if (!string.IsNullOrWhiteSpace(clear))
+                        serialPort.Write(clear);
 
-                if (!string.IsNullOrWhiteSpace(fMessage))
-                    serialPort.Write(fMessage);
+                    if (!string.IsNullOrWhiteSpace(fMessage))
+                        serialPort.Write(fMessage);
 
-                // Recorded only after both writes succeed, so a failed send does not block a retry
-                // with the same id.
-                lastMessageId = messageId;
+                    // Recorded only after both writes succeed, so a failed send does not block a retry
+                    // with the same id.
+                    lastMessageId = messageId;
 
-            }
-            catch (Exception ex)
-            {
-                Logger.LogException(ex);
+                }
+                catch (Exception ex)
+                {
+                    Logger.LogException(ex);
+                }
             }
         }
 
