@@ -101,12 +101,25 @@ namespace TelneVik.Tradepoint
             // Every payment kind is offered to each selected cheque in turn. Each call returns
             // what it applied, and that is subtracted so the next cheque gets only the remainder.
             // The opening cheque comes first, then the others oldest first.
-            foreach (var item in selectedCheques.ToList())
+            try
             {
-                cashAmount -= this.CloseChequeDebt(item.ChequeID, PaymentType.Cash, cashAmount, Settings.DefaultCurrency.Code, 1, cashAmount);
-                terminalAmount.Amount -= this.CloseChequeDebt(item.ChequeID, PaymentType.BankCard, terminalAmount.AmountInDefaultCurrency, terminalAmount.Code, terminalAmount.Rate, terminalAmount.Amount);
-                anotherAmount.Amount -= this.CloseChequeDebt(item.ChequeID, PaymentType.Another, anotherAmount.AmountInDefaultCurrency, anotherAmount.Code, anotherAmount.Rate, anotherAmount.Amount);
-                cash.Amount -= this.CloseChequeDebt(item.ChequeID, PaymentType.Cash, cash.Amount, cash.Currency, cash.CurrencyRate, cash.AmountInCurrency);
+                foreach (var item in selectedCheques.ToList())
+                {
+                    cashAmount -= this.CloseChequeDebt(item.ChequeID, PaymentType.Cash, cashAmount, Settings.DefaultCurrency.Code, 1, cashAmount);
+                    terminalAmount.Amount -= this.CloseChequeDebt(item.ChequeID, PaymentType.BankCard, terminalAmount.AmountInDefaultCurrency, terminalAmount.Code, terminalAmount.Rate, terminalAmount.Amount);
+                    anotherAmount.Amount -= this.CloseChequeDebt(item.ChequeID, PaymentType.Another, anotherAmount.AmountInDefaultCurrency, anotherAmount.Code, anotherAmount.Rate, anotherAmount.Amount);
+                    var cashUsed = this.CloseChequeDebt(item.ChequeID, PaymentType.Cash, cash.Amount, cash.Currency, cash.CurrencyRate, cash.AmountInCurrency);
+                    if (cashUsed > 0)
+                    {
+                        cash.Amount = cashUsed >= cash.AmountInCurrency ? 0 : cash.Amount - cash.Amount * cashUsed / cash.AmountInCurrency;
+                        cash.AmountInCurrency -= cashUsed;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Не удалось сохранить оплату", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             this.DialogResult = DialogResult.OK;
         }
@@ -176,6 +189,7 @@ namespace TelneVik.Tradepoint
             catch (Exception ex)
             {
                 Logger.LogException(ex);
+                throw;
             }
             return amountInCurrency ?? newAmount;
         }
