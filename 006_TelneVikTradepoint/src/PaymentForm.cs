@@ -135,6 +135,7 @@ namespace TelneVik.Tradepoint
                         if (item.DiscountPercentage != 0)
                         {
                             item.DiscountPercentage = 0;
+                            item.SoldPrice = (decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice;
                             isDiscountSet = true;
                         }
                         // The total uses the line's SellPrice, falling back to the batch price,
@@ -426,11 +427,14 @@ namespace TelneVik.Tradepoint
                 return;
 
             label_Customer.Text = customer.Name;
-            button_Debt.Visible = customer.DebtTrading;
+            button_Debt.Visible = customer.DebtTrading && chequeAmount >= 0;
 
             // Discount customers get their percentage applied to the lines, and Balance customers
             // get the bonus fields. Any other value throws, and when this is called from
             // PaymentForm_Shown the exception is caught and logged.
+            if (_discountAmount != 0)
+                CalculateTotal(0);
+
             switch ((DiscountType)customer.DiscountType)
             {
                 case DiscountType.Discount:
@@ -793,6 +797,8 @@ namespace TelneVik.Tradepoint
             {
                 customer = null;
                 label_Customer.Text = "";
+                if (_discountAmount != 0)
+                    CalculateTotal(0);
                 _discountAmount = 0;
                 calcSumm.BackColor = calcChange.BackColor;
                 calcATM.Value = 0;
@@ -1023,7 +1029,7 @@ namespace TelneVik.Tradepoint
                         basePrice = i.DocumentBatch.ParentDocumentBatch.BasePrice;
                     }
                     decimal price = (decimal?)i.SellPrice ?? i.DocumentBatch.SellPrice;
-                    if ((price - basePrice) / basePrice > ValueConverter.ToDecimal(SettingManager.MinimalMarkupDiscount) / 100)
+                    if ((price - basePrice) / (basePrice > 0 ? basePrice : price) > ValueConverter.ToDecimal(SettingManager.MinimalMarkupDiscount) / 100)
                     {
                         forDiscount += i.Quantity * (price - basePrice);
                     }
@@ -1043,7 +1049,7 @@ namespace TelneVik.Tradepoint
                         basePrice = item.DocumentBatch.ParentDocumentBatch.BasePrice;
                     }
                     decimal price = (decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice;
-                    decimal markup = (price - basePrice) / basePrice;
+                    decimal markup = (price - basePrice) / (basePrice > 0 ? basePrice : price);
                     if (item.Quantity > 0 && forDiscount > 0 && markup > ValueConverter.ToDecimal(SettingManager.MinimalMarkupDiscount) / 100)
                     {
                         decimal maximumDiscountOfBasketItem = item.Quantity * (price - basePrice);
@@ -1051,7 +1057,7 @@ namespace TelneVik.Tradepoint
                         // discount 20, forDiscount 40, and a line of 2 at 120 with base 100
                         // (margin 40) takes all 20. That gives DiscountPercentage 20 / 240 =
                         // 0.0833 and SoldPrice 120 - 10 = 110.
-                        decimal discountOfItem = discountAmount / forDiscount * maximumDiscountOfBasketItem;
+                        decimal discountOfItem = _discountAmount / forDiscount * maximumDiscountOfBasketItem;
                         item.DiscountPercentage = discountOfItem / (item.Quantity * (price));
                         item.SoldPrice = price - discountOfItem / item.Quantity;
                     }
@@ -1118,7 +1124,7 @@ namespace TelneVik.Tradepoint
                         basePrice = item.DocumentBatch.ParentDocumentBatch.BasePrice;
                     }
                     decimal price = (decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice;
-                    decimal markup = (price - basePrice) / basePrice;
+                    decimal markup = (price - basePrice) / (basePrice > 0 ? basePrice : price);
                     if (item.Quantity > 0 && markup > ValueConverter.ToDecimal(SettingManager.MinimalMarkupDiscount) / 100)
                     {
                         // This is the share of the price that lies above base price. Example:
@@ -1263,10 +1269,10 @@ namespace TelneVik.Tradepoint
                 }
 
                 // The bonus is stored on the line and later summed by ShowBalance into the
-                // customer's balance. Each save of the payment overwrites it. Example: method 1,
-                // price 120, DiscountPercentage 0.1, quantity 2, percent 5 gives 108 * 2 * 5 / 100
-                // = 10.80.
-                item.CashBack = Math.Round(cashBackAmount * item.Quantity * cashBackPercentage / 100, 2);
+                // customer's balance. Each save of the payment overwrites it. It is scaled by the
+                // paid share. Example: method 1, price 120, DiscountPercentage 0.1, quantity 2,
+                // percent 5, paid share 1 gives 108 * 2 * 5 / 100 = 10.80.
+                item.CashBack = Math.Round(cashBackAmount * item.Quantity * cashBackPercentage / 100 * paymentPercentage, 2);
                 result += item.CashBack ?? 0;
             }
 
