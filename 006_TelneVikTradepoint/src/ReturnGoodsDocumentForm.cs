@@ -183,6 +183,7 @@ namespace TelneVik.Tradepoint
                 }
 
                 int documentID = 0;
+                decimal debetValue = 0.0M;
                 using (var transactionScope = new TransactionScope(TransactionScopeOption.Required))
                 {
                     using (var dbContext = Program.GetDboDataContext())
@@ -298,7 +299,7 @@ namespace TelneVik.Tradepoint
                         // totals below query the database by DocumentID, so without it they would
                         // sum nothing.
                         dbContext.SubmitChanges();
-                        decimal debetValue = 0.0M;
+                        debetValue = 0.0M;
                         if (chequeId != null)
                         {
 
@@ -368,18 +369,17 @@ namespace TelneVik.Tradepoint
                         transactionScope.Complete();
 
                         documentID = document.ID;
-
-                        if (debetValue > 0)
-                        {
-                            MessageBox.Show(string.Format("Долг на сумма {0:### ### ##0.##} погашен", debetValue), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-
-                        MessageBox.Show("Документ успешно активирован.", "Возврат", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        this.DialogResult = DialogResult.Yes;
-                        this.Close();
                     }
                 }
                 // Runs only after the transaction scope has been disposed without an exception.
+                if (debetValue > 0)
+                {
+                    MessageBox.Show(string.Format("Долг на сумма {0:### ### ##0.##} погашен", debetValue), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+
+                MessageBox.Show("Документ успешно активирован.", "Возврат", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.DialogResult = DialogResult.Yes;
+                this.Close();
                 cashierForm.LoadBatchs();
                 TelneVik.E_POS.Session.SendReturnDocAsync(documentID);
             }
