@@ -78,12 +78,14 @@ namespace TelneVik.Notify
             {
                 try
                 {
+                    var toSend = new List<NotifyMessage>();
                     foreach (var message in messages)
                     {
                         if (string.IsNullOrWhiteSpace(message.Text)) //если сообщение приходит выделенно то проигнорируем
                             continue;
+                        toSend.Add(message);
                     }
-                    notifier.SendBatch(messages);
+                    notifier.SendBatch(toSend);
                 }
                 catch (Exception ex)
                 {
