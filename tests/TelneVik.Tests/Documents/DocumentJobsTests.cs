@@ -175,19 +175,23 @@ namespace TelneVik.Tests.Documents
                 .Select(caption => Enumerable.Range(0, captionAndValue.Length / 2).Where(i => captionAndValue[2 * i] == caption).Select(i => captionAndValue[2 * i + 1]).FirstOrDefault() ?? "").ToArray();
             string path = Workbook(template[0], template[1],
                 Line("Наименование", "Кофе молотый", "Штрих-код", "4780000000019", "Ед. уп.", "уп", "Кол-во в упаковке", "10", "Упаковок", "3", "Покупная", "100", "Продажная", "150"),
-                Line("Наименование", "Какао", "Ед. уп.", "шт", "Кол-во в упаковке", "1", "Упаковок", "7", "Покупная", "20", "Продажная", "25"));
+                Line("Наименование", "Какао", "Ед. уп.", "шт", "Кол-во в упаковке", "1", "Упаковок", "7", "Покупная", "20", "Продажная", "25"),
+                Line("Наименование", "Шафран", "Ед. уп.", "г", "Упаковок", "40", "Покупная", "90", "Продажная", "120"));
 
             new ImportManager().Import(docId, ReadWorkbook(path));
 
             using (var context = NewContext())
             {
                 var lines = context.DocumentBatches.Where(b => b.DocumentID == docId).OrderBy(b => b.ID).ToList();
-                Assert.Equal(new[] { "КОФЕ МОЛОТЫЙ", "КАКАО" }, lines.Select(l => l.Product.Name));
+                Assert.Equal(new[] { "КОФЕ МОЛОТЫЙ", "КАКАО", "ШАФРАН" }, lines.Select(l => l.Product.Name));
                 // 3 packs of 10 pieces, the prices per piece.
                 Assert.Equal(30, lines[0].Quantity);
                 Assert.Equal(15m, lines[0].SellPrice);
                 Assert.Equal("4780000000019", lines[0].Barcode);
                 Assert.Equal(10, lines[0].Product.PieceQuantity);
+                // A gram is no kilogram: 40 g at the price typed.
+                Assert.Equal(40, lines[2].Quantity);
+                Assert.Equal(120m, lines[2].SellPrice);
             }
         }
 
