@@ -44,6 +44,23 @@ namespace TelneVik.Tests.Cashier
                     .Select(s => s.TypeID + ":" + s.Price.Value.ToString("0")));
         }
 
+        // A discount above the lines' margin (2 × (30 000 − 15 000)) is not given: neither the sum nor the lines' prices.
+        [Fact]
+        public void DiscountAboveTheMarginLeavesTheLinesAtTheirPrice()
+        {
+            var cheque = _till.Cheque(_till.AddGoods("Кофе", 20, 30000), 2);
+            AllowDiscount(100);
+
+            Assert.True(_till.Pay(cheque, 60000, 0, form =>
+            {
+                using (new Answer("btnOk", f => f is DiscountForm && Type(f, "calcDiscountAmount", 40000)))
+                    Till.Click(form, "button_SetDiscount_Click");
+            }));
+
+            using (var db = _till.Context())
+                Assert.Equal(30000m, db.ChequeBaskets.Single(s => s.ChequeID == cheque).SoldPrice);
+        }
+
         private static bool Type(object form, string field, decimal amount)
         {
             Till.Type(Till.Field<CalcEdit>(form, field), amount);
