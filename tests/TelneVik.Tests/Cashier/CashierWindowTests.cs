@@ -69,6 +69,40 @@ namespace TelneVik.Tests.Cashier
             Assert.Equal(5, _till.Stock(milk));
         }
 
+        // A line edited in its detail form (double click) whose batch may no longer be sold, having expired since it was
+        // added, stays on the cheque as it was.
+        [Fact]
+        public void AnEditedLineThatCanNoLongerBeSoldStaysOnTheCheque()
+        {
+            var kefir = _till.AddGoods("Кефир", 5, 8000);
+            var cheque = _till.Cheque(kefir, 2);
+            using (var db = _till.Context())
+            {
+                db.Batches.Single(s => s.DocumentBatchID == kefir).ExpireDate = DateTime.Today.AddDays(-1);
+                db.SubmitChanges();
+            }
+
+            SettingManager.CanCashierSellExpiredProducts = false;
+            try
+            {
+                using (var cashier = new CashierForm())
+                using (new Answer("btnOk"))
+                {
+                    ChequeTable(cashier);
+                    Till.Field<DevExpress.XtraGrid.Views.Grid.GridView>(cashier, "ChequeGridView").FocusedRowHandle = 0;
+                    Till.Click(cashier, "ChequeGridControl_DoubleClick");
+                }
+            }
+            finally
+            {
+                SettingManager.CanCashierSellExpiredProducts = true;
+            }
+
+            using (var db = _till.Context())
+                Assert.Equal(2, db.ChequeBaskets.Single(s => s.ChequeID == cheque).Quantity);
+            Assert.Equal(3, _till.Stock(kefir));
+        }
+
         // A bonus customer's «ИЗ БОНУСА» in the payment form pays from the bonus no more than the balance (a 450 bonus
         // earned on an earlier cheque against 10 000 due); cash pays the rest.
         [Fact]
