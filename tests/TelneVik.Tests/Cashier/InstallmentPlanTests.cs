@@ -83,6 +83,55 @@ namespace TelneVik.Tests.Cashier
             Environment.SetEnvironmentVariable("TELNEVIK_SMS_URL", sms);
         }
 
+        // 15 dollars (at 10 000) in the debt form against two cheques of a customer owing 100 000 each: the first is paid
+        // off, the second keeps 50 000 of its debt.
+        [Fact]
+        public void ForeignCashPaysOffNoMoreDebtThanItIsWorth()
+        {
+            var vacuum = _till.AddGoods("Пылесос", 5, 100000);
+            int first = _till.Cheque(vacuum, 1), second = _till.Cheque(vacuum, 1);
+            TelneVik.Data.Customer customer;
+            using (var db = _till.Context())
+            {
+                customer = new TelneVik.Data.Customer { Name = "Должников", DebtTrading = true, IsActive = true };
+                db.Customers.InsertOnSubmit(customer);
+                db.Currencies.InsertOnSubmit(new TelneVik.Data.Currency { Code = "USD", Name = "доллар", CurrencyRate = 10000, IsActive = true });
+                db.SubmitChanges();
+                foreach (var row in db.Cheques.Where(s => s.ID == first || s.ID == second))
+                {
+                    row.CustomerId = customer.ID;
+                    row.IsPaid = true;
+                    db.ChequePayments.InsertOnSubmit(new TelneVik.Data.ChequePayment { ChequeID = row.ID, SessionID = row.SessionID, Date = DateTime.Now, TypeID = -1, Price = 100000 });
+                }
+                db.SubmitChanges();
+            }
+
+            try
+            {
+                using (var form = new PayOffDebtForm(new Cheque { ChequeID = first, CustomerID = customer.ID, Customer = customer.Name, Debt = 100000 }))
+                {
+                    form.Show();
+                    var until = DateTime.Now.AddSeconds(30);
+                    while (!(Till.Field<BindingSource>(form, "chequeBindingSource").DataSource is List<Cheque>) && DateTime.Now < until)
+                        Application.DoEvents();
+                    Till.Click(form, "button_SelectAllCheques_Click");
+                    Till.Field<Editors.CalcEdit>(form, "calc_CashCurrency").EditValue = 15m;
+                    Till.Click(form, "button_Ok_Click");
+                }
+
+                using (var db = _till.Context())
+                    Assert.Equal(new[] { 0m, 50000m }, new[] { first, second }.Select(c => db.ChequePayments.Where(w => w.ChequeID == c && w.TypeID == -1).Sum(s => s.Price.Value)));
+            }
+            finally
+            {
+                using (var db = _till.Context())
+                {
+                    db.Currencies.Single(s => s.Code == "USD").IsActive = false;
+                    db.SubmitChanges();
+                }
+            }
+        }
+
         // The debt form is filled in once it has listed the customer's cheques in debt.
         private static System.Func<Form, bool> PayInCash(decimal cash) => form =>
         {
