@@ -58,5 +58,22 @@ namespace TelneVik.Tests.Framework
             Assert.Equal(33, SettingManager.ProductBarcodePrefix);
             Assert.Equal(22, SettingManager.ChequeBarcodePrefix);
         }
+
+        // The first user, the wizard's admin, may do everything: none of the rights that deny is his.
+        [Fact]
+        public void TheAdminIsDeniedNothing()
+        {
+            var user = TelneVik.Framework.Session.UserID;
+            TelneVik.Framework.Session.UserID = 1;
+            try
+            {
+                Assert.False(SettingManager.CanNotUserShowWholeSalePrice);
+                Assert.False(SettingManager.CanNotUserShowDetailFormOnAddToCheque);
+            }
+            finally
+            {
+                TelneVik.Framework.Session.UserID = user;
+            }
+        }
     }
 }
