@@ -350,12 +350,11 @@ namespace TelneVik.Tradepoint
                         {
                             int documentBatchId = -1;
 
-                            // Despite its name, this flag is true when the barcode matched more
-                            // than one product. In that case the cashier always has to choose,
-                            // whatever the sales policy.
-                            var IsSameProductIDGroup = batches.GroupBy(g => g.ProductID).Count() > 1;
+                            // When the barcode matched more than one product, the cashier always
+                            // has to choose, whatever the sales policy.
+                            var IsSeveralProducts = batches.GroupBy(g => g.ProductID).Count() > 1;
 
-                            if (SettingManager.SalesType == "CHOOSE" || IsSameProductIDGroup)
+                            if (SettingManager.SalesType == "CHOOSE" || IsSeveralProducts)
                             {
                                 var filter = new Queries.ProductSearch.ActiveBatchsSelectorForm.Filter
                                 {
