@@ -143,7 +143,7 @@ namespace TelneVik.Tradepoint
             {
                 using (var db = Program.GetDboDataContext())
                 {
-                    var payments = db.ChequePayments.Where(w => w.ChequeID == chequeId && w.TypeID == -1 && w.Price.HasValue && w.Price.Value > 0);
+                    var payments = db.ChequePayments.Where(w => w.ChequeID == chequeId && w.TypeID == (int)PaymentType.Debt && w.Price.HasValue && w.Price.Value > 0);
                     if (!payments.Any())
                     {
                         return 0;
@@ -267,12 +267,12 @@ namespace TelneVik.Tradepoint
                     // bound in RunWorkerCompleted. The opening cheque comes pre-ticked and first,
                     // the rest by date. On failure the list keeps its previous contents.
                     debtCheques = db.Cheques.Where(item => item.IsPaid && item.CustomerId == dbCheque.CustomerId &&
-                                                                        item.ChequePayments.Any(a => a.TypeID == -1 && a.Price != 0))
+                                                                        item.ChequePayments.Any(a => a.TypeID == (int)PaymentType.Debt && a.Price != 0))
                                                         .Select(s => new Cheque
                                                         {
                                                             ChequeID = s.ID,
                                                             Date = s.CreatedDate,
-                                                            Debt = s.ChequePayments.Where(a => a.TypeID == -1).Sum(a => a.Price),
+                                                            Debt = s.ChequePayments.Where(a => a.TypeID == (int)PaymentType.Debt).Sum(a => a.Price),
                                                             Synced = s.ID == cheque.ChequeID,
                                                         })
                                                         .OrderByDescending(o => o.Synced)

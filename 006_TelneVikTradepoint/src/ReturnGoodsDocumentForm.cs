@@ -204,7 +204,7 @@ namespace TelneVik.Tradepoint
                             IsActive = true,
                             Number = TelneVik.Framework.Session.SessionID.ToString(),
                             SupplierID = 1,
-                            TypeID = 5,
+                            TypeID = (int)DocType.ReturnFromCustomer,
                             UserID = TelneVik.Framework.Session.UserID,
                             ParentID = chequeId,
                         };
@@ -307,7 +307,7 @@ namespace TelneVik.Tradepoint
                             // counted as its open debt.
                             var chequePayments =
                                 dbContext.ChequePayments.Where(
-                                    c => c.ChequeID == chequeId.Value && c.TypeID == -1 && c.Price != null && c.Price.Value > 0);
+                                    c => c.ChequeID == chequeId.Value && c.TypeID == (int)PaymentType.Debt && c.Price != null && c.Price.Value > 0);
                             if (chequePayments.Any())
                             {
                                 var debt = chequePayments.Sum(s => s.Price.Value);
@@ -324,7 +324,7 @@ namespace TelneVik.Tradepoint
 
                                     // Records the settled amount as a separate type 1 payment, in
                                     // addition to reducing the debt rows below.
-                                    dbContext.ChequePayments.InsertOnSubmit(new ChequePayment { Date = DateTime.Now, ChequeID = chequeId.Value, TypeID = 1, SessionID = TelneVik.Framework.Session.SessionID, Price = debetValue });
+                                    dbContext.ChequePayments.InsertOnSubmit(new ChequePayment { Date = DateTime.Now, ChequeID = chequeId.Value, TypeID = (int)PaymentType.Cash, SessionID = TelneVik.Framework.Session.SessionID, Price = debetValue });
 
                                     decimal debetValueRest = debetValue;
                                     // Spreads the settled amount over the debt rows in the order

@@ -7,6 +7,7 @@ using TelneVik.Data;
 using TelneVik.Framework;
 using Session = TelneVik.Framework.Session;
 using Configuration = TelneVik.Framework.Configuration;
+using DocType = TelneVik.Data.Models.DocType;
 
 namespace TelneVik.Document
 {
@@ -144,7 +145,7 @@ namespace TelneVik.Document
                 {
                     // Only documents with TypeID 1 are accepted, so an ID that belongs to another
                     // document type is treated the same as a missing one.
-                    doc = db.Documents.FirstOrDefault(f => f.ID == DocumentId && f.TypeID == 1);
+                    doc = db.Documents.FirstOrDefault(f => f.ID == DocumentId && f.TypeID == (int)DocType.Income);
                     if (doc == null)
                     {
                         MessageBox.Show("Невозможно найти текущий документ в базе данных.",

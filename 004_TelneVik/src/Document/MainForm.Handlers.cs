@@ -658,7 +658,7 @@ namespace TelneVik.Document
                 // Documents with TypeID 4 are left out of this check. All other inactive documents
                 // block the clean-up.
                 List<TelneVik.Data.Document> documents = (from d in dbo.Documents
-                        where d.ActivationDate == null && d.TypeID != 4
+                        where d.ActivationDate == null && d.TypeID != (int)DocType.Inventory
                         select d).ToList();
                 if (documents.Count > 0)
                 {

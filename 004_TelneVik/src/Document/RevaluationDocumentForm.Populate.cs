@@ -17,7 +17,7 @@ namespace TelneVik.Document
                 using (dboDataContext dc = Program.GetDboDataContext())
                 {
                     // Only revaluations (TypeID 3) open here.
-                    doc = dc.Documents.FirstOrDefault(f => f.ID == DocumentId && f.TypeID == 3);
+                    doc = dc.Documents.FirstOrDefault(f => f.ID == DocumentId && f.TypeID == (int)DocType.Revaluation);
                     if (doc == null)
                     {
                         MessageBox.Show("Невозможно найти текущий документ в базе данных.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);

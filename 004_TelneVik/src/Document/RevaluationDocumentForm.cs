@@ -113,7 +113,7 @@ namespace TelneVik.Document
                     {
                         IsActive = false,
                         CreatedDate = DateTime.Now,
-                        TypeID = 3,
+                        TypeID = (int)DocType.Revaluation,
                         UserID = Session.UserID,
                         SupplierID = 1,
                         Date = DateTime.Now.Date,

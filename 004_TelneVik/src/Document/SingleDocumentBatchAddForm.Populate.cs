@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using TelneVik.BackOffice.ProductItemForms;
 using TelneVik.Data;
 using TelneVik.Framework;
+using DocType = TelneVik.Data.Models.DocType;
 
 namespace TelneVik.Document
 {
@@ -103,7 +104,7 @@ namespace TelneVik.Document
                     lookUpEdit_PieceProductUnit.EditValue = product.PieceUnitID;
                     lupUnit.EditValue = product.SingleUnitID;
 
-                    DocumentBatch last = db.DocumentBatches.Where(w => w.ProductID == productId && w.Document.TypeID == 1)
+                    DocumentBatch last = db.DocumentBatches.Where(w => w.ProductID == productId && w.Document.TypeID == (int)DocType.Income)
                         .OrderByDescending(o => o.ID).FirstOrDefault();
                     if (last != null)
                     {

@@ -111,7 +111,7 @@ namespace TelneVik.Tradepoint.DialogControls
                     // makes Sum return null on no rows instead of throwing.
                     _debtAmount = repository.ChequePayments.Where(item => item.Cheque.CustomerId == _customerId &&
                                                              item.Cheque.IsPaid &&
-                                                             item.TypeID == -1 &&
+                                                             item.TypeID == (int)PaymentType.Debt &&
                                                              item.Price.HasValue &&
                                                              item.Price.Value != 0)
                         .Sum(item => (decimal?)item.Price);
@@ -143,13 +143,13 @@ namespace TelneVik.Tradepoint.DialogControls
                     // Picks the oldest cheque that carries debt (a sale on credit is a paid cheque). Returns null if there is
                     // none or the query fails.
                     return repository.Cheques
-                        .Where(item => item.IsPaid && item.CustomerId == (int?)customer.ID && item.ChequePayments.Any(a=>a.TypeID == -1 && a.Price != (0)))
+                        .Where(item => item.IsPaid && item.CustomerId == (int?)customer.ID && item.ChequePayments.Any(a=>a.TypeID == (int)PaymentType.Debt && a.Price != (0)))
                         .Select(s => new Cheque
                         {
                             ChequeID = s.ID,
                             Date = s.CreatedDate,
                             Customer = customer.Name,
-                            Debt = s.ChequePayments.Where(a => a.TypeID == -1).Sum(a => a.Price)
+                            Debt = s.ChequePayments.Where(a => a.TypeID == (int)PaymentType.Debt).Sum(a => a.Price)
                         })
                         .OrderBy(d => d.Date)
                         .FirstOrDefault();

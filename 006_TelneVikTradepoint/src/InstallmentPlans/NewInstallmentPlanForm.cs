@@ -13,6 +13,7 @@ using TelneVik.Framework.Configuration;
 using TelneVik.Framework.Notifications;
 using TelneVik.Report;
 using Session = TelneVik.Framework.Session;
+using PaymentType = TelneVik.Data.Models.PaymentType;
 
 namespace TelneVik.Tradepoint.InstallmentPlans
 {
@@ -240,7 +241,7 @@ namespace TelneVik.Tradepoint.InstallmentPlans
                             Date = DateTime.Now,
                             SessionID = cheque.SessionID,
                             ChequeID = cheque.ID,
-                            TypeID = 1,
+                            TypeID = (int)PaymentType.Cash,
                             Price = installmentPlan.Cash,
                         });
 
@@ -254,7 +255,7 @@ namespace TelneVik.Tradepoint.InstallmentPlans
                             Date = DateTime.Now,
                             SessionID = cheque.SessionID,
                             ChequeID = cheque.ID,
-                            TypeID = 2,
+                            TypeID = (int)PaymentType.BankCard,
                             Price = installmentPlan.Terminal,
                         });
 
@@ -268,7 +269,7 @@ namespace TelneVik.Tradepoint.InstallmentPlans
                             Date = DateTime.Now,
                             SessionID = cheque.SessionID,
                             ChequeID = cheque.ID,
-                            TypeID = 4,
+                            TypeID = (int)PaymentType.Another,
                             Price = installmentPlan.AnotherPayment,
                         });
 
@@ -282,7 +283,7 @@ namespace TelneVik.Tradepoint.InstallmentPlans
                             Date = DateTime.Now,
                             SessionID = cheque.SessionID,
                             ChequeID = cheque.ID,
-                            TypeID = -1,
+                            TypeID = (int)PaymentType.Debt,
                             Price = otherPayment,
                         });
                     }

@@ -11,6 +11,7 @@ using TelneVik.Data;
 using TelneVik.Document;
 using TelneVik.Framework;
 using TelneVik.Report;
+using DocType = TelneVik.Data.Models.DocType;
 
 namespace TelneVik.BackOffice.Export
 {
@@ -120,7 +121,7 @@ namespace TelneVik.BackOffice.Export
                     // 1. The summed quantity for these rows is always 0, because a missing batch
                     // contributes 0 and the filter admits only batches at 0.
                     var items2 =
-                        ctx.DocumentBatches.Where(b => b.Document.TypeID == 1 && (b.Batch == null || b.Batch.CurrentQuantity == 0))
+                        ctx.DocumentBatches.Where(b => b.Document.TypeID == (int)DocType.Income && (b.Batch == null || b.Batch.CurrentQuantity == 0))
                             .GroupBy(b => new {
                                 b.Product.Code,
                                 b.Barcode,

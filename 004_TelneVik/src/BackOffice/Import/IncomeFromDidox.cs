@@ -8,6 +8,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DidoxDocument = TelneVik.DocFlow.Didox.GetDocuments.Document;
 using Session = TelneVik.Framework.Session;
+using DocType = TelneVik.Data.Models.DocType;
+using SupplierType = TelneVik.Data.Models.SupplierType;
 
 namespace TelneVik.BackOffice.Import
 {
@@ -67,7 +69,7 @@ namespace TelneVik.BackOffice.Import
                 CurrencyRate = 1,
                 SettlementCurrency = "UZS",
                 Notes = "Didox",
-                TypeID = 1,
+                TypeID = (int)DocType.Income,
                 UserID = Session.UserID,
                 SupplierID = GetSupplierId(didoxDoc),
                 CreatedDate = DateTime.Now,
@@ -105,7 +107,7 @@ namespace TelneVik.BackOffice.Import
             {
                 IsActive = true,
                 Name = supplierName,
-                TypeID = 0,
+                TypeID = (int)SupplierType.Supplier,
                 Requisites = didoxDoc.document_json.Seller.Serialize()
             };
 

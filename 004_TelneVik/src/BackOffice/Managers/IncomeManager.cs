@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
+using DocType = TelneVik.Data.Models.DocType;
 
 namespace TelneVik.BackOffice.Managers
 {
@@ -24,7 +25,7 @@ namespace TelneVik.BackOffice.Managers
                 bool isScaledItem;
                 using (var dc = Document.Program.GetDboDataContext())
                 {
-                    doc = dc.Documents.Where(w => w.ID == docId && w.TypeID == 1).FirstOrDefault();
+                    doc = dc.Documents.Where(w => w.ID == docId && w.TypeID == (int)DocType.Income).FirstOrDefault();
                     if (doc == null)
                         throw new Exception("Документ 'Приход' не найден.");
 

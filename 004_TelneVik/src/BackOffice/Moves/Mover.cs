@@ -9,6 +9,8 @@ using TelneVik.Data;
 using TelneVik.Framework;
 using TelneVik.Framework.Configuration;
 using Session = TelneVik.Framework.Session;
+using DocType = TelneVik.Data.Models.DocType;
+using SupplierType = TelneVik.Data.Models.SupplierType;
 
 namespace TelneVik.BackOffice.Moves
 {
@@ -32,7 +34,7 @@ namespace TelneVik.BackOffice.Moves
         {
             try
             {
-                Branchs = _db.Suppliers.Where(branch => branch.TypeID == 1 && branch.IsActive).OrderBy(branch => branch.Name).Select(branch => new Branch { Id = branch.ID, Name = branch.Name, RequestPercentage = 0 }).ToList();
+                Branchs = _db.Suppliers.Where(branch => branch.TypeID == (int)SupplierType.Branch && branch.IsActive).OrderBy(branch => branch.Name).Select(branch => new Branch { Id = branch.ID, Name = branch.Name, RequestPercentage = 0 }).ToList();
             }
             catch (Exception exception)
             {
@@ -291,7 +293,7 @@ namespace TelneVik.BackOffice.Moves
                    CreatedDate = DateTime.Now,
                    SettlementCurrency = currency,
                    CurrencyRate = rate <= 0 ? 1 : rate ,
-                   TypeID = 8,
+                   TypeID = (int)DocType.ReturnToSupplier,
                    SupplierID = branch.Id,
                    UserID = Session.UserID,
                    ActivationDate = DateTime.Now

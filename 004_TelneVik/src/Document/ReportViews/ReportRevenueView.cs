@@ -95,7 +95,7 @@ namespace TelneVik.Document.ReportViews
                 {
                     // A receipt is shown only for type 1 documents activated within the range.
                     // Other types activated in the range show neither opening stock nor a receipt.
-                    if ((this.ActivationDate >= this.DTFrom) && (this.DocTypeID == 1))
+                    if ((this.ActivationDate >= this.DTFrom) && (this.DocTypeID == (int)DocType.Income))
                         return this.Quantity ?? 0;
 
                     return null;
@@ -305,7 +305,7 @@ namespace TelneVik.Document.ReportViews
                     var allData = db.DocumentBatches
                         .Where(docBatch => ((docBatch.ClosedDate == null) || (docBatch.ClosedDate > from)) &&
                                            (docBatch.ActivationDate != null && docBatch.ActivationDate < till) &&
-                                           (docBatch.Document.TypeID == 1 || docBatch.Document.TypeID == 3 || docBatch.Document.TypeID == 5)
+                                           (docBatch.Document.TypeID == (int)DocType.Income || docBatch.Document.TypeID == (int)DocType.Revaluation || docBatch.Document.TypeID == (int)DocType.ReturnFromCustomer)
                             )
                         .Select(docBatch => new DocBatch()
                         {
@@ -338,11 +338,11 @@ namespace TelneVik.Document.ReportViews
                                                                      w.Cheque.IsPaid)).Sum(s => (int?)s.Quantity) ?? 0)
                                             + ((docBatch.ChildDocumentBatches.Where(
                                                                             w => w.ActivationDate < from &&
-                                                                            w.Document.TypeID == 2)).Sum(
+                                                                            w.Document.TypeID == (int)DocType.WriteOff)).Sum(
                                                                                s => (int?)s.Quantity) ?? 0)
                                             + ((docBatch.ChildDocumentBatches.Where(
                                                                             w => w.ActivationDate < from &&
-                                                                            w.Document.TypeID == 8)).Sum(
+                                                                            w.Document.TypeID == (int)DocType.ReturnToSupplier)).Sum(
                                                                                s => (int?)s.Quantity) ?? 0)
                                            ),
 
@@ -364,7 +364,7 @@ namespace TelneVik.Document.ReportViews
                             WriteOffQuantity =
                                 (decimal?)(docBatch.ChildDocumentBatches.Where(
                                                                     w => w.ActivationDate >= from &&
-                                                                         w.ActivationDate < till && w.Document.TypeID == 2)
+                                                                         w.ActivationDate < till && w.Document.TypeID == (int)DocType.WriteOff)
                                            ).Sum(s => s.Quantity),
                             #endregion
 
@@ -375,7 +375,7 @@ namespace TelneVik.Document.ReportViews
                                 (decimal?)(docBatch.ChildDocumentBatches.Where(
                                                                     w => w.ActivationDate >= from &&
                                                                          w.ActivationDate < till &&
-                                                                         w.Document.TypeID == 3).Sum(s => s.Quantity)),
+                                                                         w.Document.TypeID == (int)DocType.Revaluation).Sum(s => s.Quantity)),
                             #endregion
 
                             #region ReturnGoodQuantity - Расчет количества возврата товара от покупателя через кассу за период
@@ -384,7 +384,7 @@ namespace TelneVik.Document.ReportViews
                                 (decimal?)(docBatch.ChildDocumentBatches.Where(
                                                                     w => w.ActivationDate >= from &&
                                                                          w.ActivationDate < till &&
-                                                                         w.Document.TypeID == 5).
+                                                                         w.Document.TypeID == (int)DocType.ReturnFromCustomer).
                                                Sum(s => s.Quantity)),
 
                             #endregion
@@ -396,7 +396,7 @@ namespace TelneVik.Document.ReportViews
                                 (decimal?)(docBatch.ChildDocumentBatches.Where(
                                                                     w => w.ActivationDate >= from &&
                                                                          w.ActivationDate < till &&
-                                                                         w.Document.TypeID == 8).Sum(s => s.Quantity)),
+                                                                         w.Document.TypeID == (int)DocType.ReturnToSupplier).Sum(s => s.Quantity)),
                             #endregion
 
                             PieceUnitName = docBatch.Product.PieceUnit.Name,

@@ -246,7 +246,7 @@ namespace TelneVik.Document.Views
                                 BaseCurrencyPrice = doc.BaseCurrencyAmount,
                                 Notes = doc.Notes,
                                 Synced = doc.SyncVersion > 0,
-                                Tag = doc.TypeID != 3 ? (decimal?)null : doc.DocumentBatches.Sum(s => s.ParentDocumentBatch != null ? s.ParentDocumentBatch.SellPrice * (decimal?)s.Quantity : null),
+                                Tag = doc.TypeID != (int)Data.Models.DocType.Revaluation ? (decimal?)null : doc.DocumentBatches.Sum(s => s.ParentDocumentBatch != null ? s.ParentDocumentBatch.SellPrice * (decimal?)s.Quantity : null),
 
                             }
                         );

@@ -360,7 +360,7 @@ namespace TelneVik.Document.Views
                 Supplier supplier = dbo.Suppliers.SingleOrDefault(s => s.ID == reference.ID);
                 // Suppliers with TypeID 1 are left active without notice, and the grid still
                 // reloads as if they were deleted.
-                if (supplier != null && supplier.TypeID != 1)
+                if (supplier != null && supplier.TypeID != (int)SupplierType.Branch)
                 {
                     supplier.IsActive = false;
                 }
