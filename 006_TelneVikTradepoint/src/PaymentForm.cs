@@ -135,12 +135,12 @@ namespace TelneVik.Tradepoint
                         if (item.DiscountPercentage != 0)
                         {
                             item.DiscountPercentage = 0;
-                            item.SoldPrice = (decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice;
+                            item.SoldPrice = item.SellPrice ?? item.DocumentBatch.SellPrice;
                             isDiscountSet = true;
                         }
                         // The total uses the line's SellPrice, falling back to the batch price,
                         // and never the discounted SoldPrice.
-                        summ += item.Quantity * ((decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice);
+                        summ += item.Quantity * (item.SellPrice ?? item.DocumentBatch.SellPrice);
                     }
 
                     if (isDiscountSet)
@@ -1028,7 +1028,7 @@ namespace TelneVik.Tradepoint
                     {
                         basePrice = i.DocumentBatch.ParentDocumentBatch.BasePrice;
                     }
-                    decimal price = (decimal?)i.SellPrice ?? i.DocumentBatch.SellPrice;
+                    decimal price = i.SellPrice ?? i.DocumentBatch.SellPrice;
                     if ((price - basePrice) / (basePrice > 0 ? basePrice : price) > ValueConverter.ToDecimal(SettingManager.MinimalMarkupDiscount) / 100)
                     {
                         forDiscount += i.Quantity * (price - basePrice);
@@ -1048,7 +1048,7 @@ namespace TelneVik.Tradepoint
                     {
                         basePrice = item.DocumentBatch.ParentDocumentBatch.BasePrice;
                     }
-                    decimal price = (decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice;
+                    decimal price = item.SellPrice ?? item.DocumentBatch.SellPrice;
                     decimal markup = (price - basePrice) / (basePrice > 0 ? basePrice : price);
                     if (item.Quantity > 0 && forDiscount > 0 && markup > ValueConverter.ToDecimal(SettingManager.MinimalMarkupDiscount) / 100)
                     {
@@ -1123,7 +1123,7 @@ namespace TelneVik.Tradepoint
                     {
                         basePrice = item.DocumentBatch.ParentDocumentBatch.BasePrice;
                     }
-                    decimal price = (decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice;
+                    decimal price = item.SellPrice ?? item.DocumentBatch.SellPrice;
                     decimal markup = (price - basePrice) / (basePrice > 0 ? basePrice : price);
                     if (item.Quantity > 0 && markup > ValueConverter.ToDecimal(SettingManager.MinimalMarkupDiscount) / 100)
                     {
@@ -1230,7 +1230,7 @@ namespace TelneVik.Tradepoint
                 {
                     basePrice = item.DocumentBatch.ParentDocumentBatch.BasePrice;
                 }
-                decimal price = (decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice;
+                decimal price = item.SellPrice ?? item.DocumentBatch.SellPrice;
                 // With a zero base price the markup is measured against the sell price instead, so
                 // there is no division by zero.
                 decimal markup = (price - basePrice)
@@ -1252,19 +1252,19 @@ namespace TelneVik.Tradepoint
                 switch (SettingManager.BonusChargeMethod)
                 {
                     case 0:
-                        cashBackAmount = (decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice;
+                        cashBackAmount = item.SellPrice ?? item.DocumentBatch.SellPrice;
                         break;
                     case 1:
-                        cashBackAmount = ((decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice) * (1 - item.DiscountPercentage);
+                        cashBackAmount = (item.SellPrice ?? item.DocumentBatch.SellPrice) * (1 - item.DiscountPercentage);
                         break;
                     case 2:
                         cashBackAmount = item.DocumentBatch.BasePrice;
                         break;
                     case 3:
-                        cashBackAmount = ((decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice) * (1 - item.DiscountPercentage) - item.DocumentBatch.BasePrice;
+                        cashBackAmount = (item.SellPrice ?? item.DocumentBatch.SellPrice) * (1 - item.DiscountPercentage) - item.DocumentBatch.BasePrice;
                         break;
                     default:
-                        cashBackAmount = ((decimal?)item.SellPrice ?? item.DocumentBatch.SellPrice) * (1 - item.DiscountPercentage);
+                        cashBackAmount = (item.SellPrice ?? item.DocumentBatch.SellPrice) * (1 - item.DiscountPercentage);
                         break;
                 }
 
