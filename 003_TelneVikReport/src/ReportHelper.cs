@@ -130,6 +130,7 @@ namespace TelneVik.Report
 
         public static void ShowChegueReport(ChegueSource cheque, string printerName, string reportFile = "", bool preview = false)
         {
+            // A preview is a window, so it opens on the caller's thread rather than on the pool's.
             if (preview)
             {
                 ShowChegueReportSync(cheque, printerName, reportFile, preview);
