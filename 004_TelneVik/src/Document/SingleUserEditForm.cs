@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -60,9 +60,9 @@ namespace TelneVik.Document {
                 catch (Exception ex) {
                     TelneVik.Framework.Logger.LogException(ex);
                 }
-                if (User.ID == TelneVik.Framework.Session.UserID) {
-                    groupControl1.Enabled = false;
-                }
+            }
+            if (User.ID == TelneVik.Framework.Session.UserID) {
+                groupControl1.Enabled = false;
             }
         }
 

@@ -45,6 +45,9 @@ namespace TelneVik.Tests.References
             try
             {
                 Session.UserID = 1;
+                // The administrator has no saved settings yet; on their own account the rights stay locked.
+                using (var own = new SingleUserEditForm(new TelneVik.Data.Models.User { ID = 1, Login = "ADMIN" }))
+                    Assert.False(Find<GroupControl>(own, "groupControl1").Enabled);
                 var form = new SingleUserAddForm();
                 form.Show();
                 Find<TextEdit>(form, "txtLogin").Text = "sklad";
