@@ -58,14 +58,14 @@ namespace TelneVik.Tests.Reports
             }
         }
 
-        private static Document Document(dboDataContext db, int type, Supplier supplier, DateTime date)
+        internal static Document Document(dboDataContext db, int type, Supplier supplier, DateTime date)
         {
             var document = new Document { TypeID = type, Number = type + "-" + date.Day, Supplier = supplier, Date = date, CreatedDate = date, ActivationDate = date, CurrencyRate = 1, IsActive = true };
             db.Documents.InsertOnSubmit(document);
             return document;
         }
 
-        private static DocumentBatch Line(Document document, Product product, Supplier supplier, int quantity, decimal basePrice, decimal sellPrice, DocumentBatch parent)
+        internal static DocumentBatch Line(Document document, Product product, Supplier supplier, int quantity, decimal basePrice, decimal sellPrice, DocumentBatch parent)
         {
             var line = new DocumentBatch
             {

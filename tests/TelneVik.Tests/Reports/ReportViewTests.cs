@@ -107,6 +107,35 @@ namespace TelneVik.Tests.Reports
             Assert.Equal(30m, ranks.Sum(s => s.Value));
         }
 
+        // 25 pieces in packs of 10, 15 of them written off: Доход's open batch has a row of 2 whole packs and one of
+        // the 5 loose pieces, each with its own part of the write-off.
+        [Fact]
+        public void RevenueCountsTheLoosePiecesOfAnOpenPackInPieces()
+        {
+            SettingManager.ConnectionString = TelneVik.Tests.BackOffice.DatabaseToolsTests.NewCatalog(_db, "Revenue");
+            try
+            {
+                using (var db = new TelneVik.Data.dboDataContext(SettingManager.ConnectionString))
+                {
+                    var supplier = new TelneVik.Data.Supplier { Name = "Фарм", IsActive = true };
+                    var product = new TelneVik.Data.Product { Name = "Пластырь", PieceQuantity = 10, IsActive = true,
+                        ProductGroup = new TelneVik.Data.ProductGroup { Name = "Лекарства", IsActive = true }, SingleUnit = new TelneVik.Data.Unit { Name = "уп", IsActive = true } };
+                    var line = ReportData.Line(ReportData.Document(db, 1, supplier, ReportData.Day), product, supplier, 25, 1m, 1.5m, null);
+                    ReportData.Line(ReportData.Document(db, 2, null, ReportData.Day.AddDays(1)), product, supplier, 15, 1m, 1.5m, line);
+                    db.SubmitChanges();
+                }
+                var revenue = new ReportRevenueView();
+                Click(revenue, "btnSearch_Click");
+                var batch = ((IList)Field<GridControl>(revenue, "BatchsGridControl").DataSource)[0];
+                var rows = ((IList)batch.GetType().GetProperty("Detail").GetValue(batch)).Cast<object>();
+                Assert.Equal(new object[] { 2m, 1m, 5m, 5m }, rows.SelectMany(r => new[] { "Quantity", "WriteOffQuantity" }.Select(f => r.GetType().GetProperty(f).GetValue(r))));
+            }
+            finally
+            {
+                SettingManager.ConnectionString = _catalog;
+            }
+        }
+
         [Fact]
         public void PurchaseAndStoreAnalyticsWeighTheStockAgainstTheSales()
         {

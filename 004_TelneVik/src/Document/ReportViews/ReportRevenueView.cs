@@ -464,12 +464,12 @@ namespace TelneVik.Document.ReportViews
 
                             // The loose-pieces row shows the remainder in the piece unit.
                             ff.Quantity = tetedfd;
-                            ff.ExpenditureQuantityBeforeDTFrom = Math.Round((x.ExpenditureQuantityBeforeDTFrom.GetValueOrDefault() % x.PieceValue), 2);
-                            ff.ExpenditureQuantity = Math.Round((x.ExpenditureQuantity.GetValueOrDefault() % x.PieceValue), 2);
-                            ff.WriteOffQuantity = Math.Round((x.WriteOffQuantity.GetValueOrDefault() % x.PieceValue), 2);
-                            ff.ReturnGoodQuantity = Math.Round((x.ReturnGoodQuantity.GetValueOrDefault() % x.PieceValue), 2);
-                            ff.ReturnToSupplierQnt = Math.Round((x.ReturnToSupplierQnt.GetValueOrDefault() % x.PieceValue), 2);
-                            ff.RevaluationQuantity = Math.Round((x.RevaluationQuantity.GetValueOrDefault() % x.PieceValue), 2);
+                            ff.ExpenditureQuantityBeforeDTFrom = Math.Round((ff.ExpenditureQuantityBeforeDTFrom.GetValueOrDefault() % x.PieceValue), 2);
+                            ff.ExpenditureQuantity = Math.Round((ff.ExpenditureQuantity.GetValueOrDefault() % x.PieceValue), 2);
+                            ff.WriteOffQuantity = Math.Round((ff.WriteOffQuantity.GetValueOrDefault() % x.PieceValue), 2);
+                            ff.ReturnGoodQuantity = Math.Round((ff.ReturnGoodQuantity.GetValueOrDefault() % x.PieceValue), 2);
+                            ff.ReturnToSupplierQnt = Math.Round((ff.ReturnToSupplierQnt.GetValueOrDefault() % x.PieceValue), 2);
+                            ff.RevaluationQuantity = Math.Round((ff.RevaluationQuantity.GetValueOrDefault() % x.PieceValue), 2);
                             ff.UnitName = ff.PieceUnitName;
                             x.Detail.Add(ff);
                         }
