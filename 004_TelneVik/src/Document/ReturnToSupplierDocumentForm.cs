@@ -829,8 +829,9 @@ namespace TelneVik.Document
 					if (batchs.Any())
 					{
 						// Only active lines are counted, which are set active on activation.
-						// Before activation the amount stays 0. Lines of 3 × 10000 give -30000.
-						amount = -1m * batchs.Sum(s => s.BasePrice * s.Quantity);
+						// Before activation the amount stays 0. Lines of 3 × 10000 give -30000 at
+						// rate 1; the sum is taken to the settlement currency at the document rate.
+						amount = -1m * batchs.Sum(s => s.BasePrice * s.Quantity) / docCurrencyRate;
 					}
 
 					var paymentsForDocument = dbo.Payments.Where(p =>

@@ -13,6 +13,7 @@ using TelneVik.BackOffice.DocumentForms;
 using TelneVik.BackOffice.Import;
 using TelneVik.BackOffice.Managers;
 using TelneVik.BackOffice.Moves;
+using TelneVik.BackOffice.SingleObjectAddEditForms;
 using TelneVik.Data;
 using TelneVik.Data.Models;
 using TelneVik.Document;
@@ -359,6 +360,51 @@ namespace TelneVik.Tests.Documents
                 FillAndActivate(form, "Чай", 4);
 
             Assert.Equal(6, StockBatch("Чай").CurrentQuantity);
+        }
+
+        // A dollar income (rate 10 000) whose line has no dollar price, then a dollar return of part of it: the
+        // payment each document offers is its sum in dollars.
+        [Fact]
+        public void ThePaymentOfADollarDocumentIsOfferedInDollars()
+        {
+            int incomeId = NewIncome(("Чай", 10, 50000, 70000));
+            int returnId;
+            using (var context = NewContext())
+            {
+                var income = context.Documents.Single(d => d.ID == incomeId);
+                income.SettlementCurrency = "USD";
+                income.CurrencyRate = 10000;
+                var doc = new Document { TypeID = 8, Number = "В-1", Date = DateTime.Now, CreatedDate = DateTime.Now, SupplierID = income.SupplierID, SettlementCurrency = "USD", CurrencyRate = 10000 };
+                context.Documents.InsertOnSubmit(doc);
+                context.SubmitChanges();
+                returnId = doc.ID;
+            }
+
+            using (var form = new InComeDocumentForm(incomeId))
+            {
+                Call(form, "InComeDocumentForm_Shown", form, EventArgs.Empty);
+                Assert.Equal(50m, Offered(() => Call(form, "button_NewPayment_ItemClick", null, null)));
+            }
+            new IncomeManager().Activate(incomeId, false);
+            using (var form = new ReturnToSupplierDocumentForm(returnId))
+            {
+                FillAndActivate(form, "Чай", 4);
+                Assert.Equal(20m, Offered(() => CallBase<ReturnToSupplierDocumentForm>(form, "button_NewPayment_ItemClick", null, null)));
+            }
+        }
+
+        // The amount in the payment form that action opens; the form is closed unsaved.
+        private static decimal? Offered(Action action)
+        {
+            decimal? amount = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<SinglePaymentAddForm>().ToList()
+                    .ForEach(f => { amount = Field<TelneVik.Data.Payment>(f, "_payment").Amount; f.Close(); });
+                timer.Start();
+                action();
+            }
+            return amount;
         }
 
         [Fact]
