@@ -773,9 +773,10 @@ namespace TelneVik.Document
 				ReturnToSupplierReport report = new ReturnToSupplierReport();
 				using (dboDataContext dbo = Program.GetDboDataContext())
 				{
-					// The printed number is the document ID, not its Number field.
+					// The printed number is the document ID, not its Number field; a document
+					// without a date is dated by its creation.
 					var model = dbo.Documents.Where(d => d.ID == doc.ID)
-						.Select(d => new { Number = d.ID, Date = d.Date.Value, Supplier = (d.Supplier != null ? d.Supplier.Name : "-") })
+						.Select(d => new { Number = d.ID, Date = d.Date ?? d.CreatedDate, Supplier = (d.Supplier != null ? d.Supplier.Name : "-") })
 						.First();
 
 					// get items
