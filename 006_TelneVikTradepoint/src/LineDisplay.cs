@@ -34,9 +34,9 @@ namespace TelneVik.Tradepoint
 
                     var fMessage = ASCII_CodeToChar(settings.StartBytes) + message + ASCII_CodeToChar(settings.EndBytes);
                     var clear = ASCII_CodeToChar(settings.Clear);
-                    // Control codes such as 27 or 13 count as whitespace here, so a sequence made only
-                    // of those is treated as empty.
-                    if (string.IsNullOrWhiteSpace(fMessage) && string.IsNullOrWhiteSpace(clear))
+                    // Whitespace codes such as 13 count as empty in the message, but the clear codes
+                    // (often 12 or 13) are sent as they are.
+                    if (string.IsNullOrWhiteSpace(fMessage) && string.IsNullOrEmpty(clear))
                         return;
 
 
@@ -44,7 +44,7 @@ namespace TelneVik.Tradepoint
 
                     OpenSerialPort();
 
-                    if (!string.IsNullOrWhiteSpace(clear))
+                    if (!string.IsNullOrEmpty(clear))
                         serialPort.Write(clear);
 
                     if (!string.IsNullOrWhiteSpace(fMessage))
