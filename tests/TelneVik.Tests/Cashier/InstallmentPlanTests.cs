@@ -79,6 +79,8 @@ namespace TelneVik.Tests.Cashier
                 SettingManager.UseEskizSMS = false;
                 NotifyProxy.Init();
                 Assert.StartsWith("998901112233\t", Assert.Single(log));
+                // the contract's number is in the text
+                Assert.Matches("№[1-9][0-9]* raqam", log[0]);
             }
             Environment.SetEnvironmentVariable("TELNEVIK_SMS_URL", sms);
         }
