@@ -346,7 +346,8 @@ namespace TelneVik.Document
             if (batches != null && batches.Count() > 0)
             {
                 // If even one line lacks a currency price, the whole total uses base prices at the
-                // document's rate, e.g. 10 units at 5 give 50 at rate 1; a missing quantity counts as 0.
+                // document's rate, e.g. 10 units at 5 give 50 at rate 1; a missing quantity counts
+                // as 0.
                 if (batches.Any(s => s.BaseCurrencyPrice == null || s.BaseCurrencyPrice == 0))
                 {
                     totalProductsCost = batches.Sum(s => s.BasePrice.Value * s.Quantity.GetValueOrDefault(0)) / currencyRate;
