@@ -367,18 +367,14 @@ namespace TelneVik.Tests.Documents
                 context.Documents.Single(d => d.ID == docId).Date = null;
                 context.SubmitChanges();
             }
-            var dir = Path.Combine(Path.GetTempPath(), "telnevik-print-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("TELNEVIK_PRINT_DIR", dir);
+            string text;
             using (var form = new ReturnToSupplierDocumentForm(docId))
-            using (var timer = new Timer { Interval = 200 })
             using (Dialogs.AnswerYes())
             {
-                timer.Tick += (s, e) => Application.OpenForms.OfType<TelneVik.Report.PrintForm>().ToList().ForEach(f => f.Close());
-                timer.Start();
                 CallBase<ReturnToSupplierDocumentForm>(form, "WriteOffDocumentForm_Shown", form, EventArgs.Empty);
-                CallBase<ReturnToSupplierDocumentForm>(form, "button_Print_ItemClick", null, null);
+                text = TelneVik.Tests.Report.ReportTests.Printed(() => CallBase<ReturnToSupplierDocumentForm>(form, "button_Print_ItemClick", null, null));
             }
-            Assert.Contains("Возврат поставщику № " + docId + " от " + DateTime.Now.ToString("dd.MM.yyyy"), File.ReadAllText(Directory.GetFiles(dir, "*.txt").Single()));
+            Assert.Contains("Возврат поставщику № " + docId + " от " + DateTime.Now.ToString("dd.MM.yyyy"), text);
         }
 
         // A dollar income (rate 10 000) whose line has no dollar price, then a dollar return of part of it: the

@@ -162,7 +162,7 @@ namespace TelneVik.Tests.Report
         }
 
         // Runs print with a fresh print folder, closing each PrintForm it opens, and returns what was written there.
-        private static string Printed(Action print)
+        internal static string Printed(Action print)
         {
             var dir = Path.Combine(Path.GetTempPath(), "telnevik-print-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("TELNEVIK_PRINT_DIR", dir);
